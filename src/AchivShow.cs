@@ -1,0 +1,107 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class AchivShow : MonoBehaviour {
+
+	public idAchiv[] AchivObj;
+	public Achiv AchivSkr;
+	
+	
+	public string[] tytyul;
+	public string[] Opis;
+	
+	public GameObject napis1;
+	public GameObject napis2;
+	public GameObject napis3;
+	
+	public void Awake () {
+		tytyul = new string[14];
+		Opis = new string[14];
+		
+		tytyul[0] = "LIKE A TIGER";
+		Opis[0] = "DEFEAT 3 POLICE OFFICERS IN A ROW";
+		tytyul[1] = "ENTER THE DRAGON";
+		Opis[1] = "DEFEAT 5 POLICE OFFICERS IN A ROW"; 
+		tytyul[2] = "GOLD JUMPER";
+		Opis[2] = "GET ALL MONEY CLEARED 3 TIMES IN A ROW";
+		tytyul[3] = "DEMOLITION MASTER";
+		Opis[3] ="DESTROY EVERYTHING AT THE CASINO"; 
+		tytyul[4] = "THE GAMBLING GURU";
+		Opis[4] = "BREAK THE BANK AT THE CASINO IN 5 SEC.";
+		tytyul[5] = "THE GAMBLING PROBLEM";
+		Opis[5] = "A REALLY LONG CASINO NIGHT";
+		tytyul[6] = "FAST AND AGILE";
+		Opis[6] = "GET TO THE 50TH FLOOR IN 60 SEC.";
+		tytyul[7] = "LONG WAY HOME";
+		Opis[7] = "GET TO THE 500TH FLOOR";
+		tytyul[8] = "SO LUCKY";
+		Opis[8] = "BREAK THE BANK 5 TIMES";
+		tytyul[9] = "GOOD FORTUNE";
+		Opis[9] = "BREAK THE BANK 10 TIMES";
+		tytyul[10] = "THE BIGGEST CASINO WINNER";
+		Opis[10] = "BREAK THE BANK 15 TIMES";
+		tytyul[11] = "GIANT POWER";
+		Opis[11] = "MAKE SOME MESS WHILE BEING A GREEN GIANT";
+		tytyul[12] = "KLEPTOMANIAC";
+		Opis[12] = "GET 10 TV SETS IN A SINGLE RUN";
+		tytyul[13] = "DEEP FREEZE FREAK OUT";
+		Opis[13] = "TAKE A BATH WITH AN ICE CUBE";
+		
+		AchivSkr = GameObject.Find("Achivmenty").GetComponent<Achiv>();
+		
+		napis1 = GameObject.Find("BtnMoreGames");
+		napis2 = GameObject.Find("BtnRate");
+		napis3 = GameObject.Find("BtnStats");
+	}
+	
+	public void Start () {
+		Akrualizuj();
+		
+		napis1.SetActive(false);
+		napis2.SetActive(false);
+		napis3.SetActive(false);
+		
+		int tempY = 0;
+		Vector3 startPos = gameObject.transform.localPosition;
+		startPos.y = tempY;
+		gameObject.transform.localPosition = startPos;
+	
+		GameObject a = this.gameObject;
+	        Hashtable objiTweenArguements = new Hashtable { { "y", 2.773698f }, { "time", 2 }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } };	        iTween.MoveTo(a, objiTweenArguements);
+	}
+	
+	public void Update () {
+		
+	}
+	
+	public void Akrualizuj () {
+		int len = AchivObj.Length ;
+		bool I = true;
+		
+		for( int i = 0; i <= len-1; i++ ) {
+		AchivObj[i].tytul.text = tytyul[i];
+		AchivObj[i].Opis.text = Opis[i];		
+			if(AchivSkr.AchivMent[i] == I)
+				AchivObj[i].Puhar.SetActive(true);
+			else
+				AchivObj[i].Puhar.SetActive(false);
+		}
+		
+	}
+	
+	public IEnumerator Zamknij () {
+		
+		napis1.SetActive(true);
+		napis2.SetActive(true);
+		napis3.SetActive(true);
+		
+		GameObject a = this.gameObject;
+		        Hashtable objiTweenArguements = new Hashtable { { "y", 0 }, { "time", 0.4f }, { "islocal", true }, { "ignoretimescale", true }, { "easetype", "easeInOutQuad" } };
+		         iTween.MoveTo(a, objiTweenArguements);
+		yield return new WaitForSeconds(0.4f);
+		Destroy(gameObject);
+		Resources.UnloadUnusedAssets();
+	}
+
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class AnimSkrypt : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		trans = gameObject.transform;
+	}
+	
+	public virtual void Update()
+	{
+		Move();
+	}
+	
+	public virtual void Move()
+	{
+		bool flag = true;
+		if (yosS.mOnRight == flag)
+		{
+			int num = 0;
+			Quaternion localRotation = trans.localRotation;
+			localRotation.y = num;
+			trans.localRotation = localRotation;
+		}
+		else
+		{
+			int num2 = 180;
+			Quaternion localRotation2 = trans.localRotation;
+			localRotation2.y = num2;
+			trans.localRotation = localRotation2;
+		}
+		if (yosS.JumpWlocie == flag && !wLocie && !yosS.kostekLodu)
+		{
+			wLocie = true;
+			wKostce = false;
+			if (!yosS.Pomniejsz && !yosS.Halk)
+			{
+				Anim.Play("ZJumpStart");
+				Anim.PlayQueued("ZJumpStart2");
+			}
+			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			{
+				AnimMaly.Play("MalyJumpStart");
+				AnimMaly.PlayQueued("MalyJumpStart 2");
+			}
+			else if (yosS.Halk == flag)
+			{
+				AnimHalk.Play("HSkacze");
+				AnimHalk.CrossFadeQueued("HSkacze2");
+			}
+		}
+		else if (!yosS.JumpWlocie && wLocie == flag && !yosS.kostekLodu)
+		{
+			wLocie = false;
+			if (!yosS.Pomniejsz && !yosS.Halk && !blokada)
+			{
+				Anim.CrossFade("ZIde1", 0.1f);
+			}
+			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			{
+				AnimMaly.CrossFade("MalyIde", 0.1f);
+			}
+			else if (yosS.Halk == flag)
+			{
+				AnimHalk.CrossFade("HIdzie", 0.1f);
+			}
+			wKostce = false;
+		}
+		if (yosS.kostekLodu == flag && !wKostce)
+		{
+			wLocie = false;
+			wKostce = true;
+			if (!yosS.Pomniejsz)
+			{
+				Anim.Play("ZIceee");
+			}
+			else if (yosS.Pomniejsz == flag)
+			{
+				AnimMaly.Play("ZIceeM");
+			}
+		}
+		if (yosS.kostekLodu2 == flag && wKostce == flag)
+		{
+			yosS.kostekLodu2 = false;
+			if (!yosS.Pomniejsz)
+			{
+				Anim.Play("ZIceee2");
+			}
+		}
+		if (!yosS.kostekLodu && wKostce == flag)
+		{
+			wKostce = false;
+			yosS.kostekLodu2 = false;
+			if (!yosS.Pomniejsz && !yosS.Halk)
+			{
+				Anim.Play("ZIde1");
+			}
+			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			{
+				AnimMaly.Play("MalyIde");
+			}
+			else if (yosS.Halk == flag)
+			{
+				AnimHalk.Play("HIdzie");
+			}
+		}
+	}
+	
+	public virtual IEnumerator Odradzanie()
+	{
+		blokada = true;
+		Anim.Play("Odradzanie");
+		wLocie = true;
+		yield return new WaitForSeconds(0.5f);
+		blokada = false;
+		Anim.CrossFade("ZIde1", 0.1f);
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public You yosS;
+	
+	public Transform trans;
+	
+	public Animation Anim;
+	
+	public bool wLocie;
+	
+	public bool wKostce;
+	
+	public Animation AnimMaly;
+	
+	public Animation AnimHalk;
+	
+	public bool blokada;
+}

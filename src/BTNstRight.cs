@@ -1,0 +1,22 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class BTNstRight : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void OnClick()
+	{
+		storeS.Wprzod = true;
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public Store storeS;
+}

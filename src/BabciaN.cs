@@ -1,0 +1,267 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class BabciaN : MonoBehaviour
+{
+	public BabciaN()
+	{
+		speed = 1;
+	}
+	
+	public virtual void Awake()
+	{
+		pozPocz = transform.localPosition;
+		SZedlR = ideWprawo;
+	}
+	
+	public virtual void Start()
+	{
+		bool flag = true;
+		trans = transform;
+		Anim.CrossFade("Bidzie");
+		if (ideWprawo == flag)
+		{
+			if (animKont.localRotation.y == 180)
+			{
+				AnimWPrawo = true;
+				int num = 0;
+				Quaternion localRotation = animKont.localRotation;
+				localRotation.y = num;
+				animKont.localRotation = localRotation;
+				float num2 = 0.2f;
+				Vector3 localPosition = this.czujnik.localPosition;
+				localPosition.x = num2;
+				this.czujnik.localPosition = localPosition;
+			}
+		}
+		else
+		{
+			if (animKont.localRotation.y == 0)
+			{
+				AnimWPrawo = false;
+				int num3 = 180;
+				Quaternion localRotation2 = animKont.localRotation;
+				localRotation2.y = num3;
+				animKont.localRotation = localRotation2;
+				float num4 = -0.2f;
+				Vector3 localPosition2 = this.czujnik.localPosition;
+				localPosition2.x = num4;
+				this.czujnik.localPosition = localPosition2;
+			}
+		}
+		this.zabijak.SetActive(false);
+	}
+	
+	public virtual void Update()
+	{
+		bool flag = true;
+		Move();
+		Restart();
+		if (dostalem == flag)
+		{
+			dostalem = false;
+			StartCoroutine_Auto(Dostalem());
+		}
+		if (widze == flag)
+		{
+			widze = false;
+			StartCoroutine_Auto(Atakuj());
+		}
+	}
+	
+	public virtual void Restart()
+	{
+		bool flag = true;
+		if (reset == flag)
+		{
+			reset = false;
+			widze = false;
+			zabita = false;
+			ideWprawo = SZedlR;
+			trans.localPosition = pozPocz;
+			glowa.SetActive(true);
+			this.zabijak.SetActive(false);
+			Anim.CrossFade("Bidzie");
+			czujnikObj.SetActive(true);
+			atakuje = false;
+			if (ideWprawo == flag)
+			{
+				if (animKont.localRotation.y == 180)
+				{
+					AnimWPrawo = true;
+					int num = 0;
+					Quaternion localRotation = animKont.localRotation;
+					localRotation.y = num;
+					animKont.localRotation = localRotation;
+					float num2 = 0.2f;
+					Vector3 localPosition = this.czujnik.localPosition;
+					localPosition.x = num2;
+					this.czujnik.localPosition = localPosition;
+					return;
+				}
+			}
+			if (!ideWprawo)
+			{
+				if (animKont.localRotation.y == 0)
+				{
+					AnimWPrawo = false;
+					int num3 = 180;
+					Quaternion localRotation2 = animKont.localRotation;
+					localRotation2.y = num3;
+					animKont.localRotation = localRotation2;
+					float num4 = -0.2f;
+					Vector3 localPosition2 = this.czujnik.localPosition;
+					localPosition2.x = num4;
+					this.czujnik.localPosition = localPosition2;
+				}
+			}
+		}
+	}
+	
+	public virtual void Move()
+	{
+		bool flag = true;
+		if (!(trans.localPosition.x > xL))
+		{
+			ideWprawo = true;
+		}
+		if (!(trans.localPosition.x < xR))
+		{
+			ideWprawo = false;
+		}
+		if (ideWprawo == flag && !atakuje && !zabita)
+		{
+			float num = trans.position.x + speed * Time.deltaTime;
+			Vector3 position = trans.position;
+			position.x = num;
+			trans.position = position;
+		}
+		else if (!ideWprawo && !atakuje && !zabita)
+		{
+			float num2 = trans.position.x - speed * Time.deltaTime;
+			Vector3 position2 = trans.position;
+			position2.x = num2;
+			trans.position = position2;
+		}
+		if (ideWprawo == flag && !AnimWPrawo && !zabita)
+		{
+			AnimWPrawo = true;
+			int num3 = 0;
+			Quaternion localRotation = animKont.localRotation;
+			localRotation.y = num3;
+			animKont.localRotation = localRotation;
+			float num4 = 0.2f;
+			Vector3 localPosition = this.czujnik.localPosition;
+			localPosition.x = num4;
+			this.czujnik.localPosition = localPosition;
+		}
+		else if (!ideWprawo && AnimWPrawo == flag && !zabita)
+		{
+			AnimWPrawo = false;
+			int num5 = 180;
+			Quaternion localRotation2 = animKont.localRotation;
+			localRotation2.y = num5;
+			animKont.localRotation = localRotation2;
+			float num6 = -0.2f;
+			Vector3 localPosition2 = this.czujnik.localPosition;
+			localPosition2.x = num6;
+			this.czujnik.localPosition = localPosition2;
+		}
+	}
+	
+	public virtual IEnumerator Dostalem()
+	{
+		SourceA.audio.clip = SoundKill;
+		SourceA.audio.pitch = 1f;
+		SourceA.audio.Play();
+		zabita = true;
+		Instantiate(partikle, trans.position, trans.rotation);
+		Anim.CrossFade("Bzabita");
+		glowa.SetActive(false);
+		yield return new WaitForSeconds(0.5f);
+		Instantiate(baPartikle, new Vector3(Glowa.position.x, Glowa.position.y + 0.5f, Glowa.position.z), Glowa.rotation);
+	}
+	
+	public virtual IEnumerator Atakuj()
+	{
+		if (!zabita)
+		{
+			atakuje = true;
+			if (!zabita)
+			{
+				Anim.CrossFade("BHit");
+			}
+			yield return new WaitForSeconds(0.2f);
+			SourceA.audio.clip = SoundHit;
+			SourceA.audio.pitch = 1f;
+			SourceA.audio.Play();
+			this.zabijak.SetActive(true);
+			yield return new WaitForSeconds(0.5f);
+			this.zabijak.SetActive(false);
+			czujnikObj.SetActive(true);
+			yield return new WaitForSeconds(0.5f);
+			if (!zabita)
+			{
+				Anim.CrossFade("Bidzie");
+				atakuje = false;
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public bool ideWprawo;
+	
+	public bool SZedlR;
+	
+	public Transform trans;
+	
+	public float xL;
+	
+	public float xR;
+	
+	public float speed;
+	
+	public Animation Anim;
+	
+	public Transform animKont;
+	
+	public GameObject partikle;
+	
+	public Vector3 pozPocz;
+	
+	public bool reset;
+	
+	public GameObject glowa;
+	
+	public Transform czujnik;
+	
+	public GameObject czujnikObj;
+	
+	public bool widze;
+	
+	public bool dostalem;
+	
+	public bool atakuje;
+	
+	private bool AnimWPrawo;
+	
+	public GameObject zabijak;
+	
+	public bool zabita;
+	
+	public GameObject baPartikle;
+	
+	public Transform Glowa;
+	
+	public GameObject SourceA;
+	
+	public AudioClip SoundKill;
+	
+	public AudioClip SoundHit;
+}

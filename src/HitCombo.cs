@@ -1,0 +1,93 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class HitCombo : MonoBehaviour
+{
+	public Vector3 TargetS;
+	public Camera worldCamera;
+	public Camera guiCamera;
+	public Transform trans;
+	public bool obliczaj;
+	public GameObject sourceA;
+	public AudioClip AlarmSource;
+	public UILabel numerL;
+	public GameObject partikle;
+	public Org OrgS;
+	
+	public GameObject[] CzapPolic;
+	public int wybrCzapka;
+	
+	public HitCombo()
+	{
+	}
+	
+	public virtual void Awake()
+	{
+		trans = transform;
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void LateUpdate()
+	{
+		var deedee = true;
+		
+		if(obliczaj == deedee)
+		{
+			Vector3 pp = worldCamera.WorldToViewportPoint(TargetS);
+			pp = guiCamera.ViewportToWorldPoint(pp);
+			var hh = pp.y;
+			var ic = trans.position;
+			float i;
+			ic.y = i = hh;
+			trans.position = ic;
+			
+			var c = pp.x;
+			var d = trans.position;
+			float g;
+			d.x = g = c;
+			trans.position = d;
+		}
+	}
+	
+	public virtual IEnumerator D(Vector3 tt)
+	{
+		sourceA.audio.clip = AlarmSource;
+		sourceA.audio.pitch = 0.5f + Org.hiyPolic / 2.5f;
+		sourceA.audio.Play();
+		numerL.text = Org.hiyPolic.ToString();
+		
+		if(Org.hiyPolic == 3)
+			OrgS.PolicTrzy = true;
+		
+		if(Equals(OrgS.PolicPiec, 5))
+			OrgS.PolicTrzy = true;
+		
+		if(OrgS.czapPolicId <= 1)
+			OrgS.czapPolicId++;
+		else
+			OrgS.czapPolicId = 0;
+		
+		CzapPolic[OrgS.czapPolicId].SetActive(true);        
+		wybrCzapka = OrgS.czapPolicId;
+		CzapPolic[OrgS.czapPolicId].transform.position = tt;
+		CzapPolic[OrgS.czapPolicId].rigidbody.velocity = Vector3.zero;
+		CzapPolic[OrgS.czapPolicId].rigidbody.AddForce(new Vector3(0, 2, 0), ForceMode.Impulse);
+		
+		TargetS = tt;
+		obliczaj = true;
+		animation.Play();
+		yield return new WaitForSeconds(5);
+		obliczaj = false;
+		gameObject.SetActive(false);
+		CzapPolic[wybrCzapka].SetActive(false);
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+/*
+ * Empty component; Start and Update do nothing.
+ */
+using UnityEngine;
+
+public class Kolizje : MonoBehaviour
+{
+
+
+		void Start () 
+		{
+		
+		}
+	
+		void Update () 
+		{
+		
+		}
+}

@@ -1,0 +1,50 @@
+[System.Serializable]
+public class LaserStr : UnityEngine.MonoBehaviour {
+	public UnityEngine.Transform LaserTlow;
+	public bool widzialny;
+	public UnityEngine.Transform trans;
+	public UnityEngine.Transform Pusty;
+	public LaserStr ()
+	{
+	}
+	public virtual void Awake()
+	{
+		trans = transform;
+	}
+	public virtual void Update()
+	{
+		bool yes = true;
+		if (widzialny == yes)
+			Move();
+	}
+	public virtual void Move()
+	{
+		UnityEngine.Vector3 target = new UnityEngine.Vector3(trans.position.x, trans.position.y, 0) - Org.PozYou;
+		target.z = 360;
+		UnityEngine.Quaternion rotation = UnityEngine.Quaternion.LookRotation(target, new UnityEngine.Vector3(0, 0, 1));
+		Pusty.localRotation = UnityEngine.Quaternion.Slerp(Pusty.localRotation, rotation, UnityEngine.Time.deltaTime * 1);
+		var angle = default(float);
+		var angleVector = default(UnityEngine.Vector3);
+		if (!(Pusty.localEulerAngles.z <= 0))
+		if (!(Pusty.localEulerAngles.z >= 130))
+		{
+			angle = Pusty.localEulerAngles.z;
+			angleVector = LaserTlow.localEulerAngles;
+			float newZ;
+			angleVector.z = (newZ = angle);
+			UnityEngine.Vector3 newAngles;
+			LaserTlow.localEulerAngles = (newAngles = angleVector);
+		};
+	}
+	public virtual void OnBecameInvisible()
+	{
+		widzialny = false;
+	}
+	public virtual void OnBecameVisible()
+	{
+		widzialny = true;
+	}
+	public virtual void Main()
+	{
+	}
+} //LaserStr

@@ -1,0 +1,17 @@
+[System.Serializable]
+public class MagnezZ : UnityEngine.MonoBehaviour {
+	public MagnezZ ()
+	{
+	}
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	{
+		if (other.gameObject.layer == 13)
+		{
+			other.gameObject.SendMessage("Mg");
+			gameObject.SetActive(false);
+		};
+	}
+	public virtual void Main()
+	{
+	}
+} //MagnezZ

@@ -1,0 +1,39 @@
+[System.Serializable]
+public class MyRakiet : UnityEngine.MonoBehaviour {
+	public bool Rakieta2;
+	public UnityEngine.GameObject[] Zielona;
+	public UnityEngine.GameObject[] Fioletowa;
+	public MyRakiet ()
+	{
+	}
+	public virtual void Start()
+	{
+		var index = default(int);
+		if (!Rakieta2)
+		{
+			index = 0;
+			int lastFioletowa = Fioletowa.Length - 1;
+			for (; index <= lastFioletowa; ++index)
+			{
+				var myC = index;
+				Fioletowa[myC].SetActive(false);
+			}
+		}
+		else
+		{
+			index = 0;
+			int lastZielona = Zielona.Length - 1;
+			for (; index <= lastZielona; ++index)
+			{
+				var myC2 = index;
+				Zielona[myC2].SetActive(false);
+			}
+		};
+	}
+	public virtual void Update()
+	{
+	}
+	public virtual void Main()
+	{
+	}
+} //MyRakiet

@@ -1,0 +1,10 @@
+public class Pickup : UnityEngine.MonoBehaviour
+{
+    public virtual void Start() {}
+    public virtual void Update() {}
+
+    public virtual void Dostalem()
+    {
+    }
+    public virtual void Main() {}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bombShild : MonoBehaviour {
+
+
+	public virtual void Start (){
+	
+	}
+
+	public virtual void Update (){
+	
+	}
+
+	public virtual void OnTriggerEnter ( Collider other  ){
+		bool a = true;
+		if(other.gameObject.layer == 8||other.gameObject.layer == 17){
+			other.gameObject.SetActive(false);
+			Org.spamSkrawki = true;
+			Org.pozSkr = other.gameObject.transform.position;
+		}
+		else if(other.gameObject.layer == 16 && other.gameObject.activeSelf == a){
+			other.gameObject.SendMessage("Dostalem");
+		}
+
+	}
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class bomba : MonoBehaviour {
+	public GameObject parikle;
+	public GameObject parikleSzklo;
+	public float speed;
+	public float scala;
+	public int id;
+	public GameObject fala;
+
+	public bomba (){
+		speed=0.5f;
+		scala=1;
+		id=1;
+	}
+
+	public virtual IEnumerator Start (){
+		bool l = true;
+
+		Org.SChrup=true;
+		Org.Boom3Poz=transform.position;
+		if(id==1){gameObject.name="B";
+			Instantiate(fala, transform.position, transform.rotation);
+		}
+		transform.localScale = Vector3.zero;
+		if(!Org.Maly && !Org.Halk || id==1){
+		iTween.ScaleTo(gameObject , iTween.Hash("x", scala, "y", scala,"z", scala,"time", speed, "easetype", "easeOutQuad"));}
+
+		else if (Org.Maly==l){
+			iTween.ScaleTo(gameObject , iTween.Hash("x", scala/4, "y", scala/4,"z", scala/4,"time", speed));
+		}
+		else if (Org.Halk==l){
+			iTween.ScaleTo(gameObject , iTween.Hash("x", scala*2, "y", scala*2,"z", scala*2,"time", speed));
+		}
+
+
+
+		yield return new WaitForSeconds(speed);
+		Destroy(gameObject);
+	}
+
+	public virtual void Update (){
+		bool a = true;
+		if(Org.Reset==a) Destroy(gameObject);
+	}
+
+	public virtual void OnTriggerEnter ( Collider other  ){
+		if(other.gameObject.layer == 8||other.gameObject.layer == 17){
+			Org.spamSkrawki = true;
+			Org.pozSkr = other.gameObject.transform.position;
+			other.gameObject.SetActiveRecursively(false);
+		}
+		else if(other.gameObject.layer == 16 && id==1 && other.gameObject.activeSelf==true){other.gameObject.SendMessage("Dostalem");}
+	}
+}

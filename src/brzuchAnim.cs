@@ -1,0 +1,64 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class brzuchAnim : MonoBehaviour
+{
+	public You yosS;
+
+	public Transform trans;
+
+	public Animation AnimBrzuch;
+
+	public Animation AnimNogi;
+
+	public bool wLocie;
+
+
+	public virtual void Start()
+	{
+		trans = gameObject.transform;
+	}
+
+	public virtual void Update()
+	{
+		Move();
+	}
+
+	public virtual void Move()
+	{
+		 
+		 if (true == yosS.mOnRight)
+		 {
+		 	int oo = 0;
+		 	var ooo = trans.localRotation;
+		 	var ppp = ooo.y=oo;
+		 	trans.localRotation = ooo;
+		 }
+		 else
+		 {
+		 	int pp = 180;
+		 	var ooo = trans.localRotation;
+		 	var ppp = ooo.y=pp;
+		 	trans.localRotation = ooo;
+		 }
+		 if (true == yosS.JumpWlocie && !wLocie)
+		 {
+		 	wLocie = true;
+		 	AnimBrzuch.Play("brzuchSkok");
+		 	AnimBrzuch.PlayQueued("brzuchSkok2");
+		 	AnimNogi.Play("NigiSkok1");
+		 	AnimNogi.PlayQueued("NigiSkok2");	
+		 }
+		 else if (!yosS.JumpWlocie && true == wLocie)
+		 {
+		 	wLocie = false;
+		 	AnimBrzuch.Play("brzuchWalk1");
+		 	AnimNogi.Play("nogiWalk1");
+		 }
+	}
+
+	public virtual void Main()
+	{
+	}
+}

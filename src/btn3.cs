@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class btn3 : MonoBehaviour
+{
+	public UISprite spr;
+
+	public virtual void Start()
+	{
+	}
+
+
+	public virtual void OnPress(bool isPressed)
+	{
+		 
+		 if (true == isPressed)
+		 {
+		 	spr.color = Color.black;
+		 	Organizer.Fire = true;
+		 }
+		 else
+		 {
+		 	Organizer.Fire = false;
+		 	spr.color = Color.white;
+		 }
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class btn4 : MonoBehaviour
+{
+	public UISprite spr;
+
+	public float tParam;
+
+	public virtual void Start()
+	{
+	}
+
+
+	public virtual void OnPress(bool isPressed)
+	{
+		 
+		 if (true == isPressed)
+		 {
+		 	spr.color = Color.black;
+		 	Organizer.Jump = true;
+		 }
+		 else
+		 {
+		 	Organizer.Jump = false;
+		 	spr.color = Color.white;
+		 }
+	}
+
+	public virtual void Main()
+	{
+	}
+}

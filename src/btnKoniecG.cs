@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class btnKoniecG : MonoBehaviour
+{
+	public Org OrgS;
+
+	public GameObject OrgObj;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void OnClick()
+	{
+		OrgObj.SendMessage("KWyjscie");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

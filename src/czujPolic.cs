@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class czujPolic : MonoBehaviour
+{
+	public GameObject matka;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void ZabijMnie()
+	{
+		matka.SendMessage("ZabijMnie");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

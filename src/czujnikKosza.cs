@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class czujnikKosza : MonoBehaviour
+{
+	public GameObject obsSkrypt;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		 if (other.gameObject.name == "soda1")
+		 {
+		 	Destroy(other.gameObject);
+		 	obsSkrypt.SendMessage("Soda");
+		 }
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class kameraKont : MonoBehaviour {
+	public float damp=1;
+	public Transform trans;
+	public static float varX=0.1f;
+	public void Start () {
+		trans=this.gameObject.transform;
+	}
+	
+	// Update is called once per frame
+	public void FixedUpdate () {
+		
+		trans.position=Vector3.Lerp(trans.position,new Vector3(varX,trans.position.y,trans.position.z),damp*Time.deltaTime);
+		print("varX"+varX);
+	}
+}

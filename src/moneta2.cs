@@ -1,0 +1,77 @@
+using UnityEngine;
+
+[System.Serializable]
+public class moneta2 : MonoBehaviour {
+	
+	public Transform trans;
+	public float poczekaj = 1.00f;
+	public bool blok;
+	public bool a;
+	public float odleglosc = 100;
+	public Vector3 randPoz;
+	public float speedo = 5;
+	public float newX;
+	public float newY;
+	public float speedT;
+	public float skala1;
+	public float speed2;
+	public float liczenieCzas;
+
+
+
+
+	// Use this for initialization
+	void Start () 
+	{
+		trans = gameObject.transform;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	Move();
+	}
+	void Move()
+	{
+		bool bull = true;
+		if(a == false)
+		{
+			a = true;
+			randPoz = new Vector3(trans.position.x + Random.Range(-2.01f,2.34f), trans.position.y+ Random.Range(-2.01f,2.34f), trans.position.z);
+			
+			float randomTime = Random.Range(0.01f, 0.34f);
+			speedT = 5;
+		}
+		
+		if(blok == bull)
+		return;
+		
+		odleglosc = (Org.PozYou - trans.position).sqrMagnitude;
+		skala1 += 1.5f * Time.deltaTime;
+		liczenieCzas += 0.5f * Time.deltaTime;
+		
+		newX = Mathf.Lerp(randPoz.x, Org.PozYou.x, skala1);
+		newY = Mathf.Lerp(randPoz.y, Org.PozYou.y, skala1);
+		speedo = Mathf.Lerp(speedT, 10, skala1); 
+
+		trans.position = Vector3.Lerp(trans.position, new Vector3(newX, newY, randPoz.z), speedo * Time.deltaTime);
+		if(speedo > 0.01f)
+		{
+		speedo = speedo -0.5f;
+		}
+		
+		if(odleglosc < 0.4f && skala1 > 0.9f || liczenieCzas > 0.5f)
+		{
+			gameObject.SetActive(false);
+			Org.MoneySound = true;
+			liczenieCzas = 0;
+			
+				if(Org.PodwajaczKasy == false)
+				{
+					End.CollectedCoins = End.CollectedCoins + 1;
+				}else
+				{
+					End.CollectedCoins = End.CollectedCoins + 2;
+				}
+		}
+	}
+}

@@ -1,0 +1,74 @@
+using UnityEngine;
+[System.Serializable]
+public class moneyPack : MonoBehaviour
+{
+
+public GameObject[] Obiekty;
+
+public moneta[] monSkr;
+
+public bool reset;
+public bool wylacz;
+
+    public moneyPack ()
+    {
+    }
+
+    new public virtual void Awake ()
+    {
+        if (Obiekty.Length>0)
+        {
+            monSkr = new moneta[Obiekty.Length];
+            for(int i = 0; i<=Obiekty.Length-1; i++)
+            {
+                monSkr[i] = ((moneta)Obiekty[i].GetComponent(typeof(moneta)));
+            }
+        }
+    }
+
+    new public virtual void Start ()
+    {
+    }
+
+    new public virtual void Update ()
+    {
+        bool de = true;
+        if (reset == de)
+        {
+            reset = false;
+            Reset();
+        }
+        if (wylacz == de)
+        {
+            wylacz = false;
+            Wylacz();
+        }
+    }
+
+    public virtual void Reset ()
+    {
+        if (Obiekty.Length > 0)
+        {
+            for (int i = 0; i <= Obiekty.Length-1; i++)
+            {
+                monSkr[i].reset = true;
+                Obiekty[i].SetActive(true);
+            }
+        }
+    }
+
+    public virtual void Wylacz ()
+    {
+        if (Obiekty.Length > 0)
+        {
+            for (int i = 0; i <= Obiekty.Length-1; i++)
+            {
+                Obiekty[i].SetActive(false);
+            }
+        }
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

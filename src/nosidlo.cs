@@ -1,0 +1,78 @@
+using UnityEngine;
+[System.Serializable]
+public class nosidlo : MonoBehaviour
+{
+
+public PlayerMoj SkrLudek;
+public Transform trans;
+public GameObject obiekt;
+public bool mamto;
+public float rigHolderMasa;
+public Transform cel;
+
+    public nosidlo ()
+    {
+    }
+
+    new public virtual void Start ()
+    {
+    }
+
+    new public virtual void Update ()
+    {
+        Move();
+        Obsluga();
+    }
+
+    public virtual void Obsluga ()
+    {
+        bool de = true;
+        if (SkrLudek.nosze == de && mamto == false)
+        {
+            mamto = true;
+            Chwytam();
+        }
+        if (SkrLudek.nosze == false && mamto == de)
+        {
+            mamto = false;
+            Puszczam();
+        }
+    }
+
+    public virtual void Chwytam ()
+    {
+        if (!(obiekt == null))
+        {
+            ((impactForce)((System.Object)obiekt.GetComponent(typeof(impactForce)))).enabled = false;
+            rigHolderMasa = obiekt.rigidbody.mass;
+            Object.Destroy(obiekt.rigidbody);
+            obiekt.transform.position = trans.position;
+            obiekt.transform.parent = gameObject.transform;
+            obiekt.collider.enabled = false;
+        }
+    }
+
+    public virtual void Puszczam ()
+    {
+        if (!(obiekt == null))
+        {
+            obiekt.collider.enabled = true;
+            obiekt.transform.parent = null;
+            obiekt.AddComponent(typeof(Rigidbody));
+            obiekt.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
+            obiekt.rigidbody.mass = rigHolderMasa;
+            ((impactForce)((System.Object)obiekt.GetComponent(typeof(impactForce)))).enabled = true;
+            Vector3 nowyWektor= (cel.position-trans.position);
+            nowyWektor = nowyWektor.normalized;
+            obiekt.rigidbody.AddForce(nowyWektor*(float)15*SkrLudek.moc, ForceMode.Impulse);
+        }
+    }
+
+    public virtual void Move ()
+    {
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

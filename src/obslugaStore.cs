@@ -1,0 +1,12 @@
+using UnityEngine;
+[System.Serializable]
+public class obslugaStore : MonoBehaviour
+{
+    public obslugaStore ()
+    {
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class ogien : MonoBehaviour
+{
+
+public ParticleSystem Pogien;
+public GameObject dym;
+public float life;
+public bool koniec;
+public float scala;
+public GameObject moneta;
+public Transform wyrzutani;
+
+    public ogien ()
+    {
+        life = 1;
+    }
+
+    new public virtual void Start ()
+    {
+    }
+
+    new public virtual void Update ()
+    {
+    }
+
+    new public virtual void OnTriggerEnter (Collider other)
+    {
+        if (other.gameObject.tag == "Sciana")
+        {
+            tk2dSprite nowySkrypt = (tk2dSprite)(other.gameObject.GetComponent(typeof(tk2dSprite)));
+            nowySkrypt.color = new Color (0.5f,0.5f,0.5f, (float )1 );
+        }
+        else if (other.gameObject.tag == "Sikawka")
+        {
+            Object.Destroy(gameObject);
+        }
+        else if (other.gameObject.tag == "Bomba")
+        {
+            Object.Destroy(gameObject);
+        }
+    }
+
+    public virtual IEnumerator Dostalem ()
+    {
+        if (life <= 0 && koniec == false)
+        {
+            Organizer.gaszeniePlomieni = true;
+            Object.Instantiate(moneta, wyrzutani.transform.position, wyrzutani.transform.rotation);
+            Organizer.LudekPeka = true;
+            Object.Destroy((CapsuleCollider)(GetComponent(typeof(CapsuleCollider))));
+            koniec = true;
+            Pogien.emissionRate = (float)(0);
+            Pogien.startLifetime = 0.5f;
+            scala += (float)2 * Time.deltaTime;
+            Pogien.startSize = (float)Mathf.Lerp(0.2f, 0.001f, (float)scala);
+            Object.Instantiate(dym, gameObject.transform.position, gameObject.transform.rotation);
+            yield return new WaitForSeconds((float)(2));
+            Object.Destroy(gameObject);
+        }
+        life -= (float)1;
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class panExir : MonoBehaviour
+{
+
+public GameObject karta;
+public bool wysun;
+public bool test;
+public bool test2;
+
+    public panExir ()
+    {
+    }
+
+    new public virtual void Start ()
+    {
+    }
+
+    new public virtual void Update ()
+    {
+    }
+
+    public virtual void WysIn ()
+    {
+        int nic2 = 800;
+    	Vector3 lokPoz3 = (Vector3)karta.transform.localPosition;
+    	float nic3222;
+    	lokPoz3.y = (float)(nic3222 = (float)nic2);
+    	Vector3 nowyPar31 = new Vector3();
+    	(nowyPar31) = (Vector3)(karta.transform.localPosition = lokPoz3);
+        iTween.MoveTo(karta, (Hashtable)(new Boo.Lang.Hash{{"y",(float)(44.71602f)},{"time",(float)(0.5f)},{"islocal",true},{"easetype","easeOutQuad"},{"ignoretimescale",true}}));
+        wysun = true;
+    }
+
+    public virtual IEnumerator WysOut ()
+    {
+        iTween.MoveTo(karta, (Hashtable)(new Boo.Lang.Hash{{"y",800},{"time",(float)(0.4f)},{"islocal",true},{"easetype","easeInOutQuad"},{"ignoretimescale",true}}));
+        wysun = false;
+        yield return new WaitForSeconds((float)(0.4f));
+        iTween.Stop(karta);
+        gameObject.SetActive(false);
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+[System.Serializable]
+public class playerGlowa : MonoBehaviour
+{
+
+public bool zabity;
+public bool sprawdzam;
+public GameObject player;
+
+    public playerGlowa ()
+    {
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

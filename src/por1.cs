@@ -1,0 +1,147 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class por1 : MonoBehaviour
+{
+
+public Color Color1;
+public Color Color2;	
+public Color Color3;	
+public tk2dSprite kontur;
+public tk2dSprite szielet;
+public tk2dSprite cialo;
+public float skalaF;
+public float skalaK;
+public float skala;
+
+public float speed;
+public float skalaP1;
+public float skalaP2;
+public bool dawaj;
+public float czest;
+public GameObject Asource4;
+public AudioClip Audio1;
+public AudioClip Audio2;
+public GameObject partikle;
+public You skrYou;
+public Rigidbody You;
+
+    public por1 ()
+    {
+        speed = (float )1 ;
+        skalaP1 = (float )1 ;
+        czest = (float )0.1f ;
+    }
+
+    new public virtual void Start ()
+    {
+        Asource4=GameObject.Find("ASource4");
+    }
+
+    new public virtual void Update ()
+    {
+        bool mida = true;
+        if (dawaj == mida)
+        {
+            dawaj = false;
+            skala = (float )0 ;
+            StartCoroutine_Auto(KolorZmiana());
+            Asource4.audio.clip = Audio1;
+            Asource4.audio.Play();
+            skrYou.pauza = true;
+        }
+        if (dawaj == false&!(skala>1))
+        {
+            skala += speed * Time.deltaTime;
+            skalaF = Mathf.Lerp(skalaP1,skalaP2,skala);
+            skalaK = Mathf.Lerp(skalaP1,skalaP2*1.5f,skala);
+            {
+            	float nicFloat23 = (float)(skalaF);
+            	Vector3 lokSkal4 = szielet.scale;
+            	float nicFloat234;
+            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
+            	Vector3 wyspr = szielet.scale = (Vector3)lokSkal4;
+            	lokSkal4.y = (float)(nicFloat23);
+            	Vector3 nowyPar51 = new Vector3();
+            	(nowyPar51) = szielet.scale = (Vector3)lokSkal4;
+            }
+            {
+            	float nicFloat23 = (float)(skalaF);
+            	Vector3 lokSkal4 = cialo.scale;
+            	float nicFloat234;
+            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
+            	Vector3 wyspr = cialo.scale = (Vector3)lokSkal4;
+            	lokSkal4.y = (float)(nicFloat23);
+            	Vector3 nowyPar51 = new Vector3();
+            	(nowyPar51) = cialo.scale = (Vector3)lokSkal4;
+            }
+            {
+            	float nicFloat23 = (float)(skalaK);
+            	Vector3 lokSkal4 = kontur.scale;
+            	float nicFloat234;
+            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
+            	Vector3 wyspr = kontur.scale = (Vector3)lokSkal4;
+            	lokSkal4.y = (float)(nicFloat23);
+            	Vector3 nowyPar51 = new Vector3();
+            	(nowyPar51) = kontur.scale = (Vector3)lokSkal4;
+            }
+        }
+        if (skala>=1)
+        {
+            gameObject.SetActive(false);
+            Asource4.audio.clip = Audio2;
+            Asource4.audio.Play();
+            Object.Instantiate(partikle,transform.position,transform.rotation);
+            skrYou.pauza = false;
+            You.isKinematic = false;
+        }
+    }
+
+    public virtual IEnumerator KolorZmiana ()
+    {
+        kontur.color = Color1;
+        cialo.color = Color2;
+        szielet.color = Color3;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color2;
+        cialo.color = Color3;
+        szielet.color = Color2;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color1;
+        cialo.color = Color2;
+        szielet.color = Color3;
+        yield return new WaitForSeconds((float)(0.05f));
+        kontur.color = Color2;
+        cialo.color = Color3;
+        szielet.color = Color2;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color1;
+        cialo.color = Color2;
+        szielet.color = Color3;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color2;
+        cialo.color = Color3;
+        szielet.color = Color2;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color1;
+        cialo.color = Color2;
+        szielet.color = Color3;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color2;
+        cialo.color = Color3;
+        szielet.color = Color2;
+        yield return new WaitForSeconds((float)(czest));
+        kontur.color = Color1;
+        cialo.color = Color2;
+        szielet.color = Color3;
+    }
+
+    public virtual void Porazenie1 ()
+    {
+        dawaj = true;
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+[System.Serializable]
+public class pozycjaPalca : MonoBehaviour
+{
+
+public Transform obiektCel;
+public Vector3 poz;
+
+    public pozycjaPalca ()
+    {
+    }
+
+    new public virtual void Awake ()
+    {
+        obiektCel=(Transform)(GameObject.Find("Cel")).transform;
+    }
+
+    new public virtual void On_TouchStart (Gesture gesture)
+    {
+        if (gesture.pickObject == gameObject)
+        {
+            Organizer.dotykany = true;
+            poz = gesture.GetTouchToWordlPoint((float )5 );
+            Organizer.pozKropki = poz;
+            obiektCel.position = poz;
+        }
+    }
+
+    new public virtual void On_TouchDown (Gesture gesture)
+    {
+        if (gesture.pickObject == gameObject)
+        {
+            Organizer.dotykany = true;
+            poz = gesture.GetTouchToWordlPoint((float )5 );
+            Organizer.pozKropki = poz;
+            obiektCel.position = poz;
+        }
+    }
+
+    new public virtual void On_TouchUp (Gesture gesture)
+    {
+        if (gesture.pickObject == gameObject)
+        {
+            Organizer.dotykany = false;
+        }
+        Organizer.dotykany = false;
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+[System.Serializable]
+public class przkeaznik : MonoBehaviour
+{
+
+public wanna wannaS;
+public GameObject Player;
+
+    public przkeaznik ()
+    {
+    }
+
+    new public virtual void Start ()
+    {
+    }
+
+    new public virtual void Update ()
+    {
+    }
+
+    public virtual void WWannie (GameObject x)
+    {
+        wannaS.Player = (You)(x.GetComponent(typeof(You)));
+        wannaS.PlayTr = x.transform;
+        wannaS.teraz = true;
+        gameObject.SetActive(false);
+    }
+
+    new public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class robotyWychdozce1 : MonoBehaviour {
+public GameObject[] roboty;
+	
+public virtual IEnumerator Start()  {
+yield return new WaitForSeconds((float)2);
+roboty[0].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[1].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[2].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[3].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[4].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[5].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[6].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[7].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[8].SetActive(true);
+yield return new WaitForSeconds((float)2);
+roboty[9].SetActive(true);
+}
+
+public virtual void Update()  {
+}
+}
