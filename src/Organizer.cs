@@ -4,18 +4,10 @@
  */
 using UnityEngine;
 
-public class Organizer : MonoBehaviour {
+public partial class Organizer : MonoBehaviour {
 
-	public static Transform SpawnPosition;
-	
 	public Transform pozycjaSpawnu;
 
-	public static Vector3 XYPlayer;
-	
-	public static bool zabityLudek;
-	
-	public static bool zebranyMoneta;
-	
 	void Start () {
 		SpawnPosition = pozycjaSpawnu;
 	}

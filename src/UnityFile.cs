@@ -4,7 +4,7 @@ using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
-public class Organizer : MonoBehaviour
+public partial class Organizer : MonoBehaviour
 {
 	public static Transform SpawnPosition;
 	public static float KontrolX;

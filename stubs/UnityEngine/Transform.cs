@@ -1,0 +1,116 @@
+// Stand-in of the Unity engine (not the engine itself): Transform with parents, local and world position,
+// rotation and scale.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum Space { World, Self }
+
+	public class Transform : Component, IEnumerable
+	{
+		internal readonly List<Transform> children = new List<Transform>();
+		Transform up_;
+		public Vector3 localPosition;
+		public Quaternion localRotation = Quaternion.identity;
+		public Vector3 localScale = Vector3.one;
+
+		public Transform parent
+		{
+			get { return up_; }
+			set { SetParent(value, true); }
+		}
+		public void SetParent(Transform p) { SetParent(p, true); }
+		public void SetParent(Transform p, bool worldPositionStays)
+		{
+			Vector3 pos = position; Quaternion rot = rotation;
+			bool was = gameObject.activeInHierarchy;
+			if (up_ != null) up_.children.Remove(this);
+			up_ = p;
+			if (p != null) p.children.Add(this);
+			if (worldPositionStays) { position = pos; rotation = rot; }
+			Engine.ActiveChanged(gameObject, was);
+		}
+		internal void AttachTo(Transform p) { up_ = p; p.children.Add(this); }
+		public Transform root { get { Transform t = this; while (t.up_ != null) t = t.up_; return t; } }
+		public int childCount { get { return children.Count; } }
+		public Transform GetChild(int i) { return children[i]; }
+		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+		public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
+		public Transform Find(string path)
+		{
+			Transform t = this;
+			foreach (string part in path.Split('/'))
+			{
+				Transform hit = null;
+				foreach (Transform c in t.children) if (c.name == part && !c.destroyed) { hit = c; break; }
+				if (hit == null) return null;
+				t = hit;
+			}
+			return t;
+		}
+		public Transform FindChild(string name) { return Find(name); }
+		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.up_) if (t == p) return true; return false; }
+		internal IEnumerable<GameObject> Tree()
+		{
+			yield return gameObject;
+			foreach (Transform c in children.ToArray()) foreach (GameObject g in c.Tree()) yield return g;
+		}
+
+		public Vector3 position
+		{
+			get { return up_ == null ? localPosition : up_.TransformPoint(localPosition); }
+			set { localPosition = up_ == null ? value : up_.InverseTransformPoint(value); }
+		}
+		public Quaternion rotation
+		{
+			get { return up_ == null ? localRotation : up_.rotation * localRotation; }
+			set { localRotation = up_ == null ? value : Quaternion.Inverse(up_.rotation) * value; }
+		}
+		public Vector3 lossyScale { get { return up_ == null ? localScale : Vector3.Scale(up_.lossyScale, localScale); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+		public Vector3 right { get { return rotation * Vector3.right; } }
+		public Vector3 up { get { return rotation * Vector3.up; } }
+
+		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
+		public Vector3 InverseTransformPoint(Vector3 p)
+		{
+			Vector3 s = lossyScale, v = Quaternion.Inverse(rotation) * (p - position);
+			return new Vector3(s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
+		}
+		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
+		public Vector3 TransformDirection(float x, float y, float z) { return rotation * new Vector3(x, y, z); }
+		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
+
+		public void Translate(Vector3 v) { Translate(v, Space.Self); }
+		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+		public void Translate(float x, float y, float z, Space s) { Translate(new Vector3(x, y, z), s); }
+		public void Translate(Vector3 v, Space s) { position += s == Space.Self ? rotation * v : v; }
+		public void Translate(Vector3 v, Transform relativeTo) { position += relativeTo != null ? relativeTo.rotation * v : v; }
+		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
+		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
+		public void Rotate(float x, float y, float z, Space s) { Rotate(new Vector3(x, y, z), s); }
+		public void Rotate(Vector3 euler, Space s)
+		{
+			Quaternion q = Quaternion.Euler(euler);
+			if (s == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
+		}
+		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+		public void Rotate(Vector3 axis, float angle, Space s)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			if (s == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
+		}
+		public void RotateAround(Vector3 point, Vector3 axis, float angle)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			position = point + q * (position - point);
+			rotation = q * rotation;
+		}
+		public void LookAt(Transform target) { LookAt(target.position); }
+		public void LookAt(Vector3 target) { rotation = Quaternion.LookRotation(target - position); }
+	}
+}
