@@ -20,8 +20,8 @@ public class KasynoS : MonoBehaviour
 		public GameObject[] Atom;
 		KulkAtom[] AtomSkr;
 
-		public BallSwitch BallSwitchComponent;
-		public BallSwitchAlt BallSwitchAltComponent;
+		public wlacznikKulki BallSwitchComponent;
+		public WylacznikUlki BallSwitchAltComponent;
 
 		public float ZarowkiLiczb;
 		public float BulbsBroken;

@@ -53,12 +53,12 @@ public class KulkAtom : MonoBehaviour
 
 	        // The pitch climbs by 0.1 per burst until it passes 1.8, then resets: for example, 1.8
 	        // becomes 1.9, and the next burst sets 0.9.
-	        if (!(CasinoAudio.idPitch > 1.8f))
-	            CasinoAudio.idPitch += 0.1f;
+	        if (!(AKasyno.idPitch > 1.8f))
+	            AKasyno.idPitch += 0.1f;
 	        else
-	            CasinoAudio.idPitch = 0.9f;
+	            AKasyno.idPitch = 0.9f;
 
-	        AudioS[3].audio.pitch = CasinoAudio.idPitch;
+	        AudioS[3].audio.pitch = AKasyno.idPitch;
 
 	 
 	        AudioS[3].audio.Play();

@@ -59,7 +59,7 @@ public class ObslMenu : MonoBehaviour
 
 	public EasyTouch EasyT;
 
-	public dom KasDom;
+	public RoomController KasDom;
 
 	public GameObject smiglo;
 

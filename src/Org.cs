@@ -13,7 +13,7 @@ public class Org : MonoBehaviour
 
 	public float FloorAchivd;
 	public float BestScore;
-	public ObslugaStoreCS StoreAppSkryp;
+	public obslugaStore StoreAppSkryp;
 
 /*---------------------------------Fabs-----------------------------*/
 	public End EndS;
@@ -329,7 +329,7 @@ public class Org : MonoBehaviour
 
 		liczbaSkraw = skrawki.Length;
 
-		DomyZestaw1S = new dom[DomyZestaw1.Length];
+		DomyZestaw1S = new RoomController[DomyZestaw1.Length];
 		for (var z=0; z<=skrawki.Length-1;z++) skrawki[z].SetActive(false);
 		
 		Glowy();
@@ -349,7 +349,7 @@ public class Org : MonoBehaviour
 		
 		for (var i=0; i<=DomyZestaw1.Length-1; i++)
 		{
-			DomyZestaw1S[i] = (dom)DomyZestaw1[i].GetComponent(typeof(dom));
+			DomyZestaw1S[i] = (RoomController)DomyZestaw1[i].GetComponent(typeof(RoomController));
 			DomyZestaw1[i].SetActiveRecursively(false);
 		}
 		
@@ -572,7 +572,7 @@ public class Org : MonoBehaviour
 	public float odlG;
 	public float odlGPow = 4.4f;
 	public GameObject[] DomyZestaw1;
-	public dom[] DomyZestaw1S;
+	public RoomController[] DomyZestaw1S;
 	public int[] Dom_Old1;
 	public int[] Dom_Old2;
 	public int[] Dom_Old3;

@@ -29,7 +29,7 @@ public class WylacznikUlki : MonoBehaviour
 	public virtual void OnTriggerEnter (Collider other)
 	{
 		if ((other.gameObject.layer==13) && !wlaczony) {
-			KasynoSkr.WSrodku=false;
+			KasynoSkr.IsInside=false;
 			KasynoSkr.Wychodze=true;
 			
 			ASourceB.audio.clip=AClip;

@@ -16,7 +16,7 @@ public class czujnikTv : MonoBehaviour
 		 || (other.gameObject.layer == 19 && other.gameObject.tag != "Wa"))
 		 if (other.gameObject.rigidbody != null)
 		 {
-		 Homer.SendMessage("MamTv", other.gameObject);
+		 Homer.SendMessage("ReceiveTv", other.gameObject);
 		 gameObject.SetActive(false);
 		 }
 	}

@@ -1,13 +1,13 @@
 /*
  * Picks a random number from 0 to 4 whenever something on layer 8 or 17 enters the trigger, and
- * plays one of three clips from the AudioHolder Skr for the values 1 to 3. blok keeps another clip
+ * plays one of three clips from the You Skr for the values 1 to 3. blok keeps another clip
  * from starting until Pocz releases it one second later.
  */
 using System;
 
 public class halkSound : UnityEngine.MonoBehaviour
 {
-    public AudioHolder Skr;
+    public You Skr;
     public int idSound;
     public bool blok = false;
     public virtual void Start() {}

@@ -16,7 +16,7 @@ public class moneta : MonoBehaviour {
 	public GameObject sprite;
 	public SphereCollider myKol;
 	public bool reset;
-	public dom MojDom;
+	public RoomController MojDom;
 	public float liczenieCzas;
 
 

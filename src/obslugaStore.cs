@@ -2,6 +2,8 @@ using UnityEngine;
 [System.Serializable]
 public class obslugaStore : MonoBehaviour
 {
+    public float KasaMn;
+
     public obslugaStore ()
     {
     }

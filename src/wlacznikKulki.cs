@@ -54,7 +54,7 @@ public class wlacznikKulki : MonoBehaviour
 			{
 				velocityMy = other.gameObject.rigidbody.velocity;
 			}
-			KasynoSkr.WSrodku = true;
+			KasynoSkr.IsInside = true;
 			ZaminiajPlayera();
 		}
 	}

@@ -75,10 +75,10 @@ public class zarowka : MonoBehaviour {
 			AnimS.Play();
 			AudioPl();
 
-			KasynoSkr.ZarRozb++;
+			KasynoSkr.BulbsBroken++;
 
-			if (KasynoSkr.ZarRozb >= KasynoSkr.ZarowkiLiczb && KasynoSkr.rozbitySejf==false)
-			KasynoKont.SendMessage("OtwSej");
+			if (KasynoSkr.BulbsBroken >= KasynoSkr.ZarowkiLiczb && KasynoSkr.rozbitySejf==false)
+			KasynoKont.SendMessage("OpenSafe");
 
 	}
 	

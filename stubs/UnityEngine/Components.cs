@@ -97,6 +97,8 @@ namespace UnityEngine
 
 	public class Light : Behaviour { public float intensity = 1, range = 10; public Color color = Color.white; }
 
+	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
+
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -112,6 +114,12 @@ namespace UnityEngine
 		public void SetLayerWeight(int layer, float w) { weights[layer] = w; }
 		public float GetLayerWeight(int layer) { float w; return weights.TryGetValue(layer, out w) ? w : 0; }
 		public void Play(string state) { values["state:"] = state; }
+		public void SetIKPosition(AvatarIKGoal g, Vector3 p) { }
+		public void SetIKRotation(AvatarIKGoal g, Quaternion r) { }
+		public void SetIKPositionWeight(AvatarIKGoal g, float w) { }
+		public void SetIKRotationWeight(AvatarIKGoal g, float w) { }
+		public void SetLookAtWeight(float w) { }
+		public void SetLookAtPosition(Vector3 p) { }
 	}
 
 	public class Camera : Behaviour

@@ -126,11 +126,12 @@ namespace UnityEngine
 
 		internal static void Register(GameObject g) { objects.Add(g); }
 		/// <summary>Takes a loaded object out of the scene: it becomes a prefab that only Instantiate copies.</summary>
-		public static void MakePrefab(GameObject g) { foreach (GameObject n in g.transform.Tree()) n.prefab = true; }
+		public static void MakePrefab(GameObject g) { g.prefab = true; }
+		public static bool IsPrefab(GameObject g) { return g.transform.root.gameObject.prefab; }
 		internal static List<GameObject> All()
 		{
 			List<GameObject> l = new List<GameObject>();
-			foreach (GameObject g in objects) if (!g.destroyed && !g.prefab) l.Add(g);
+			foreach (GameObject g in objects) if (!g.destroyed && !IsPrefab(g)) l.Add(g);
 			return l;
 		}
 		static List<Component> Components()
@@ -230,7 +231,7 @@ namespace UnityEngine
 		internal static void ActiveChanged(GameObject g, bool was)
 		{
 			bool now = g.activeInHierarchy;
-			if (was == now || loading > 0 || g.prefab) return;
+			if (was == now || loading > 0 || IsPrefab(g)) return;
 			foreach (GameObject n in g.transform.Tree())
 			{
 				if (!ActiveBelow(n, g)) continue;

@@ -91,9 +91,10 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (destroyed || prefab) return false;
-				for (Transform t = transform; t != null; t = t.parent) if (!t.gameObject.selfActive) return false;
-				return true;
+				if (destroyed) return false;
+				Transform t = transform;
+				for (; t.parent != null; t = t.parent) if (!t.gameObject.selfActive) return false;
+				return t.gameObject.selfActive && !t.gameObject.prefab;
 			}
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
@@ -287,6 +288,7 @@ namespace UnityEngine
 
 		public static void print(object message) { Debug.Log(message); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
+		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 		public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
 		public Coroutine StartCoroutine(string method, object value)
 		{

@@ -1,0 +1,71 @@
+// The host's part: the scenes that the project's scene files would hold, built by name.
+using UnityEngine;
+using static Scene;
+
+public static class Scenes
+{
+	public static void Build(string name)
+	{
+		if (name == "scena002") Scena002();
+		else MainScene();
+		Blanks();
+	}
+
+	static readonly string[] Sounds = { "MuzaMMM", "m1", "caps" };
+
+	/// <summary>The main scene: menu wheel, store, end screen, the tower's floors and the camera rig.</summary>
+	static void MainScene()
+	{
+		foreach (string s in Sounds) Resources.Register(s, Clip(s));
+		foreach (string s in new[] { "ASource1", "ASource2", "ASource3", "ASource4", "ASource5_bonusy" }) Obj(s, typeof(AudioSource));
+		Obj("spawnerStart");
+		Obj("skrCos_Lod", typeof(Cos));
+		Obj("skrCos_W", typeof(Cos));
+		Obj("Others");
+
+		GameObject cam = Obj("Camera", typeof(Camera), typeof(AudioListener));
+		cam.tag = "MainCamera";
+		cam.transform.position = new Vector3(0, 0, -10);
+		GameObject camNgui = Obj("CameraNGUI", typeof(Camera), typeof(UICamera));
+		camNgui.GetComponent<Camera>().orthographic = true;
+		GameObject kont = Obj("kont");
+		GameObject camHolder = Obj("camHolder", kont, typeof(SmoothFollow), typeof(camGlob), typeof(Animation));
+		cam.transform.parent = camHolder.transform;
+		Obj("kamHolder00", typeof(kontenerKam));
+
+		GameObject org = Obj("Org", typeof(Org), typeof(obslugaStore));
+		Org o = org.GetComponent<Org>();
+		o.AndroidWer = true;
+		o.kosci = Objs("kosc", 3, null);
+		o.DomyZestaw1 = Objs("Dom", 3, null, typeof(RoomController));
+
+		GameObject menu = Obj("Menu", typeof(ObslMenu), typeof(Store));
+		ObslMenu m = menu.GetComponent<ObslMenu>();
+		m.Cam = cam.GetComponent<Camera>();
+		m.CamNGUI = camNgui.GetComponent<Camera>();
+		m.SMSource = Obj("SMSource", typeof(AudioSource));
+		m.TouchG = Obj("TouchG");
+		m.TouchG.SetActive(false);
+		Store st = menu.GetComponent<Store>();
+		st.ObjTytul = new string[45];
+		st.ObjOpis = new string[45];
+		st.PlayerCenaObj = new float[45];
+		st.PlayerLevelObj = new int[45];
+		st.CenaUnlockLevelsTab = new float[45];
+		st.CenaAndroidUnlockLevelsTab = new float[45];
+
+		End end = Obj("End", typeof(End)).GetComponent<End>();
+		end.lewelExpVal = new float[92];
+		Achiv achiv = Obj("Achivmenty", typeof(Achiv)).GetComponent<Achiv>();
+		achiv.AchivTytul = new string[14];
+		achiv.AchivOpis = new string[14];
+		Obj("Andr", typeof(AndrObsluga), typeof(GoogleIABEventListener), typeof(AdMobAndroidEventListener));
+		GameObject touch = Obj("TouchNew", typeof(TouchNew));
+		Obj("EasyTouch", typeof(EasyTouch)).GetComponent<EasyTouch>().receivers = new[] { touch };
+	}
+
+	/// <summary>Scene "scena002": the walking hero and its street.</summary>
+	static void Scena002()
+	{
+	}
+}
