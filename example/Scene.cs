@@ -1,9 +1,11 @@
 // The host's part: what a scene file would hold. Objects are made by name, the project's components
-// added and their inspector fields set; Blanks then gives every object field left unset a blank
-// object of its type (missing art and sound are blank placeholders).
+// added and their inspector fields set; Blanks then gives every object field of a script left
+// unset a blank object of its type (missing art and sound are blank placeholders; an object named as a
+// sound source gets an AudioSource).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -46,7 +48,7 @@ public static class Scene
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents<Component>())
 			{
-				if (c is Transform) continue;
+				if (c.GetType().Assembly != typeof(Org).Assembly) continue;
 				GameObject root = made[i].transform.root.gameObject;
 				bool prefab = Engine.IsPrefab(root);
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -70,6 +72,7 @@ public static class Scene
 		if (game && holder == null && scripts.TryGetValue(t, out known)) return known;
 		if (t != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour))) return null;
 		GameObject g = Obj(name, holder);
+		if (t == typeof(GameObject) && Regex.IsMatch(name, "sour|audio|ausio|surce|AObj", RegexOptions.IgnoreCase)) g.AddComponent<AudioSource>();
 		if (t == typeof(GameObject)) return g;
 		if (t == typeof(Transform)) return g.transform;
 		if (game) g.SetActive(false);

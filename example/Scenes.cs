@@ -38,12 +38,15 @@ public static class Scenes
 		o.AndroidWer = true;
 		o.kosci = Objs("kosc", 3, null);
 		o.DomyZestaw1 = Objs("Dom", 3, null, typeof(RoomController));
+		o.Obj1ExUnLock = new bool[45];
+		o.ObjOdbloNaStale = new int[45];
 
 		GameObject menu = Obj("Menu", typeof(ObslMenu), typeof(Store));
 		ObslMenu m = menu.GetComponent<ObslMenu>();
 		m.Cam = cam.GetComponent<Camera>();
 		m.CamNGUI = camNgui.GetComponent<Camera>();
 		m.SMSource = Obj("SMSource", typeof(AudioSource));
+		m.SMSource.audio.loop = true;
 		m.TouchG = Obj("TouchG");
 		m.TouchG.SetActive(false);
 		Store st = menu.GetComponent<Store>();

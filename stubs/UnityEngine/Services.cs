@@ -81,7 +81,14 @@ namespace UnityEngine
 		public static void Log(object m) { Out.WriteLine(m); }
 		public static void LogWarning(object m) { Out.WriteLine("Warning: " + m); }
 		public static void LogError(object m) { Out.WriteLine("Error: " + m); }
-		public static void LogException(Exception e) { Engine.Exceptions.Add(e); Out.WriteLine(e); }
+		/// <summary>As the console shows it: the exception and the frames of the scripts it passed through.</summary>
+		public static void LogException(Exception e)
+		{
+			Engine.Exceptions.Add(e);
+			Out.WriteLine(e.GetType().Name + ": " + e.Message);
+			foreach (string f in (e.StackTrace ?? "").Split('\n'))
+				if (!f.Contains(" System.") && !f.Contains("UnityEngine.Engine")) Out.WriteLine(f.TrimEnd());
+		}
 		public static void DrawRay(Vector3 start, Vector3 dir) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color c) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color c, float duration) { }
