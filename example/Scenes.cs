@@ -1,8 +1,9 @@
-// The host's part: the scenes that the project's scene files would hold, built by name.
+// The host's part: the scenes that the project's scene files would hold, built by name. The main
+// scene's parts lie in the files Scenes.*.cs.
 using UnityEngine;
 using static Scene;
 
-public static class Scenes
+public static partial class Scenes
 {
 	public static void Build(string name)
 	{
@@ -65,10 +66,13 @@ public static class Scenes
 		Obj("Andr", typeof(AndrObsluga), typeof(GoogleIABEventListener), typeof(AdMobAndroidEventListener));
 		GameObject touch = Obj("TouchNew", typeof(TouchNew));
 		Obj("EasyTouch", typeof(EasyTouch)).GetComponent<EasyTouch>().receivers = new[] { touch };
+		MenuPages();
+		StorePages();
+		Run();
 	}
 
-	/// <summary>Scene "scena002": the walking hero and its street.</summary>
-	static void Scena002()
-	{
-	}
+	static partial void MenuPages();
+	static partial void StorePages();
+	static partial void Run();
+	static partial void Scena002();
 }
