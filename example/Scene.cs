@@ -37,14 +37,16 @@ public static class Scene
 		return Array.ConvertAll(objs, g => g.GetComponent<T>());
 	}
 
-	/// <summary>Gives every unset object field of every component made so far a blank of its type: the scene's
-	/// own script where there is one, else a new object named Type.field (inactive when it carries a script of
-	/// the game, so it never runs on its own). A blank for a prefab lies inside the prefab.</summary>
+	/// <summary>Gives every unset object field of every component made so far its object's own component of that
+	/// type where it has one, else a blank of its type: the scene's
+	/// own script where there is one, else a new object named Type.field (one for each script type, inactive so
+	/// that it never runs on its own). A blank for a prefab lies inside the prefab; a prefab's script
+	/// field is left to the code that finds its script at run time.</summary>
 	public static void Blanks()
 	{
-		Dictionary<Type, Component> scripts = new Dictionary<Type, Component>();
+		Dictionary<object, Component> scripts = new Dictionary<object, Component>();
 		foreach (GameObject g in made)
-			if (g.activeSelf) foreach (Component c in g.GetComponents<Component>()) if (!scripts.ContainsKey(c.GetType())) scripts[c.GetType()] = c;
+			if (g.activeInHierarchy) foreach (Component c in g.GetComponents<Component>()) if (!scripts.ContainsKey(c.GetType())) scripts[c.GetType()] = c;
 		for (int i = 0; i < made.Count; i++)
 			foreach (Component c in made[i].GetComponents<Component>())
 			{
@@ -54,14 +56,15 @@ public static class Scene
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 				{
 					if (f.GetValue(c) as Object != null || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
-					object blank = Blank(f.FieldType, c.GetType().Name + "." + f.Name, scripts, prefab ? root : null);
+					Component own = typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform) && c.GetType() != f.FieldType ? made[i].GetComponent(f.FieldType) : null;
+					object blank = own ?? Blank(f.FieldType, c.GetType().Name + "." + f.Name, scripts, prefab ? root : null);
 					if (blank != null) f.SetValue(c, blank);
 				}
 			}
 		made.Clear();
 	}
 
-	static object Blank(Type t, string name, Dictionary<Type, Component> scripts, GameObject holder)
+	static object Blank(Type t, string name, Dictionary<object, Component> scripts, GameObject holder)
 	{
 		if (t == typeof(AudioClip)) return Clip(name);
 		if (t == typeof(Material)) return new Material();
@@ -69,13 +72,16 @@ public static class Scene
 		if (t == typeof(Texture) || t == typeof(Texture2D)) return new Texture2D();
 		bool game = t.Assembly == typeof(Org).Assembly;
 		Component known;
-		if (game && holder == null && scripts.TryGetValue(t, out known)) return known;
+		object key = holder == null ? (object)t : Tuple.Create(holder, t);
+		if (game && scripts.TryGetValue(key, out known)) return known;
+		if (game && holder != null) return null;
 		if (t != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour))) return null;
 		GameObject g = Obj(name, holder);
 		if (t == typeof(GameObject) && Regex.IsMatch(name, "sour|audio|ausio|surce|AObj", RegexOptions.IgnoreCase)) g.AddComponent<AudioSource>();
 		if (t == typeof(GameObject)) return g;
 		if (t == typeof(Transform)) return g.transform;
-		if (game) g.SetActive(false);
-		return g.AddComponent(t);
+		if (!game) return g.AddComponent(t);
+		g.SetActive(false);
+		return scripts[key] = g.AddComponent(t);
 	}
 }

@@ -30,15 +30,13 @@ public static partial class Scenes
 		GameObject camNgui = Obj("CameraNGUI", typeof(Camera), typeof(UICamera));
 		camNgui.GetComponent<Camera>().orthographic = true;
 		GameObject kont = Obj("kont");
-		GameObject camHolder = Obj("camHolder", kont, typeof(SmoothFollow), typeof(camGlob), typeof(Animation));
-		cam.transform.parent = camHolder.transform;
-		Obj("kamHolder00", typeof(kontenerKam));
+		Obj("camHolder", typeof(SmoothFollow), typeof(camGlob));
+		Obj("kamHolder00");
 
 		GameObject org = Obj("Org", typeof(Org), typeof(obslugaStore));
 		Org o = org.GetComponent<Org>();
 		o.AndroidWer = true;
 		o.kosci = Objs("kosc", 3, null);
-		o.DomyZestaw1 = Objs("Dom", 3, null, typeof(RoomController));
 		o.Obj1ExUnLock = new bool[45];
 		o.ObjOdbloNaStale = new int[45];
 

@@ -15,6 +15,7 @@ namespace UnityEngine
 		static int loading;
 		static string levelToLoad;
 		static float fixedLeft;
+		static long waits;
 
 		/// <summary>Seconds of real time one frame takes (fixed, so runs repeat).</summary>
 		public static float FrameTime = 1f / 60f;
@@ -76,7 +77,7 @@ namespace UnityEngine
 				}
 			Each("Update");
 			foreach (MonoBehaviour b in Live()) if (!b.destroyed && b.gameObject.activeInHierarchy) RunInvokes(b);
-			foreach (MonoBehaviour b in Live()) if (!b.destroyed && b.gameObject.activeInHierarchy) Resume(b);
+			Resume();
 			foreach (Component c in Components()) if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed && c.gameObject.activeInHierarchy) c.Tick();
 			Each("LateUpdate");
 			Visibility();
@@ -277,7 +278,7 @@ namespace UnityEngine
 				catch (Exception e) { Debug.LogException(e); c.done = true; break; }
 				if (!moved) { c.stack.Pop(); continue; }
 				object y = top.Current;
-				c.wakeAt = Time.time; c.waitFor = null; c.frame = Time.frameCount;
+				c.wakeAt = Time.time; c.waitFor = null; c.frame = Time.frameCount; c.seq = ++waits;
 				if (y is IEnumerator) { c.stack.Push((IEnumerator)y); continue; }
 				if (y is WaitForSeconds) c.wakeAt = Time.time + ((WaitForSeconds)y).seconds;
 				else if (y is Coroutine) c.waitFor = (Coroutine)y;
@@ -285,14 +286,17 @@ namespace UnityEngine
 			}
 			c.done = true;
 		}
-		static void Resume(MonoBehaviour b)
+		// Waiting coroutines go on in the order in which they began to wait, as the engine's queue has them.
+		static void Resume()
 		{
-			foreach (Coroutine c in b.routines.ToArray())
-			{
-				if (c.done || c.frame >= Time.frameCount || Time.time < c.wakeAt || (c.waitFor != null && !c.waitFor.done)) continue;
-				Advance(c);
-			}
-			b.routines.RemoveAll(c => c.done);
+			List<Coroutine> due = new List<Coroutine>();
+			foreach (MonoBehaviour b in Live())
+				if (!b.destroyed && b.gameObject.activeInHierarchy)
+					foreach (Coroutine c in b.routines)
+						if (!c.done && c.frame < Time.frameCount && Time.time >= c.wakeAt && (c.waitFor == null || c.waitFor.done)) due.Add(c);
+			due.Sort((x, y) => x.seq.CompareTo(y.seq));
+			foreach (Coroutine c in due) if (!c.done && c.owner.routines.Contains(c)) Advance(c);
+			foreach (MonoBehaviour b in Live()) b.routines.RemoveAll(c => c.done);
 		}
 		static void RunInvokes(MonoBehaviour b)
 		{
@@ -349,7 +353,7 @@ namespace UnityEngine
 			root.transform.localPosition = pos ?? src.transform.position;
 			root.transform.localRotation = rot ?? src.transform.rotation;
 			foreach (KeyValuePair<Object, Object> p in map)
-				if (p.Key is Component) CopyFields((Component)p.Key, (Component)p.Value, map);
+				if (p.Key is Component && !(p.Key is Transform)) CopyFields((Component)p.Key, (Component)p.Value, map);
 			foreach (KeyValuePair<Object, Object> p in map) if (p.Value is Component) ((Component)p.Value).Cloned();
 			if (loading == 0) foreach (GameObject n in root.transform.Tree()) if (n.activeInHierarchy) Activate(n);
 			return root;
@@ -403,7 +407,7 @@ namespace UnityEngine
 			if (a != null)
 			{
 				Array n = (Array)a.Clone();
-				for (int i = 0; i < n.Length; i++) n.SetValue(Remap(n.GetValue(i), map), i);
+				for (int i = 0; i < n.Length && n.Rank == 1; i++) n.SetValue(Remap(n.GetValue(i), map), i);
 				return n;
 			}
 			IList l = v as IList;

@@ -276,6 +276,7 @@ namespace UnityEngine
 		internal string method;
 		internal float wakeAt;
 		internal int frame;
+		internal long seq;
 		internal Coroutine waitFor;
 		internal bool done;
 	}

@@ -23,6 +23,7 @@ namespace UnityEngine
 		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
+			if (p != null && p.IsChildOf(this)) return;
 			Vector3 pos = position; Quaternion rot = rotation;
 			bool was = gameObject.activeInHierarchy;
 			if (up_ != null) up_.children.Remove(this);
