@@ -106,7 +106,7 @@ public class AndrObsluga : MonoBehaviour
 				{
 					MenuSkr.GlMenuNr = 0;
 				}
-				else if (MenuSkr.GlMenuNr == -1)
+				else if (MenuSkr.GlMenuNr == 3)
 				{
 					MenuSkr.GlMenuNr = 0;
 				}
