@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class btnZakladkaStore : MonoBehaviour
+{
+	public int zakladka;
+
+	public Store storeS;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void OnClick()
+	{
+		storeS.PodstrId = zakladka;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
