@@ -63,7 +63,7 @@ public static partial class Scenes
 		Achiv achiv = Obj("Achivmenty", typeof(Achiv)).GetComponent<Achiv>();
 		achiv.AchivTytul = new string[14];
 		achiv.AchivOpis = new string[14];
-		Obj("Andr", typeof(AndrObsluga), typeof(GoogleIABEventListener), typeof(AdMobAndroidEventListener));
+		Obj("Andr", typeof(GoogleIABEventListener), typeof(AdMobAndroidEventListener), typeof(AndrObsluga));
 		GameObject touch = Obj("TouchNew", typeof(TouchNew));
 		Obj("EasyTouch", typeof(EasyTouch)).GetComponent<EasyTouch>().receivers = new[] { touch };
 		MenuPages();
