@@ -1,6 +1,7 @@
 /*
  * Listens to the billing plugin for AndrObsluga: JestOk when billing is there, kupioneRekl when the
- * inventory holds the remove-ads purchase, and for a purchase made sprawdz with zakup1-4 by its SKU.
+ * inventory holds the remove-ads purchase or it is just made, and for a purchase made sprawdz with
+ * zakup1-4 by its SKU.
  */
 using UnityEngine;
 using System.Collections.Generic;
@@ -47,6 +48,7 @@ public class GoogleIABEventListener : MonoBehaviour {
 		zakup2 = purchase.productId == skus[1];
 		zakup3 = purchase.productId == skus[2];
 		zakup4 = purchase.productId == skus[3];
+		if (zakup4) kupioneRekl = true;
 		sprawdz = true;
 	}
 }
