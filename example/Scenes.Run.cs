@@ -12,7 +12,6 @@ public static partial class Scenes
 	{
 		Org o = Get<Org>("Org");
 		ObslMenu m = Get<ObslMenu>("Menu");
-		if (m.MainMenu == null) m.MainMenu = Obj("MainMenu");
 		TouchNew touch = Get<TouchNew>("TouchNew");
 		GameObject camHolder = GameObject.Find("camHolder");
 		GameObject cam = GameObject.Find("Camera");
@@ -38,7 +37,7 @@ public static partial class Scenes
 
 		GameObject play = Obj("BtnPlay", typeof(btnClickMenu));
 		play.GetComponent<btnClickMenu>().przeniesDo = 4;
-		play.transform.parent = m.MainMenu.transform;
+		play.transform.parent = GameObject.Find("PageMain").transform;
 
 		Obj("btnReset", m.Gra, typeof(btnReset));
 
@@ -86,7 +85,7 @@ public static partial class Scenes
 		g.spawner = spawner.transform;
 		g.graKont = graKont.transform;
 		g.kamH00 = kamHolder00.transform;
-		g.ASourceM = o.AsourceM = Obj("ASourceM", typeof(AudioSource));
+		g.ASourceM = o.AsourceM;
 
 		// The tutorials: the first jump (two), the rocket and the casino; a tap closes one.
 		o.tut1 = Obj("tutorial1", typeof(tutorial2));
@@ -103,7 +102,19 @@ public static partial class Scenes
 		m.KasDom = domy[16].GetComponent<RoomController>();
 		m.KasDom.KasynoObj = new GameObject[15];
 		for (int i = 1; i <= 15; i++) Resources.Register("Kasyno" + i, Prefab(Obj("Kasyno" + i)));
+		RunCoins(o, domy);
+		RunDangers(o, domy);
+		RunPowerUps(o, domy);
+		RunLives(o);
+		RunCasino(o, domy);
 	}
+
+	// The parts of the run that lie in the files Scenes.Run*.cs: what the floors hold and the run's end.
+	static partial void RunCoins(Org o, GameObject[] domy);
+	static partial void RunDangers(Org o, GameObject[] domy);
+	static partial void RunPowerUps(Org o, GameObject[] domy);
+	static partial void RunLives(Org o);
+	static partial void RunCasino(Org o, GameObject[] domy);
 
 	/// <summary>The player: it walks between the walls, jumps, and with a swipe down its crusher lays a bomb
 	/// that smashes the blocks under it.</summary>
