@@ -349,7 +349,7 @@ namespace UnityEngine
 			root.transform.localPosition = pos ?? src.transform.position;
 			root.transform.localRotation = rot ?? src.transform.rotation;
 			foreach (KeyValuePair<Object, Object> p in map)
-				if (p.Key is Component) CopyFields((Component)p.Key, (Component)p.Value, map);
+				if (p.Key is Component && !(p.Key is Transform)) CopyFields((Component)p.Key, (Component)p.Value, map);
 			foreach (KeyValuePair<Object, Object> p in map) if (p.Value is Component) ((Component)p.Value).Cloned();
 			if (loading == 0) foreach (GameObject n in root.transform.Tree()) if (n.activeInHierarchy) Activate(n);
 			return root;
