@@ -244,6 +244,7 @@ namespace UnityEngine
 				r.transform.rotation = Quaternion.AngleAxis(r.angularVelocity.magnitude * dt * Mathf.Rad2Deg, r.angularVelocity) * r.transform.rotation;
 			List<Collider> own = new List<Collider>(), others = new List<Collider>();
 			foreach (Collider c in all) if (Solid(c)) (c.attachedRigidbody == r ? own : others).Add(c);
+			Depenetrate(r, own, others);
 			for (int a = 0; a < 3; a++)
 			{
 				float move = r.velocity[a] * dt;
@@ -259,6 +260,25 @@ namespace UnityEngine
 					if (push != 0) { Shift(r, a, push); r.velocity[a] = 0; break; }
 				}
 			}
+		}
+		// A body that its transform moved into a solid box is pushed out the shortest way, and stops on that axis.
+		static void Depenetrate(Rigidbody r, List<Collider> own, List<Collider> others)
+		{
+			foreach (Collider c in own)
+				foreach (Collider o in others)
+				{
+					Bounds b = c.bounds, ob = o.bounds;
+					if (!Inside(b, ob, 1e-4f)) continue;
+					int axis = 0;
+					float push = float.MaxValue;
+					for (int a = 0; a < 3; a++)
+					{
+						float up = ob.max[a] - b.min[a], down = ob.min[a] - b.max[a];
+						if (Math.Min(up, -down) < Math.Abs(push)) { push = up < -down ? up : down; axis = a; }
+					}
+					Shift(r, axis, push);
+					if (r.velocity[axis] * push < 0) r.velocity[axis] = 0;
+				}
 		}
 		static void Shift(Rigidbody r, int axis, float d)
 		{
