@@ -83,6 +83,16 @@ namespace UnityEngine
 		public void Pause() { isPlaying = false; }
 		public void Clear() { }
 		public void Emit(int count) { }
+		/// <summary>While it emits, the first collider on its stream within the particles' reach (startSpeed by
+		/// startLifetime along its forward) gets OnParticleCollision with this object, and this object with that one.</summary>
+		internal override void Tick()
+		{
+			RaycastHit hit;
+			if (!enableEmission || emissionRate <= 0 || !(isPlaying || playOnAwake)) return;
+			if (!Physics.Raycast(transform.position, transform.forward, out hit, startSpeed * startLifetime)) return;
+			Engine.Send(gameObject, "OnParticleCollision", hit.collider.gameObject, true);
+			Engine.Send(hit.collider.gameObject, "OnParticleCollision", gameObject, true);
+		}
 	}
 
 	public class ParticleEmitter : Component
@@ -103,7 +113,28 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		readonly Dictionary<int, float> weights = new Dictionary<int, float>();
+		readonly Dictionary<string, float> curveTime = new Dictionary<string, float>();
+		List<Curve> curves = new List<Curve>();
+		class Curve { public string param; public System.Func<Animator, bool> state; public float length, from, to; }
 		public float speed = 1;
+		/// <summary>A float that a clip of the controller animates (its curve bears the parameter's name): while the
+		/// state that plays the clip is on, the float is 1 from `from` to `to` seconds into each `length` of it, else 0.</summary>
+		public void AddCurve(string param, System.Func<Animator, bool> state, float length, float from, float to)
+		{
+			curves.Add(new Curve { param = param, state = state, length = length, from = from, to = to });
+		}
+		internal override void Tick()
+		{
+			foreach (Curve c in curves)
+			{
+				float t;
+				bool on = c.state(this);
+				curveTime.TryGetValue(c.param, out t);
+				t = on ? (t + Time.deltaTime * speed) % c.length : 0;
+				curveTime[c.param] = t;
+				values[c.param] = on && t >= c.from && t < c.to ? 1f : 0f;
+			}
+		}
 		public void SetBool(string n, bool v) { values[n] = v; }
 		public bool GetBool(string n) { object v; return values.TryGetValue(n, out v) && (bool)v; }
 		public void SetFloat(string n, float v) { values[n] = v; }

@@ -77,7 +77,7 @@ namespace UnityEngine
 			Each("Update");
 			foreach (MonoBehaviour b in Live()) if (!b.destroyed && b.gameObject.activeInHierarchy) RunInvokes(b);
 			foreach (MonoBehaviour b in Live()) if (!b.destroyed && b.gameObject.activeInHierarchy) Resume(b);
-			foreach (Component c in Components()) if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed && c.gameObject.activeInHierarchy) c.Tick();
+			foreach (Component c in Components()) if ((!(c is Behaviour) || ((Behaviour)c).enabled) && !c.destroyed && c.gameObject.activeInHierarchy) c.Tick();
 			Each("LateUpdate");
 			Visibility();
 			foreach (KeyValuePair<Object, float> d in doomed.ToArray())
