@@ -3,7 +3,8 @@
  * bottom, moves sideways by translating the transform, and, when canWallJump is set, refreshes the
  * side and ground raycasts, advances the jump timer, adds extra gravity and damps velocity. It
  * then handles the fire button (grab, throw or spray), the jump, the facing rotation and the
- * weapon visibility. Input arrives through the public direction, fire and jump fields. Update
+ * weapon visibility. Input arrives through the public direction, fire and jump fields, which each
+ * step copies from Organizer's KontrolX, Fire and Jump (the on-screen buttons). Update
  * copies this state into animator parameters and starts the sound and drinking coroutines, which
  * check flags so that repeated starts do nothing while one is running. Results go out through
  * Organizer's static fields.
@@ -469,6 +470,9 @@ public class PlayerMoj : MonoBehaviour
     public virtual void FixedUpdate()
     {
         bool yes = true;
+        direction = Organizer.KontrolX;
+        fire = Organizer.Fire;
+        jump = Organizer.Jump;
         TimeSlow();
         GetBottomCenter();
         Walk(direction);
