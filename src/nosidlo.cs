@@ -72,6 +72,27 @@ public Transform cel;
     {
     }
 
+    // The hands see an object they can carry (not in the second after a throw); PlayerMoj grabs it
+    // on releasing fire and sends WysylajInfoOobiekcie, and Obsluga then takes it in the hands.
+    public virtual void OnTriggerEnter (Collider other)
+    {
+        if (!SkrLudek.nosze && !SkrLudek.poczekajka && other.GetComponent(typeof(impactForce)) != null)
+        {
+            obiekt = other.gameObject;
+            SkrLudek.widzeObiekt = true;
+        }
+    }
+
+    public virtual void OnTriggerExit (Collider other)
+    {
+        if (other.gameObject == obiekt && !SkrLudek.nosze) SkrLudek.widzeObiekt = false;
+    }
+
+    public virtual void WysylajInfoOobiekcie ()
+    {
+        SkrLudek.nosze = true;
+    }
+
     new public virtual void Main ()
     {
     }
