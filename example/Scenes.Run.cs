@@ -39,12 +39,11 @@ public static partial class Scenes
 		play.GetComponent<btnClickMenu>().przeniesDo = 4;
 		play.transform.parent = GameObject.Find("PageMain").transform;
 
-		Obj("btnReset", m.Gra, typeof(btnReset));
-
 		GameObject spawner = GameObject.Find("spawnerStart");
 		spawner.transform.position = new Vector3(0, -1, 0);
 		GameObject graKont = Obj("GraKont");
 		m.Gra = Obj("Gra");
+		Obj("btnReset", m.Gra, typeof(btnReset));
 		o.GraKont = graKont;
 		o.CamGlob = camHolder;
 		o.kamHolder = camHolder.transform;

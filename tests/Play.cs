@@ -12,7 +12,8 @@ public static class Play
 	/// <summary>A fresh start of the scene, with these PlayerPrefs saved before it.</summary>
 	public static void Start(string scene = "Main", Dictionary<string, float> prefs = null)
 	{
-		string path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
+		string path = Path.Combine(Path.GetTempPath(), "prefs-" + Environment.ProcessId + ".txt");
+		File.Delete(path);
 		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", path);
 		PlayerPrefs.Reload();
 		if (prefs != null) foreach (KeyValuePair<string, float> p in prefs) PlayerPrefs.SetFloat(p.Key, p.Value);
