@@ -1,6 +1,6 @@
 // The host's part of the engine: loads a scene, runs frames, feeds input and prints what the screen
-// shows. Commands: tap NAME, swipe left|right|up|down, key escape, tilt X, wait SECONDS, show,
-// scene NAME, quit.
+// shows. Commands: tap NAME, hold NAME SECONDS, swipe left|right|up|down, key escape, tilt X,
+// wait SECONDS, show, scene NAME, quit.
 using System;
 using System.Globalization;
 using System.Text;
@@ -27,6 +27,7 @@ public static class Host
 		switch (w[0])
 		{
 			case "tap": Tap(arg); break;
+			case "hold": Hold(arg.Split(' ')[0], float.Parse(arg.Split(' ')[1], CultureInfo.InvariantCulture)); break;
 			case "swipe": Swipe(arg); break;
 			case "key": Key(arg); break;
 			case "tilt": Input.acceleration = new Vector3(float.Parse(arg, CultureInfo.InvariantCulture), 0, 0); break;
@@ -45,6 +46,29 @@ public static class Host
 		if (g == null) { Debug.Log("nothing to tap: " + name); return; }
 		UICamera.Tap(g);
 		Frames(1);
+	}
+
+	/// <summary>A finger held on the object: a touch at its place on the UI camera's screen, and NGUI's OnPress at
+	/// the start, OnPress(false) and OnClick at the end.</summary>
+	public static void Hold(string name, float seconds)
+	{
+		GameObject g = GameObject.Find(name), ui = GameObject.Find("CameraNGUI");
+		if (g == null) { Debug.Log("nothing to hold: " + name); return; }
+		Vector3 at = (ui != null ? ui.GetComponent<Camera>() : Camera.main).WorldToScreenPoint(g.transform.position);
+		Touch t = new Touch { position = at, phase = TouchPhase.Began, tapCount = 1 };
+		g.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+		for (float s = 0; s < seconds; s += Engine.FrameTime)
+		{
+			Input.touches = new[] { t };
+			Frames(1);
+			t.phase = TouchPhase.Stationary;
+		}
+		t.phase = TouchPhase.Ended;
+		Input.touches = new[] { t };
+		g.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+		g.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		Frames(1);
+		Input.touches = new Touch[0];
 	}
 
 	/// <summary>A finger drawn across the screen, for EasyTouch to read.</summary>
@@ -87,7 +111,11 @@ public static class Host
 		if (org != null)
 			s.AppendFormat(CultureInfo.InvariantCulture, "Podstrona={0} GlMenuNr={1} TotalCoins={2} CollectedCoins={3} pietro={4} Life={5} DestructScore={6} timeScale={7}\n",
 				org.Podstrona, menu != null ? menu.GlMenuNr : 0, org.TotalCoins, End.CollectedCoins, org.pietro, org.Life, End.DestructScore, Time.timeScale);
-		else s.AppendFormat("scene {0}\n", Application.loadedLevelName);
+		else
+		{
+			PlayerMoj hero = UnityEngine.Object.FindObjectOfType<PlayerMoj>();
+			s.AppendFormat("scene {0} hero={1}\n", Application.loadedLevelName, hero != null ? hero.transform.position.ToString() : "none");
+		}
 		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UILabel)))
 			s.AppendFormat("{0}: {1}\n", ((UILabel)o).name, ((UILabel)o).text);
 		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(tk2dTextMesh)))
