@@ -53,6 +53,9 @@ public class KasynoS : MonoBehaviour
 	    	OrgSkr = OrgObj.GetComponent(typeof(Org)) as Org;
 
 	        ZarowkiLiczb = Zarowki.Length;
+	        KulZetonSkr = new kulSciana[KulZeton.Length];
+	        for (int i = 0; i <= KulZeton.Length - 1; i++)
+	            KulZetonSkr[i] = KulZeton[i].GetComponent(typeof(kulSciana)) as kulSciana;
 	       
 	        // The chip count doubles as the goal that Resetowane copies into IloscDoRozw.
 	        TotalCount = KulZeton.Length;
@@ -86,11 +89,10 @@ public class KasynoS : MonoBehaviour
 
 	    void OnExit()
 	    {
+	        if (IloscDoRozw == 0 && !OrgSkr.CasClear && rozbitySejf == true && timeS < 6 )
+	        	OrgSkr.CasinoFast = true;
 	        if (IloscDoRozw == 0 && !OrgSkr.CasClear && rozbitySejf == true )
 	        	OrgSkr.CasClear = true;
-	        else
-	        	if (IloscDoRozw == 0 && !OrgSkr.CasClear && rozbitySejf == true && timeS < 6 )
-	        		OrgSkr.CasinoFast = true;
 
 	        // For example, a stay that ends at timeS 31 marks the casino as a long visit.
 	        if (timeS > 30 )
