@@ -151,7 +151,7 @@ public static partial class Scenes
 		for (int b = 0; b < 10; b++)
 		{
 			GameObject k = Obj("klocek" + b, d, typeof(BoxCollider));
-			k.layer = 8;
+			k.layer = 17;
 			k.tag = "Sciana";
 			k.transform.localPosition = new Vector3(-1.8f + b * 0.4f, 0.15f - Dlugosc, 0);
 			k.GetComponent<BoxCollider>().size = new Vector3(0.4f, 0.3f, 1);
