@@ -127,6 +127,7 @@ public static partial class Scenes
 		p.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 		You y = p.GetComponent<You>();
 		y.jumpVelocity = 5;
+		y.speed = 1.3f; // the walking pace that the bomb's hole is laid out for
 		y.lewo = true;
 		y.maska = 1 << 8 | 1 << 17;
 		y.sprite = Obj("sprite", p, typeof(tk2dSprite)).GetComponent<tk2dSprite>();
