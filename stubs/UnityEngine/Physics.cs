@@ -290,19 +290,22 @@ namespace UnityEngine
 		static void Contacts(List<Collider> all)
 		{
 			Dictionary<long, bool> now = new Dictionary<long, bool>();
-			List<Collider> moving = new List<Collider>();
-			foreach (Collider c in all) if (c.Live && c.attachedRigidbody != null) moving.Add(c);
-			foreach (Collider a in moving)
-				foreach (Collider b in all)
+			// Each live collider's box and body once a step (the bodies have moved already); a box apart goes first.
+			List<Collider> live = new List<Collider>();
+			List<Bounds> box = new List<Bounds>();
+			List<Rigidbody> body = new List<Rigidbody>();
+			foreach (Collider c in all) if (c.Live) { live.Add(c); box.Add(c.bounds); body.Add(c.attachedRigidbody); }
+			for (int i = 0; i < live.Count; i++)
+				for (int j = 0; body[i] != null && j < live.Count; j++)
 				{
-					if (a == b || !b.Live) continue;
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+					Collider a = live[i], b = live[j];
+					bool trigger = a.isTrigger || b.isTrigger;
+					if (i == j || !Inside(box[i], box[j], trigger ? 0 : -0.01f) || !b.Live) continue;
+					Rigidbody ra = body[i], rb = body[j];
 					if (ra == rb) continue;
 					long key = Key(a, b);
 					if (now.ContainsKey(key)) continue;
-					bool trigger = a.isTrigger || b.isTrigger;
 					if (!trigger && ra.isKinematic && (rb == null || rb.isKinematic)) continue;
-					if (!Inside(a.bounds, b.bounds, trigger ? 0 : -0.01f)) continue;
 					now[key] = trigger;
 					pairColliders[key] = new[] { a, b };
 					if (!pairs.ContainsKey(key)) Tell(a, b, trigger, "Enter");
