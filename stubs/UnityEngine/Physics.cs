@@ -255,7 +255,7 @@ namespace UnityEngine
 				for (int i = 0; i < n; i++)
 				{
 					Shift(r, a, move / n);
-					float push = Overlap(own, others, a, Math.Sign(move));
+					float push = Overlap(own, others, a, move / n);
 					if (push != 0) { Shift(r, a, push); r.velocity[a] = 0; break; }
 				}
 			}
@@ -264,17 +264,22 @@ namespace UnityEngine
 		{
 			Vector3 p = r.transform.position; p[axis] += d; r.transform.position = p;
 		}
-		// How far to move back along the axis so that no own box overlaps another solid box.
-		static float Overlap(List<Collider> own, List<Collider> others, int a, int sign)
+		// How far to move back along the axis so that no own box overlaps another solid box that this step ran
+		// into (one that it was in already came in from another side: it does not throw the body back along this axis).
+		static float Overlap(List<Collider> own, List<Collider> others, int a, float step)
 		{
 			float push = 0;
+			int sign = Math.Sign(step);
 			foreach (Collider c in own)
 			{
-				Bounds b = c.bounds;
+				Bounds b = c.bounds, before = b;
+				Vector3 back = Vector3.zero;
+				back[a] = step;
+				before.center -= back;
 				foreach (Collider o in others)
 				{
 					Bounds ob = o.bounds;
-					if (!Inside(b, ob, 1e-4f)) continue;
+					if (!Inside(b, ob, 1e-4f) || Inside(before, ob, 1e-4f)) continue;
 					float d = sign > 0 ? ob.min[a] - b.max[a] : ob.max[a] - b.min[a];
 					if (Math.Abs(d) > Math.Abs(push)) push = d;
 				}
