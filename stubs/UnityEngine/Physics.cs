@@ -256,7 +256,7 @@ namespace UnityEngine
 				for (int i = 0; i < n; i++)
 				{
 					Shift(r, a, move / n);
-					float push = Overlap(own, others, a, Math.Sign(move));
+					float push = Overlap(own, others, a, move / n);
 					if (push != 0) { Shift(r, a, push); r.velocity[a] = 0; break; }
 				}
 			}
@@ -284,17 +284,22 @@ namespace UnityEngine
 		{
 			Vector3 p = r.transform.position; p[axis] += d; r.transform.position = p;
 		}
-		// How far to move back along the axis so that no own box overlaps another solid box.
-		static float Overlap(List<Collider> own, List<Collider> others, int a, int sign)
+		// How far to move back along the axis so that no own box overlaps another solid box that this step ran
+		// into (one that it was in already came in from another side: it does not throw the body back along this axis).
+		static float Overlap(List<Collider> own, List<Collider> others, int a, float step)
 		{
 			float push = 0;
+			int sign = Math.Sign(step);
 			foreach (Collider c in own)
 			{
-				Bounds b = c.bounds;
+				Bounds b = c.bounds, before = b;
+				Vector3 back = Vector3.zero;
+				back[a] = step;
+				before.center -= back;
 				foreach (Collider o in others)
 				{
 					Bounds ob = o.bounds;
-					if (!Inside(b, ob, 1e-4f)) continue;
+					if (!Inside(b, ob, 1e-4f) || Inside(before, ob, 1e-4f)) continue;
 					float d = sign > 0 ? ob.min[a] - b.max[a] : ob.max[a] - b.min[a];
 					if (Math.Abs(d) > Math.Abs(push)) push = d;
 				}
@@ -310,19 +315,22 @@ namespace UnityEngine
 		static void Contacts(List<Collider> all)
 		{
 			Dictionary<long, bool> now = new Dictionary<long, bool>();
-			List<Collider> moving = new List<Collider>();
-			foreach (Collider c in all) if (c.Live && c.attachedRigidbody != null) moving.Add(c);
-			foreach (Collider a in moving)
-				foreach (Collider b in all)
+			// Each live collider's box and body once a step (the bodies have moved already); a box apart goes first.
+			List<Collider> live = new List<Collider>();
+			List<Bounds> box = new List<Bounds>();
+			List<Rigidbody> body = new List<Rigidbody>();
+			foreach (Collider c in all) if (c.Live) { live.Add(c); box.Add(c.bounds); body.Add(c.attachedRigidbody); }
+			for (int i = 0; i < live.Count; i++)
+				for (int j = 0; body[i] != null && j < live.Count; j++)
 				{
-					if (a == b || !b.Live) continue;
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+					Collider a = live[i], b = live[j];
+					bool trigger = a.isTrigger || b.isTrigger;
+					if (i == j || !Inside(box[i], box[j], trigger ? 0 : -0.01f) || !b.Live) continue;
+					Rigidbody ra = body[i], rb = body[j];
 					if (ra == rb) continue;
 					long key = Key(a, b);
 					if (now.ContainsKey(key)) continue;
-					bool trigger = a.isTrigger || b.isTrigger;
 					if (!trigger && ra.isKinematic && (rb == null || rb.isKinematic)) continue;
-					if (!Inside(a.bounds, b.bounds, trigger ? 0 : -0.01f)) continue;
 					now[key] = trigger;
 					pairColliders[key] = new[] { a, b };
 					if (!pairs.ContainsKey(key)) Tell(a, b, trigger, "Enter");
