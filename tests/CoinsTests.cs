@@ -41,7 +41,7 @@ public class CoinsTests
 	[Fact]
 	public void CoinsOfAFloorCountAndAllOfThemTakenBeforeLandingGiveTheBonus()
 	{
-		Org org = RunTests.StartRun();
+		Org org = RunTests.StartRun(0);
 		You you = Play.Find<TouchNew>().Player;
 		ResetStatics();
 
@@ -90,6 +90,10 @@ public class CoinsTests
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
 		Org org = Play.Find<Org>();
+		org.WnetrzaId = 0;
+		org.IloscPozWnetrz = 100;
+		Host.Tap("btnReset");
+		Host.Wait(1);
 		You you = Play.Find<TouchNew>().Player;
 		Assert.True(Org.PodwajaczKasy);
 		End.CollectedCoins = 0;

@@ -146,8 +146,9 @@ public class LivesTests
 		EndRun();
 
 		End end = Play.Find<End>();
+		coins = float.Parse(end.LebCons.text); // with the coins still flying to the player at the end
+		Assert.True(coins >= 120);
 		Assert.Equal(1000 + coins, org.TotalCoins);
-		Assert.Equal(coins.ToString(), end.LebCons.text);
 		Assert.Equal((1000 + coins).ToString(), Text("LabTotalCoins"));
 		Assert.Equal(floor.ToString(), end.lebFloor.text);
 		Assert.Equal(destr.ToString(), end.LebDestruct.text);

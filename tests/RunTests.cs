@@ -4,20 +4,27 @@ using Xunit;
 
 public class RunTests
 {
-	/// <summary>Play, then the intro, with the first-jump tutorial already seen.</summary>
-	public static Org StartRun()
+	/// <summary>Play, then the intro, with the first-jump tutorial already seen; given an interior, the floors
+	/// are built again all with it, as Org builds them.</summary>
+	public static Org StartRun(int wnetrze = -1)
 	{
 		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
 		Host.Wait(1.5f);
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
-		return Play.Find<Org>();
+		Org org = Play.Find<Org>();
+		if (wnetrze < 0) return org;
+		org.WnetrzaId = wnetrze;
+		org.IloscPozWnetrz = 100;
+		Host.Tap("btnReset");
+		Host.Wait(1);
+		return org;
 	}
 
 	[Fact]
 	public void PlayRunsTheIntroAndThePlayerSmashesDownThroughEndlessFloors()
 	{
-		Org org = StartRun();
+		Org org = StartRun(0);
 		You you = Play.Find<TouchNew>().Player;
 		Assert.Equal(4, org.Podstrona);
 		Assert.Same(org.PlayerWgrze, you.gameObject);
