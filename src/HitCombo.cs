@@ -64,8 +64,8 @@ public class HitCombo : MonoBehaviour
 		if(Org.hiyPolic == 3)
 			OrgS.PolicTrzy = true;
 		
-		if(Equals(OrgS.PolicPiec, 5))
-			OrgS.PolicTrzy = true;
+		if(Org.hiyPolic == 5)
+			OrgS.PolicPiec = true;
 		
 		if(OrgS.czapPolicId <= 1)
 			OrgS.czapPolicId++;
