@@ -1,0 +1,178 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+using Xunit.Abstractions;
+
+public class DangersTests
+{
+	readonly ITestOutputHelper log;
+	public DangersTests(ITestOutputHelper l) { log = l; }
+
+	/// <summary>The run as RunTests.StartRun starts it, but with plain furniture floors (Org's interior 0 for the
+	/// next floors): each test calls for its hazard.</summary>
+	static Org Bieg()
+	{
+		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
+		Host.Wait(1.5f);
+		Org org = Play.Find<Org>();
+		org.WnetrzaId = 0;
+		org.IloscPozWnetrz = 1000;
+		Host.Tap("BtnPlay");
+		Host.Wait(4.5f);
+		return org;
+	}
+
+	/// <summary>Shows an interior on a house as Org calls for one: its flag, then resetGlob.</summary>
+	static RoomController Wnetrze(Org org, int dom, System.Action<RoomController> flaga)
+	{
+		RoomController rc = org.DomyZestaw1S[dom];
+		flaga(rc);
+		rc.resetGlob = true;
+		Host.Frames(1);
+		return rc;
+	}
+
+	static bool Czekaj(System.Func<bool> az, float sekundy)
+	{
+		for (float t = 0; t < sekundy && !az(); t += 0.05f) Host.Wait(0.05f);
+		return az();
+	}
+
+	[Fact]
+	public void AnOfficerOnThePlayersFloorStrikesHimDead()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		Assert.True(you.mOnGround);
+		RoomController rc = Wnetrze(org, 0, r => r.Policja = true);
+		Assert.All(rc.Polic, p => Assert.True(p.activeInHierarchy));
+
+		Assert.True(Czekaj(() => you.zabity, 8), "the police never hit the player");
+		Assert.True(you == null);
+		Assert.True(Org.Pzabity);
+		Host.Wait(0.1f);
+		Assert.True(org.kosci[0].activeSelf);
+		Assert.Equal(org.Duszek.transform, GameObject.Find("camHolder").GetComponent<SmoothFollow>().targetTrans);
+		Assert.All(rc.Polic, p => Assert.True(p.activeSelf, "the striking officer lives on"));
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void ThreeThenFiveOfficersDownInOneComboEachEarnTheirAchievement()
+	{
+		Org org = Bieg();
+		Achiv achiv = Play.Find<Achiv>();
+		RoomController[] pietra = { Wnetrze(org, 1, r => r.Policja = true), Wnetrze(org, 2, r => r.Policja = true) };
+		Host.Wait(0.1f);
+		// A stomp on an officer's head (glowPoli) marks him hit; six go down at once.
+		foreach (RoomController rc in pietra) foreach (PoliceOfficer po in rc.PoliSkr) po.dostalem = true;
+		Host.Frames(1);
+		Assert.All(pietra, rc => Assert.All(rc.Polic, p => Assert.False(p.activeSelf)));
+		Assert.Equal(6, Org.hiyPolic);
+		Assert.True(org.PolicTrzy);
+		Assert.True(org.PolicPiec);
+		Assert.Contains(pietra[0].PoliSkr[0].HitBonus, h => h.GetComponent<HitCombo>().numerL.text == "6");
+
+		// The first popup slows the game down for a while; the second follows it.
+		Assert.True(Czekaj(() => achiv.AchivMent[0], 1));
+		Assert.False(achiv.AchivMent[1]);
+		Assert.True(Czekaj(() => achiv.AchivMent[1], 10));
+		Assert.Equal(0, Org.hiyPolic);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void TheFatSuitTakesOneHitForThePlayer()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		RoomController kuchnia = Wnetrze(org, 0, r => r.Lodowka = true);
+		Assert.True(Czekaj(() => you.grubas, 4), "the fat suit never caught the player");
+		float speed = you.speed;
+		Assert.False(kuchnia.ObjCosLod[0].activeSelf);
+
+		RoomController rc = Wnetrze(org, 0, r => { r.Lodowka = false; r.Policja = true; });
+		Assert.True(Czekaj(() => !you.grubas, 6), "the police never hit the player");
+		Assert.False(you.zabity);
+		Assert.Equal(speed + 0.7f, you.speed, 3);
+		Assert.NotNull(GameObject.Find("GrubDed(Clone)"));
+
+		Assert.True(Czekaj(() => you.zabity, 6), "the next officer spared the player");
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void TheFridgeFreezesThePlayerAndTheIceTakesTwoHits()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		RoomController kuchnia = Wnetrze(org, 0, r => r.Lodowka = true);
+		GameObject lodowka = kuchnia.LodowkaObj.transform.Find("lodowka").gameObject;
+		Assert.True(Czekaj(() => Mathf.Abs(you.transform.position.x - lodowka.transform.position.x) < 0.2f, 6));
+		Host.Swipe("down");
+		Assert.True(Czekaj(() => you.kostekLodu, 2), "the cold blast missed");
+		Assert.True(lodowka == null);
+		Assert.Equal(new Vector3(0.3f, 0.42f, 0.24f), you.kol.size);
+
+		Wnetrze(org, 1, r => r.Policja = true);
+		Assert.True(Czekaj(() => you.kostekLodu2, 6), "the police never hit the ice");
+		Assert.True(you.kostekLodu);
+		Assert.True(Czekaj(() => !you.kostekLodu, 6), "the ice never broke");
+		Assert.False(you.zabity);
+		Assert.Equal(new Vector3(0.24f, 0.24f, 0.24f), you.kol.size);
+		Assert.True(Vector3.Distance(GameObject.Find("skrCos_Lod").transform.position, you.transform.position) < 1);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void GrandmaSlapsThePlayerUpAndOutOfHisFatSuit()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		Host.Swipe("down");
+		Host.Wait(1.5f);
+		Assert.Equal(1, org.pietro);
+		Wnetrze(org, 1, r => r.Lodowka = true);
+		Assert.True(Czekaj(() => you.grubas, 4));
+		Wnetrze(org, 1, r => r.BBabcia = true);
+		float y = you.transform.position.y;
+		Assert.True(Czekaj(() => you.babciaHit, 8), "grandma never saw the player");
+		Assert.False(you.grubas);
+		Host.Wait(0.5f);
+		Assert.True(you.transform.position.y > y + 2, "not thrown up: " + you.transform.position.y);
+		Assert.False(you.zabity);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void TheLaserShrinksThePlayer()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		Wnetrze(org, 0, r => r.Laser = true);
+		Assert.True(Czekaj(() => you.Pomniejsz, 15), "the laser never hit");
+		Host.Frames(2);
+		Assert.True(Org.Maly);
+		Assert.True(you.malyJa.activeSelf);
+		Assert.Equal(new Vector3(0.12f, 0.18f, 0.24f), you.kol.size);
+		Assert.True(you.pauza);
+		Host.Wait(1.2f);
+		Assert.False(you.pauza);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void TheHelicopterComesDownAndItsRocketKillsThePlayer()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		GameObject heli = GameObject.Find("helikopter");
+		Assert.True(Czekaj(() => heli.transform.position.y < you.transform.position.y, 12), "the helicopter stayed up");
+		Assert.True(Czekaj(() => GameObject.Find("ostrzegR") != null || GameObject.Find("ostrzegL") != null, 2), "no warning");
+		Assert.True(Czekaj(() => GameObject.Find("rakietaR(Clone)") != null || GameObject.Find("rakietaL(Clone)") != null, 2), "no rocket");
+		Assert.True(Czekaj(() => you.zabity, 3), "the rocket missed");
+		Assert.True(Org.Pzabity);
+		Assert.Contains(org.Boom3Obj, b => b.activeSelf);
+		Play.NoScriptThrew();
+	}
+}
