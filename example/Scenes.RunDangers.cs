@@ -151,6 +151,50 @@ public static partial class Scenes
 			foreach (GameObject g in new[] { rc.PolicjaObj, rc.BBabciaObj, rc.LaserObj, rc.LodowkaObj }) g.SetActive(false);
 		}
 
+		// Homer crouches before his TV on house 3 (HomerObj, shown on every Reset of the house). Seeing the player
+		// he stands and walks; walking (clip "Idzie") he looks for his TV, takes it (clip "Rzuca") and throws it at
+		// the player. The TV stands at a spawner that puts it back on every Reset (wannaSpawn.nowyZrob).
+		{
+			GameObject elem = domy[3].GetComponent<RoomController>().objElem.gameObject;
+			GameObject h = Obj("Homer", elem, typeof(Homer), typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer));
+			h.transform.localPosition = new Vector3(-1.4f, naPodlodze + 0.1f, 0);
+			h.GetComponent<BoxCollider>().size = new Vector3(0.3f, 0.19f, 0.2f);
+			Homer hm = h.GetComponent<Homer>();
+			hm.KontGame = Pod("KontGame", h);
+			hm.Kont = Pod("Kont", hm.KontGame).transform;
+			hm.KontAnim = Pod("KontAnim", hm.Kont.gameObject);
+			hm.KontAnim.AddComponent<Animation>();
+			hm.KontAnim.AddComponent<HomerAnim>().homer = h;
+			Klipy(hm.KontAnim.animation, "OglTv", "Wstaje", "Stoi");
+			AnimationClip idzie = new AnimationClip("Idzie", 1), rzuca = new AnimationClip("Rzuca", 0.8f);
+			idzie.AddEvent(new AnimationEvent { functionName = "CheckTv", time = 0.1f });
+			rzuca.AddEvent(new AnimationEvent { functionName = "Grab", time = 0.2f });
+			rzuca.AddEvent(new AnimationEvent { functionName = "Throw", time = 0.5f });
+			rzuca.AddEvent(new AnimationEvent { functionName = "Koniec", time = 0.8f });
+			hm.KontAnim.animation.AddClip(idzie, "Idzie");
+			hm.KontAnim.animation.AddClip(rzuca, "Rzuca");
+			hm.HoldRZut = Pod("HoldRZut", hm.Kont.gameObject).transform;
+			hm.HoldRZut.localPosition = new Vector3(0, 0.6f, 0);
+			hm.Sensor = Trigger("czujnik", hm.KontGame, Czujnik, Vector3.zero, new Vector3(3, 0.4f, 0.2f), typeof(czujnik));
+			hm.Sensor.GetComponent<czujnik>().skr = hm;
+			hm.TvSensor = Trigger("czujnikTv", hm.KontGame, Czujnik, Vector3.zero, new Vector3(2.4f, 0.4f, 0.2f), typeof(czujnikTv));
+			hm.TvSensor.GetComponent<czujnikTv>().Homer = h;
+			hm.PuffPartikle = efekt;
+
+			GameObject tvObj = Obj("tv", typeof(tv), typeof(impactForce), typeof(wLocieKill), typeof(Rigidbody), typeof(BoxCollider));
+			tvObj.tag = "Tv";
+			tvObj.layer = 19;
+			tvObj.GetComponent<BoxCollider>().size = new Vector3(0.25f, 0.2f, 0.2f);
+			tvObj.GetComponent<tv>().forceImpact = tvObj.GetComponent<impactForce>();
+			tvObj.GetComponent<tv>().bomba = efekt;
+			GameObject spawn = Obj("tvSpawn", elem, typeof(wannaSpawn));
+			spawn.transform.localPosition = new Vector3(0, naPodlodze + 0.15f, 0);
+			spawn.GetComponent<wannaSpawn>().obiket = tvObj;
+			spawn.GetComponent<wannaSpawn>().nowyZrob = true;
+			tvObj.SetActive(false);
+			domy[3].GetComponent<RoomController>().HomerObj = new[] { h, spawn };
+		}
+
 		// The helicopter comes down after the player and, once below him, fires a rocket across (warned by a
 		// flashing sign); a rocket that hits him bursts (Org's explosions, Boom3) and smashes blocks on its way.
 		GameObject heli = Obj("helikopter", typeof(helikopter), typeof(AudioSource));

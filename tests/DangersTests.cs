@@ -175,4 +175,34 @@ public class DangersTests
 		Assert.Contains(org.Boom3Obj, b => b.activeSelf);
 		Play.NoScriptThrew();
 	}
+
+	[Fact]
+	public void HomerSeesThePlayerTakesHisTvAndThrowsItAtHim()
+	{
+		// Where the TV stands and where the throw aims are random: a fixed seed makes the run repeat.
+		Random.seed = 1;
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		Homer homer = Play.Find<Homer>();
+		GameObject.Find("helikopter").SetActive(false);
+		GameObject tv = GameObject.Find("tv");
+		Assert.True(homer.gameObject.activeInHierarchy);
+		Assert.True(tv.activeSelf);
+		// Down to his floor (house 3), landing away from him: the crusher would knock him out.
+		for (int i = 0; i < 3; i++)
+		{
+			Assert.True(Czekaj(() => you.transform.position.x > 1 && you.lewo, 7));
+			Host.Swipe("down");
+			Host.Wait(1.2f);
+		}
+		Assert.Equal(3, org.pietro);
+		Assert.True(Czekaj(() => homer.bedeRzuc, 8), "Homer never took his TV");
+		Assert.True(homer.IsVisible);
+		Assert.False(homer.DobraGlowa.activeSelf);
+		Assert.True(Czekaj(() => tv.GetComponent<wLocieKill>().wLocie, 2), "no throw");
+		Assert.Null(tv.transform.parent);
+		Assert.False(tv.rigidbody.isKinematic);
+		Assert.True(Czekaj(() => you.zabity, 2), "the TV missed");
+		Play.NoScriptThrew();
+	}
 }
