@@ -8,19 +8,7 @@ public class DangersTests
 	readonly ITestOutputHelper log;
 	public DangersTests(ITestOutputHelper l) { log = l; }
 
-	/// <summary>The run as RunTests.StartRun starts it, but with plain furniture floors (Org's interior 0 for the
-	/// next floors): each test calls for its hazard.</summary>
-	static Org Bieg()
-	{
-		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
-		Host.Wait(1.5f);
-		Org org = Play.Find<Org>();
-		org.WnetrzaId = 0;
-		org.IloscPozWnetrz = 1000;
-		Host.Tap("BtnPlay");
-		Host.Wait(4.5f);
-		return org;
-	}
+	static Org Bieg() { return RunTests.StartRun(plainFloors: true); }
 
 	/// <summary>Shows an interior on a house as Org calls for one: its flag, then resetGlob.</summary>
 	static RoomController Wnetrze(Org org, int dom, System.Action<RoomController> flaga)

@@ -4,11 +4,17 @@ using Xunit;
 
 public class RunTests
 {
-	/// <summary>Play, then the intro, with the first-jump tutorial already seen.</summary>
-	public static Org StartRun()
+	/// <summary>Play, then the intro, with the first-jump tutorial already seen. With plainFloors every floor gets
+	/// Org's interior 0 (furniture), none of the random hazards: a test calls for what it needs.</summary>
+	public static Org StartRun(bool plainFloors = false)
 	{
 		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
 		Host.Wait(1.5f);
+		if (plainFloors)
+		{
+			Play.Find<Org>().WnetrzaId = 0;
+			Play.Find<Org>().IloscPozWnetrz = 1000;
+		}
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
 		return Play.Find<Org>();
@@ -17,7 +23,7 @@ public class RunTests
 	[Fact]
 	public void PlayRunsTheIntroAndThePlayerSmashesDownThroughEndlessFloors()
 	{
-		Org org = StartRun();
+		Org org = StartRun(plainFloors: true);
 		You you = Play.Find<TouchNew>().Player;
 		Assert.Equal(4, org.Podstrona);
 		Assert.Same(org.PlayerWgrze, you.gameObject);
