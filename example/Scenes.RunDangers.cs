@@ -1,17 +1,18 @@
 // The host's part: what hurts the player in the run. Each floor's interiors hang in its own container
-// (RoomController.objElem, moved to the floor on each Reset): police officers with their baton, a grandma
-// who slaps the player up, a fat suit running about, a laser turret that fires a shrinking ball, and a
-// fridge whose cold blast freezes the player into an ice cube. Homer waits with his TV on one house; the
-// helicopter follows the player down and fires rockets across the floors.
+// (RoomController.objElem, moved to the floor on each Reset): police officers with their baton, a shooting
+// officer, a grandma who slaps the player up, a fat suit running about, a laser turret that fires a shrinking
+// ball, and a fridge whose cold blast freezes the player into an ice cube. Homer waits with his TV on one
+// house; the helicopter follows the player down and fires rockets across the floors.
 using UnityEngine;
 using static Scene;
 
 public static partial class Scenes
 {
-	const int Noga = 16, Czujnik = 14, CzujnikPolicji = 30, Zgniatacz = 10;
-
 	static partial void RunDangers(Org o, GameObject[] domy)
 	{
+		// Layers: an enemy's body (the player's bomb hits 16), sensors the player's side rays pass (14), the police
+		// sensor the player touches on the ground (30), the player's crusher (10).
+		const int Wrog = 16, Czujnik = 14, CzujnikPolicji = 30, Zgniatacz = 10;
 		Camera cam = Get<Camera>("Camera"), gui = Get<Camera>("CameraNGUI");
 		GameObject Trigger(string name, GameObject parent, int layer, Vector3 at, Vector3 size, params System.Type[] components)
 		{
@@ -75,7 +76,7 @@ public static partial class Scenes
 			rc.Polic = new GameObject[3];
 			for (int k = 0; k < rc.Polic.Length; k++)
 			{
-				GameObject p = Trigger("policjant" + k, rc.PolicjaObj, Noga, new Vector3(-1.2f + k * 1.2f, naPodlodze + 0.25f, 0), new Vector3(0.2f, 0.5f, 0.2f), typeof(PoliceOfficer), typeof(Animation));
+				GameObject p = Trigger("policjant" + k, rc.PolicjaObj, Wrog, new Vector3(-1.2f + k * 1.2f, naPodlodze + 0.25f, 0), new Vector3(0.2f, 0.5f, 0.2f), typeof(PoliceOfficer), typeof(Animation));
 				PoliceOfficer po = p.GetComponent<PoliceOfficer>();
 				po.xL = -1.6f; po.xR = 1.6f;
 				po.ideWprawo = k % 2 == 0;
@@ -86,7 +87,7 @@ public static partial class Scenes
 				po.czujnik.GetComponent<czujPolic>().matka = p;
 				po.glowa = Trigger("glowPoli", p, 0, new Vector3(0, 0.3f, 0), new Vector3(0.25f, 0.1f, 0.2f), typeof(glowPoli));
 				po.glowa.GetComponent<glowPoli>().matka = po;
-				po.zabijak = Trigger("zabijak", p, Noga, Vector3.zero, new Vector3(0.8f, 0.5f, 0.2f), typeof(zabijak));
+				po.zabijak = Trigger("zabijak", p, Wrog, Vector3.zero, new Vector3(0.8f, 0.5f, 0.2f), typeof(zabijak));
 				po.zabijak.GetComponent<zabijak>().matka = p;
 				po.zabijak.SetActive(false);
 				po.trans = p.transform;
@@ -95,9 +96,26 @@ public static partial class Scenes
 				po.HitBonus = combo;
 				rc.Polic[k] = p;
 			}
+			// The shooting officer (floors from 50 on, placed by Reset): his clip fires (event Strzal) a bullet along
+			// the floor to the left (the bullet is no child of his, which Reset turns); a stomp or a bomb ends him.
+			rc.PolStrzObj = Trigger("PolStrz", elem, Wrog, new Vector3(0, naPodlodze + 0.25f, 0), new Vector3(0.2f, 0.5f, 0.2f), typeof(StrzalK), typeof(Animation));
+			StrzalK sk = rc.PolStrzObj.GetComponent<StrzalK>();
+			sk.Kulka = Trigger("kulka", elem, Czujnik, Vector3.zero, new Vector3(0.1f, 0.1f, 0.2f), typeof(kulkaZabi));
+			sk.Kulka.SetActive(false);
+			sk.transK = sk.Kulka.transform;
+			sk.dok = Pod("dok", rc.PolStrzObj).transform;
+			sk.dok.localPosition = new Vector3(-0.2f, -0.1f, 0);
+			sk.ASource = dzwiek;
+			sk.bomba = efekt;
+			sk.HitBonus = combo;
+			AnimationClip strzal = new AnimationClip("PolStrzal", 1.5f) { wrapMode = WrapMode.Loop };
+			strzal.AddEvent(new AnimationEvent { functionName = "Strzal", time = 1 });
+			rc.PolStrzObj.animation.AddClip(strzal, "PolStrzal");
+			rc.PolStrzObj.animation.clip = strzal;
+
 			// Grandma: her eyes see the player ahead, her slap throws him up; her head and body end her.
 			rc.BBabciaObj = Obj("BBabcia", elem);
-			GameObject b = Trigger("babcia", rc.BBabciaObj, Noga, new Vector3(0.8f, naPodlodze + 0.25f, 0), new Vector3(0.2f, 0.5f, 0.2f), typeof(BabciaN), typeof(Animation));
+			GameObject b = Trigger("babcia", rc.BBabciaObj, Wrog, new Vector3(0.8f, naPodlodze + 0.25f, 0), new Vector3(0.2f, 0.5f, 0.2f), typeof(BabciaN), typeof(Animation));
 			BabciaN bn = b.GetComponent<BabciaN>();
 			bn.xL = -1.6f; bn.xR = 1.6f;
 			bn.trans = b.transform;
@@ -148,7 +166,7 @@ public static partial class Scenes
 			gr.trans = gr.transform;
 			rc.ObjCosLod = new[] { gr.gameObject };
 
-			foreach (GameObject g in new[] { rc.PolicjaObj, rc.BBabciaObj, rc.LaserObj, rc.LodowkaObj }) g.SetActive(false);
+			foreach (GameObject g in new[] { rc.PolicjaObj, rc.PolStrzObj, rc.BBabciaObj, rc.LaserObj, rc.LodowkaObj }) g.SetActive(false);
 		}
 
 		// Homer crouches before his TV on house 3 (HomerObj, shown on every Reset of the house). Seeing the player

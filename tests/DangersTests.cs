@@ -1,14 +1,18 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 public class DangersTests
 {
-	readonly ITestOutputHelper log;
-	public DangersTests(ITestOutputHelper l) { log = l; }
-
-	static Org Bieg() { return RunTests.StartRun(plainFloors: true); }
+	/// <summary>The run on furniture floors (a test calls for its hazard), from a fixed random seed so that it repeats
+	/// whatever ran before, with the helicopter parked unless the test is about it.</summary>
+	static Org Bieg(bool helikopter = false)
+	{
+		Random.seed = 1;
+		Org org = RunTests.StartRun(plainFloors: true);
+		if (!helikopter) GameObject.Find("helikopter").SetActive(false);
+		return org;
+	}
 
 	/// <summary>Shows an interior on a house as Org calls for one: its flag, then resetGlob.</summary>
 	static RoomController Wnetrze(Org org, int dom, System.Action<RoomController> flaga)
@@ -42,6 +46,20 @@ public class DangersTests
 		Assert.True(org.kosci[0].activeSelf);
 		Assert.Equal(org.Duszek.transform, GameObject.Find("camHolder").GetComponent<SmoothFollow>().targetTrans);
 		Assert.All(rc.Polic, p => Assert.True(p.activeSelf, "the striking officer lives on"));
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void TheShootingOfficersBulletKillsThePlayer()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		RoomController rc = Wnetrze(org, 0, r => r.PolSkrz = true);
+		StrzalK strzelec = rc.PolStrzObj.GetComponent<StrzalK>();
+		Assert.True(Czekaj(() => strzelec.Kulka.activeSelf, 2), "no shot");
+
+		Assert.True(Czekaj(() => you.zabity, 8), "never hit");
+		Assert.False(strzelec.Kulka.activeSelf);
 		Play.NoScriptThrew();
 	}
 
@@ -152,7 +170,7 @@ public class DangersTests
 	[Fact]
 	public void TheHelicopterComesDownAndItsRocketKillsThePlayer()
 	{
-		Org org = Bieg();
+		Org org = Bieg(helikopter: true);
 		You you = Play.Find<TouchNew>().Player;
 		GameObject heli = GameObject.Find("helikopter");
 		Assert.True(Czekaj(() => heli.transform.position.y < you.transform.position.y, 12), "the helicopter stayed up");
@@ -167,12 +185,9 @@ public class DangersTests
 	[Fact]
 	public void HomerSeesThePlayerTakesHisTvAndThrowsItAtHim()
 	{
-		// Where the TV stands and where the throw aims are random: a fixed seed makes the run repeat.
-		Random.seed = 1;
 		Org org = Bieg();
 		You you = Play.Find<TouchNew>().Player;
 		Homer homer = Play.Find<Homer>();
-		GameObject.Find("helikopter").SetActive(false);
 		GameObject tv = GameObject.Find("tv");
 		Assert.True(homer.gameObject.activeInHierarchy);
 		Assert.True(tv.activeSelf);
