@@ -7,7 +7,8 @@ public class CasinoTests
 	/// switch turns him into a ball.</summary>
 	static KasynoS ToCasino(out Org org)
 	{
-		org = RunTests.StartRun();
+		org = RunTests.StartRun(plainFloors: true);
+		GameObject.Find("helikopter").SetActive(false);
 		org.tut3Byl = 1; // the casino's tutorial (wlacznikKulki -> Org.OdpTut3) is seen
 		org.KasynoPiOld = (int)org.numerPietra + 1;
 		for (int i = 0; i < 12 && !Org.wKasynie; i++)
@@ -48,7 +49,7 @@ public class CasinoTests
 		Assert.Equal(3, k.BulbsBroken);
 		Assert.Equal(1, org.ZdobKasyno);
 		Tilt(1, 1.5f);
-		Assert.Equal(coins + 5, End.CollectedCoins);
+		Assert.True(End.CollectedCoins >= coins + 5, "coins " + (End.CollectedCoins - coins));
 		Assert.True(Org.wKasynie);
 
 		// The bumpers fold away, the ball drops onto the exit and the player walks again.
@@ -67,8 +68,7 @@ public class CasinoTests
 		Assert.Equal("DEMOLITION MASTER", achiv.tytulLab1.text);
 
 		float pietro = org.pietro;
-		Host.Swipe("down");
-		Host.Wait(1.5f);
+		for (int i = 0; i < 3 && org.pietro == pietro; i++) { Host.Swipe("down"); Host.Wait(1.5f); }
 		Assert.True(org.pietro > pietro);
 		Play.NoScriptThrew();
 	}

@@ -41,7 +41,7 @@ public class CoinsTests
 	[Fact]
 	public void CoinsOfAFloorCountAndAllOfThemTakenBeforeLandingGiveTheBonus()
 	{
-		Org org = RunTests.StartRun(0);
+		Org org = RunTests.StartRun(plainFloors: true);
 		You you = Play.Find<TouchNew>().Player;
 		ResetStatics();
 
@@ -87,13 +87,11 @@ public class CoinsTests
 		PlayerPrefs.SetFloat("tut1Byl", 1);
 		Play.Restart();
 		Host.Wait(1.5f);
-		Host.Tap("BtnPlay");
-		Host.Wait(4.5f);
 		Org org = Play.Find<Org>();
 		org.WnetrzaId = 0;
-		org.IloscPozWnetrz = 100;
-		Host.Tap("btnReset");
-		Host.Wait(1);
+		org.IloscPozWnetrz = 1000;
+		Host.Tap("BtnPlay");
+		Host.Wait(4.5f);
 		You you = Play.Find<TouchNew>().Player;
 		Assert.True(Org.PodwajaczKasy);
 		End.CollectedCoins = 0;
@@ -112,7 +110,7 @@ public class CoinsTests
 	[Fact]
 	public void ALongStreakOfSmashedBlocksShowsMegaAShortOneNiceAndLessNothing()
 	{
-		Org org = RunTests.StartRun();
+		Org org = RunTests.StartRun(plainFloors: true);
 		ResetStatics();
 		foreach (int blocks in new[] { 40, 22, 12 })
 		{

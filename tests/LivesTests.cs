@@ -6,15 +6,18 @@ using Xunit;
 
 public class LivesTests
 {
-	/// <summary>As RunTests.StartRun, with these PlayerPrefs and what the user does in the menu before Play.</summary>
+	/// <summary>As RunTests.StartRun with plain floors, with these PlayerPrefs and what the user does in the menu before Play.</summary>
 	static Org StartRun(Dictionary<string, float> prefs, Action inMenu = null)
 	{
 		prefs["tut1Byl"] = 1;
 		Play.Start(prefs: prefs);
 		Host.Wait(1.5f);
 		if (inMenu != null) inMenu();
+		Play.Find<Org>().WnetrzaId = 0;
+		Play.Find<Org>().IloscPozWnetrz = 1000;
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
+		GameObject.Find("helikopter").SetActive(false);
 		return Play.Find<Org>();
 	}
 
@@ -76,7 +79,7 @@ public class LivesTests
 	[Fact]
 	public void PauseStopsTimeAndMusicPlayResumesAndEndFinishesTheRun()
 	{
-		Org org = RunTests.StartRun();
+		Org org = RunTests.StartRun(plainFloors: true);
 		ObslMenu menu = Play.Find<ObslMenu>();
 		AudioSource music = menu.SMSource.audio;
 		You you = Play.Find<TouchNew>().Player;

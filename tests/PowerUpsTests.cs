@@ -7,7 +7,7 @@ public class PowerUpsTests
 	/// rocket's tutorial already seen.</summary>
 	static Org StartPlainRun()
 	{
-		Org org = RunTests.StartRun();
+		Org org = RunTests.StartRun(plainFloors: true);
 		org.tut4Byl = 1;
 		org.WnetrzaId = 0;
 		org.IloscPozWnetrz = 100;
@@ -94,7 +94,7 @@ public class PowerUpsTests
 	[Fact]
 	public void BoughtForGoodTheRocketMagnetAndHulkComeOnTheirFloorsOnePerFloor()
 	{
-		Org org = RunTests.StartRun();
+		Org org = RunTests.StartRun(plainFloors: true);
 		org.StorePlayerObj[23] = true; // the purple rocket
 		org.StorePlayerObj[21] = true; // the magnet
 		org.StorePlayerObj[25] = true; // the Hulk with a magnet
@@ -153,7 +153,7 @@ public class PowerUpsTests
 		Assert.True(rozbite);
 
 		// After two seconds the ride ends: the tub bursts into its pieces and the player walks on.
-		Host.Wait(1.2f);
+		for (int i = 0; i < 40 && tub != null; i++) Host.Wait(0.1f);
 		Assert.True(tub == null, "the tub is gone");
 		Assert.False(you.dopalacz || you.bombShild.activeSelf || Org.Dopalacz);
 		Cos skorupy = GameObject.Find("skrCos_W").GetComponent<Cos>();

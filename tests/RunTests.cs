@@ -4,27 +4,26 @@ using Xunit;
 
 public class RunTests
 {
-	/// <summary>Play, then the intro, with the first-jump tutorial already seen; given an interior, the floors
-	/// are built again all with it, as Org builds them.</summary>
-	public static Org StartRun(int wnetrze = -1)
+	/// <summary>Play, then the intro, with the first-jump tutorial already seen. With plainFloors every floor gets
+	/// Org's interior 0 (furniture), none of the random hazards: a test calls for what it needs.</summary>
+	public static Org StartRun(bool plainFloors = false)
 	{
 		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
 		Host.Wait(1.5f);
+		if (plainFloors)
+		{
+			Play.Find<Org>().WnetrzaId = 0;
+			Play.Find<Org>().IloscPozWnetrz = 1000;
+		}
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
-		Org org = Play.Find<Org>();
-		if (wnetrze < 0) return org;
-		org.WnetrzaId = wnetrze;
-		org.IloscPozWnetrz = 100;
-		Host.Tap("btnReset");
-		Host.Wait(1);
-		return org;
+		return Play.Find<Org>();
 	}
 
 	[Fact]
 	public void PlayRunsTheIntroAndThePlayerSmashesDownThroughEndlessFloors()
 	{
-		Org org = StartRun(0);
+		Org org = StartRun(plainFloors: true);
 		You you = Play.Find<TouchNew>().Player;
 		Assert.Equal(4, org.Podstrona);
 		Assert.Same(org.PlayerWgrze, you.gameObject);
