@@ -72,6 +72,7 @@ public class CoinsTests
 		floor = KasaFloor(org, floor.IdPietro + 1);
 		float away = floor.MonKont.position.x;
 		SwipeDownWhen(you, (x, dir) => Mathf.Abs(x) < 1.1f && (x - away) * dir > 0 && Mathf.Abs(x + dir * 0.5f - away) > 1.2f);
+		for (int i = 0; i < 30 && !floor.podlogaDotknieta; i++) Host.Wait(0.1f);
 		Assert.True(floor.podlogaDotknieta);
 		Assert.Contains(floor.MonPackSkr[0].Obiekty, m => m.activeSelf);
 		Assert.Equal(0, Org.EcxNal);

@@ -17,6 +17,7 @@ public static class Play
 		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", path);
 		PlayerPrefs.Reload();
 		if (prefs != null) foreach (KeyValuePair<string, float> p in prefs) PlayerPrefs.SetFloat(p.Key, p.Value);
+		UnityEngine.Random.Seed(1);
 		Host.Start(scene);
 	}
 
