@@ -163,6 +163,22 @@ public class CoinsTests
 	}
 
 	[Fact]
+	public void BackDuringTheFirstJumpTutorialEndsTheRunAndTheFramesGoOn()
+	{
+		Play.Start();
+		Host.Wait(1.5f);
+		Host.Tap("BtnPlay");
+		Host.Wait(3.5f);
+		Host.Key("escape");
+		float time = Time.time;
+		Host.Wait(0.5f);
+		Assert.Equal(5, Play.Find<Org>().Podstrona);
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(Time.time > time + 0.4f);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
 	public void TheRocketTutorialShowsWithTheFirstBoughtRocket()
 	{
 		Play.Start();

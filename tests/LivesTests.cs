@@ -125,6 +125,15 @@ public class LivesTests
 			Assert.False(menu.Gra.activeSelf);
 			Assert.Equal("MuzaMMM", music.clip.name);
 			Assert.True(music.isPlaying);
+
+			// A second Play in the same session gets its player again.
+			Host.Wait(7);
+			Host.Swipe("right");
+			Host.Wait(2);
+			Host.Tap("BtnPlay");
+			Host.Wait(5);
+			for (int i = 0; i < 2; i++) { Host.Swipe("down"); Host.Wait(1.5f); }
+			Assert.True(org.pietro > 0);
 			Play.NoScriptThrew();
 		}
 		finally { Org.Pauza = false; }

@@ -240,6 +240,7 @@ namespace UnityEngine
 				else
 					foreach (Component c in n.components.ToArray())
 					{
+						if (c is Animation) ((Animation)c).Stop();
 						MonoBehaviour b = c as MonoBehaviour;
 						if (b == null) continue;
 						b.routines.Clear();

@@ -10,8 +10,11 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime, time, fixedTime, unscaledDeltaTime, realtimeSinceStartup, timeSinceLevelLoad;
-		public static float timeScale = 1, fixedDeltaTime = 0.02f;
+		public static float timeScale = 1;
 		public static int frameCount;
+		static float fixedStep = 0.02f;
+		/// <summary>The engine takes no physics step of zero length: a step of 0 or less is clamped to a small minimum.</summary>
+		public static float fixedDeltaTime { get { return fixedStep; } set { fixedStep = Math.Max(value, 0.0001f); } }
 		internal static void Reset()
 		{
 			deltaTime = time = fixedTime = unscaledDeltaTime = realtimeSinceStartup = timeSinceLevelLoad = 0;
