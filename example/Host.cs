@@ -1,8 +1,10 @@
 // The host's part of the engine: loads a scene, runs frames, feeds input and prints what the screen
-// shows. Commands: tap NAME, hold NAME SECONDS, swipe left|right|up|down, key escape, tilt X,
+// shows. Commands: tap NAME, hold NAME SECONDS, swipe left|right|up|down, key NAME, tilt X,
 // wait SECONDS, show, scene NAME, quit.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -97,6 +99,8 @@ public static class Host
 	public static void Key(string key)
 	{
 		KeyCode k = (KeyCode)Enum.Parse(typeof(KeyCode), key, true);
+		// A frame with no physics step would lose the press for FixedUpdate: the press waits for one that has it.
+		while (Time.timeScale > 0 && !Engine.QuitRequested && Time.time - Time.fixedTime + Engine.FrameTime * Time.timeScale < Time.fixedDeltaTime - 1e-6f) Frames(1);
 		Input.SetKey(k, true);
 		Frames(1);
 		Input.SetKey(k, false);
@@ -116,10 +120,20 @@ public static class Host
 			PlayerMoj hero = UnityEngine.Object.FindObjectOfType<PlayerMoj>();
 			s.AppendFormat("scene {0} hero={1}\n", Application.loadedLevelName, hero != null ? hero.transform.position.ToString() : "none");
 		}
+		// What takes a tap or a press: an OnClick or OnPress receiver, or a box on the UI layer that a script reads touches on.
+		List<string> taps = new List<string>();
+		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(Component)))
+		{
+			Component c = (Component)o;
+			if (taps.Contains(c.name)) continue;
+			if (c is Collider && c.gameObject.layer == 5 || c is MonoBehaviour && (Receives(c, "OnClick") || Receives(c, "OnPress"))) taps.Add(c.name);
+		}
+		s.AppendLine("tap: " + string.Join(" ", taps));
 		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UILabel)))
 			s.AppendFormat("{0}: {1}\n", ((UILabel)o).name, ((UILabel)o).text);
 		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(tk2dTextMesh)))
 			s.AppendFormat("{0}: {1}\n", ((tk2dTextMesh)o).name, ((tk2dTextMesh)o).text);
 		return s.ToString().TrimEnd();
 	}
+	static bool Receives(Component c, string method) { return c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null; }
 }

@@ -18,6 +18,7 @@ public class MenuTests
 		Assert.Equal("MuzaMMM", menu.SMSource.audio.clip.name);
 		Assert.Equal("2", menu.timeLebHour.text);
 		Assert.Equal("1", menu.timeLebMin.text);
+		Assert.Contains("BtnPlay", Host.Show().Split('\n')[1].Split(' '));
 		Play.NoScriptThrew();
 	}
 

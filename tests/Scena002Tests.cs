@@ -96,7 +96,7 @@ public class Scena002Tests
 
 		// X fires a bullet from the gun that aims at the robot: the robot blows up and leaves its little
 		// man, who leaves a coin.
-		for (int i = 0; i < 2 && Play.Find<Pocisk>() == null; i++) Host.Key("x");
+		Host.Key("x");
 		Assert.NotNull(Play.Find<Pocisk>());
 		Assert.True(Until(() => G("robot") == null, 1));
 		Assert.Equal(org.SoundroboExplo, org.AudioSource2.audio.clip);
