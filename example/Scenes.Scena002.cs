@@ -17,7 +17,8 @@ public static partial class Scenes
 		GameObject buletR = Prefab(Street.Bullet("PociskRoboci", typeof(PociskRoboci)));
 		GameObject buletL = Prefab(Street.Bullet("PociskRoboci", typeof(PociskRoboci)));
 		buletR.GetComponent<PociskRoboci>().prawy = true;
-		buletR.GetComponent<PociskRoboci>().speed = buletL.GetComponent<PociskRoboci>().speed = 10;
+		// A robot's bullet lives 5 s: at 2.5 it flies 12.5 units, so those from the pen (x > 14) die before the spawn point.
+		buletR.GetComponent<PociskRoboci>().speed = buletL.GetComponent<PociskRoboci>().speed = 2.5f;
 		GameObject ludek = Prefab(Street.Box("ludek_zrobota", Vector3.zero, new Vector3(0.4f, 0.6f, 0.4f), true, typeof(Animator), typeof(ludek_zrobota)));
 		ludek.GetComponent<ludek_zrobota>().animations = ludek.GetComponent<Animator>();
 		ludek.GetComponent<ludek_zrobota>().moneta = coin;

@@ -555,7 +555,11 @@ public class PlayerMoj : MonoBehaviour
             poczekajka = true;
             unlockPoPusczeniu = true;
             ladujeSile = true;
+            moc = 0;
         }
+
+        // While charging, the throw's force grows with the time held, up to 1.
+        if (ladujeSile == yes) moc = Mathf.Min(moc + Time.deltaTime, 1);
 
         if ((((fire == yes) && (!nosze)) && (!poczekajka)) && (!widzeObiekt))
         {

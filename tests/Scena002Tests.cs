@@ -139,17 +139,16 @@ public class Scena002Tests
 		Assert.Contains(org.AudioSource1.audio.clip, new[] { org.AudioGaszenie1, org.AudioGaszenie2 });
 		Assert.True(Until(() => hero.silaSikawki <= 0, 1));
 
-		// The soda can: step left until the hands reach it, fire picks it up; step on to the bin and fire
-		// again drops it in.
+		// The soda can: step left until the hands reach it, fire picks it up; fire held for a second throws it
+		// from there into the bin, 4 units on.
 		Assert.True(Steps("btn1", () => hero.widzeObiekt));
 		Hold("btn3", 0.2f);
 		Host.Wait(0.1f);
 		Assert.True(hero.nosze);
 		Assert.Same(hero.nosidlo.transform, G("soda1").transform.parent);
-		Assert.True(Steps("btn1", () => hero.nosidlo.transform.position.x < -7.6f));
-		Hold("btn3", 0.2f);
-		Host.Wait(0.2f);
-		Assert.Null(G("soda1"));
+		Assert.True(hero.transform.position.x > -4);
+		Hold("btn3", 1);
+		Assert.True(Until(() => G("soda1") == null, 1), "the can fell short");
 		Assert.False(hero.nosze);
 
 		// The story: the cabinet blows, the car runs into the hydrant, the fountain knocks the UFO down, the
@@ -177,6 +176,12 @@ public class Scena002Tests
 		robotEnemy robot = G("robot").GetComponent<robotEnemy>();
 		Assert.True(Walk("btn2", () => robot.widzeCel, 5));
 		Assert.True(Until(() => hero == null, 3));
+
+		// His bullets die before the start, where the next hero stands still.
+		Assert.True(Until(() => Hero() != null, 1.5f));
+		hero = Hero();
+		Host.Wait(10);
+		Assert.True(hero != null, "shot at the start");
 		Play.NoScriptThrew();
 	}
 
