@@ -140,6 +140,10 @@ public static partial class Scenes
 		y.bomba.collider.isTrigger = true;
 		y.bomba.rigidbody.isKinematic = true;
 		y.bomba.GetComponent<bomba>().scala = 1.2f;
+		y.bomba2 = Prefab(Obj("bomba2", typeof(bomba), typeof(SphereCollider), typeof(Rigidbody)));
+		y.bomba2.collider.isTrigger = true;
+		y.bomba2.rigidbody.isKinematic = true;
+		y.bomba2.GetComponent<bomba>().scala = 1.2f;
 		return p;
 	}
 

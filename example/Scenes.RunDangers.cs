@@ -36,7 +36,7 @@ public static partial class Scenes
 		// as a body, the shrinking shock (por1) holds him still a moment.
 		You y = o.Player.GetComponent<You>();
 		y.zgniatacz.layer = Zgniatacz;
-		y.bomba.tag = "Bomba";
+		y.bomba.tag = y.bomba2.tag = "Bomba";
 		y.GrubDed = Prefab(Obj("GrubDed", typeof(Rigidbody)));
 		y.por1 = Obj("por1", o.Player, typeof(por1));
 		y.por1.GetComponent<por1>().skrYou = y;

@@ -30,7 +30,7 @@ public static partial class Scenes
 		You y = o.Player.GetComponent<You>();
 		y.KontLudekObg = Obj("KontLudekObg", o.Player, typeof(AnimSkrypt), typeof(Animation));
 		y.KontLudekObg.GetComponent<AnimSkrypt>().yosS = y;
-		foreach (string c in new[] { "ZIde1", "ZJumpStart", "ZJumpStart2" }) y.KontLudekObg.animation.AddClip(new AnimationClip(c, 0.5f), c);
+		foreach (string c in new[] { "ZIde1", "ZJumpStart", "ZJumpStart2", "ZIceee", "ZIceee2" }) y.KontLudekObg.animation.AddClip(new AnimationClip(c, 0.5f), c);
 		y.KontLudekObg.animation.AddClip(new AnimationClip("Odradzanie", 0.5f), "Odradzanie");
 
 		// Pause, play and end over the run (ObslMenu.WlaczGre shows pause only).

@@ -83,9 +83,9 @@ public class AnimSkrypt : MonoBehaviour
 				AnimMaly.Play("ZIceeM");
 			}
 		}
-		if (yosS.kostekLodu2 == flag && wKostce == flag)
+		if (yosS.kostekLodu2 == flag && wKostce == flag && !wKostce2)
 		{
-			yosS.kostekLodu2 = false;
+			wKostce2 = true;
 			if (!yosS.Pomniejsz)
 			{
 				Anim.Play("ZIceee2");
@@ -94,6 +94,7 @@ public class AnimSkrypt : MonoBehaviour
 		if (!yosS.kostekLodu && wKostce == flag)
 		{
 			wKostce = false;
+			wKostce2 = false;
 			yosS.kostekLodu2 = false;
 			if (!yosS.Pomniejsz && !yosS.Halk)
 			{
@@ -133,6 +134,8 @@ public class AnimSkrypt : MonoBehaviour
 	public bool wLocie;
 	
 	public bool wKostce;
+	
+	public bool wKostce2;
 	
 	public Animation AnimMaly;
 	

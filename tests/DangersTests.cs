@@ -108,6 +108,36 @@ public class DangersTests
 	}
 
 	[Fact]
+	public void TheFrozenPlayerSmashesOnAndTheIceTakesTwoHits()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		RoomController kuchnia = Wnetrze(org, 0, r => r.Lodowka = true);
+		kuchnia.ObjCosLod[0].SetActive(false); // the fat suit would take the first hit
+		GameObject lodowka = kuchnia.LodowkaObj.transform.Find("lodowka").gameObject;
+		Assert.True(Czekaj(() => Mathf.Abs(you.transform.position.x - lodowka.transform.position.x) < 0.2f, 6));
+		Host.Swipe("down");
+		Assert.True(Czekaj(() => you.kostekLodu, 2), "the cold blast missed");
+		float zamrozony = Time.time;
+
+		// Frozen, he falls through the hole to the next floor; his ground-pound (bomba2) still smashes it.
+		Assert.True(Czekaj(() => org.pietro == 1 && you.mOnGround, 3));
+		float destr = End.DestructScore;
+		Host.Swipe("down");
+		Assert.True(Czekaj(() => org.pietro > 1 && you.mOnGround, 3), "the ice cube smashed nothing");
+		Assert.True(End.DestructScore > destr);
+		Assert.True(you.kostekLodu);
+
+		// The police on his floor: the first hit cracks the ice, the second breaks it, before it would thaw.
+		Wnetrze(org, (int)org.pietro, r => r.Policja = true);
+		Assert.True(Czekaj(() => you.kostekLodu2, 4), "no hit cracked the ice");
+		Assert.True(Czekaj(() => !you.kostekLodu, 4), "the ice never broke");
+		Assert.True(Time.time - zamrozony < 10);
+		Assert.False(you.zabity);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
 	public void GrandmaSlapsThePlayerUpAndOutOfHisFatSuit()
 	{
 		Org org = Bieg();
