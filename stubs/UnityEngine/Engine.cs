@@ -30,10 +30,10 @@ namespace UnityEngine
 			if (--loading > 0) return;
 			foreach (GameObject g in All()) if (g.activeInHierarchy) Activate(g);
 		}
-		/// <summary>Destroys every object but those kept on load, then builds the named scene.</summary>
+		/// <summary>Destroys every object, then builds the named scene.</summary>
 		public static void LoadScene(string name)
 		{
-			foreach (GameObject g in All()) if (g.transform.parent == null && !g.keep) DestroyNow(g);
+			foreach (GameObject g in All()) if (g.transform.parent == null) DestroyNow(g);
 			objects.RemoveAll(g => g.destroyed);
 			Application.loadedLevelName = name;
 			Time.timeSinceLevelLoad = 0;
@@ -73,10 +73,9 @@ namespace UnityEngine
 				{
 					b.started = true;
 					object r = Call(b, "Start", null);
-					if (r is IEnumerator) StartRoutine(b, (IEnumerator)r, "Start");
+					if (r is IEnumerator) StartRoutine(b, (IEnumerator)r);
 				}
 			Each("Update");
-			foreach (MonoBehaviour b in Live()) if (!b.destroyed && b.gameObject.activeInHierarchy) RunInvokes(b);
 			Resume();
 			foreach (Component c in Components()) if ((!(c is Behaviour) || ((Behaviour)c).enabled) && !c.destroyed && c.gameObject.activeInHierarchy) c.Tick();
 			Each("LateUpdate");
@@ -118,7 +117,7 @@ namespace UnityEngine
 				Type p = ps.Length == 1 ? ps[0].ParameterType : null;
 				object arg = p == null ? null : p == typeof(float) ? e.floatParameter : p == typeof(int) ? e.intParameter : p == typeof(string) ? e.stringParameter : p == typeof(AnimationEvent) ? (object)e : e.objectReferenceParameter;
 				object r = Call(b, e.functionName, arg);
-				if (r is IEnumerator) StartRoutine(b, (IEnumerator)r, e.functionName);
+				if (r is IEnumerator) StartRoutine(b, (IEnumerator)r);
 			}
 			if (!any) Debug.LogError("AnimationEvent '" + e.functionName + "' on '" + g.name + "' has no receiver!");
 		}
@@ -191,7 +190,7 @@ namespace UnityEngine
 				if (b == null || b.destroyed) continue;
 				bool found;
 				object r = Call(b, name, arg, out found);
-				if (r is IEnumerator) StartRoutine(b, (IEnumerator)r, name);
+				if (r is IEnumerator) StartRoutine(b, (IEnumerator)r);
 				any |= found;
 			}
 			return any;
@@ -254,9 +253,9 @@ namespace UnityEngine
 			Call(b, b.enabled ? "OnEnable" : "OnDisable", null);
 		}
 
-		internal static Coroutine StartRoutine(MonoBehaviour b, IEnumerator e, string method)
+		internal static Coroutine StartRoutine(MonoBehaviour b, IEnumerator e)
 		{
-			Coroutine c = new Coroutine { owner = b, method = method };
+			Coroutine c = new Coroutine { owner = b };
 			if (!b.gameObject.activeInHierarchy)
 			{
 				Debug.LogError("Coroutine couldn't be started because the game object '" + b.name + "' is inactive!");
@@ -298,15 +297,6 @@ namespace UnityEngine
 			foreach (Coroutine c in due) if (!c.done && c.owner.routines.Contains(c)) Advance(c);
 			foreach (MonoBehaviour b in Live()) b.routines.RemoveAll(c => c.done);
 		}
-		static void RunInvokes(MonoBehaviour b)
-		{
-			foreach (KeyValuePair<string, float[]> i in b.invokes.ToArray())
-			{
-				if (Time.time < i.Value[0] || !b.invokes.Contains(i)) continue;
-				if (i.Value[1] < 0) b.invokes.Remove(i); else i.Value[0] += Math.Max(i.Value[1], 0.0001f);
-				Call(b, i.Key, null);
-			}
-		}
 
 		internal static void Destroy(Object o, float t) { doomed.Add(new KeyValuePair<Object, float>(o, Time.time + t)); }
 		internal static void DestroyNow(Object o)
@@ -341,7 +331,7 @@ namespace UnityEngine
 			c.destroyed = true;
 		}
 
-		internal static Object Clone(Object o, Vector3? pos, Quaternion? rot)
+		internal static Object Clone(Object o, Vector3 pos, Quaternion rot)
 		{
 			if ((object)o == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			if (o is Component) return Map(Clone(((Component)o).gameObject, pos, rot), o);
@@ -350,8 +340,8 @@ namespace UnityEngine
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject root = Copy(src, null, map);
 			root.name = src.name + "(Clone)";
-			root.transform.localPosition = pos ?? src.transform.position;
-			root.transform.localRotation = rot ?? src.transform.rotation;
+			root.transform.localPosition = pos;
+			root.transform.localRotation = rot;
 			foreach (KeyValuePair<Object, Object> p in map)
 				if (p.Key is Component && !(p.Key is Transform)) CopyFields((Component)p.Key, (Component)p.Value, map);
 			foreach (KeyValuePair<Object, Object> p in map) if (p.Value is Component) ((Component)p.Value).Cloned();

@@ -3,26 +3,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum HideFlags { None }
 
 	public class SerializeField : Attribute { }
-	public class HideInInspector : Attribute { }
-	public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	public class AddComponentMenu : Attribute { public AddComponentMenu(string s) { } }
-	public class ExecuteInEditMode : Attribute { }
-	public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
 
 	public class Object
 	{
 		internal bool destroyed;
 		string objName;
 		public virtual string name { get { return objName; } set { objName = value; } }
-		public HideFlags hideFlags;
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -40,15 +32,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object o) { Destroy(o, 0); }
 		public static void Destroy(Object o, float t) { if ((object)o != null) Engine.Destroy(o, t); }
-		public static void DestroyImmediate(Object o) { if ((object)o != null) Engine.DestroyNow(o); }
-		public static void DontDestroyOnLoad(Object o)
-		{
-			GameObject g = o as GameObject ?? (o is Component ? ((Component)o).gameObject : null);
-			if (g != null) g.transform.root.gameObject.keep = true;
-		}
-		public static Object Instantiate(Object o) { return Engine.Clone(o, null, null); }
 		public static Object Instantiate(Object o, Vector3 position, Quaternion rotation) { return Engine.Clone(o, position, rotation); }
-		public static T Instantiate<T>(T o) where T : Object { return (T)Engine.Clone(o, null, null); }
 		public static Object FindObjectOfType(Type t)
 		{
 			foreach (GameObject g in Engine.All())
@@ -68,12 +52,11 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool selfActive = true, keep, prefab;
+		internal bool selfActive = true, prefab;
 		internal bool awoken;
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -82,7 +65,6 @@ namespace UnityEngine
 			components.Add(t);
 			Engine.Register(this);
 		}
-		public GameObject(string name, params Type[] types) : this(name) { foreach (Type t in types) AddComponent(t); }
 
 		public Transform transform { get { return (Transform)components[0]; } }
 		public GameObject gameObject { get { return this; } }
@@ -97,7 +79,6 @@ namespace UnityEngine
 				return t.gameObject.selfActive && !t.gameObject.prefab;
 			}
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value)
 		{
 			if (selfActive == value) return;
@@ -110,7 +91,6 @@ namespace UnityEngine
 			foreach (Transform c in transform.children.ToArray()) c.gameObject.SetActiveRecursively(value);
 			SetActive(value);
 		}
-		public bool CompareTag(string t) { return tag == t; }
 
 		public Component AddComponent(Type t)
 		{
@@ -132,33 +112,10 @@ namespace UnityEngine
 			foreach (Component c in components) if (c is T && !c.destroyed) return c as T;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (c.GetType().Name == type && !c.destroyed) return c;
-			return null;
-		}
 		public T[] GetComponents<T>() where T : class
 		{
 			List<T> l = new List<T>();
 			foreach (Component c in components) if (c is T && !c.destroyed) l.Add(c as T);
-			return l.ToArray();
-		}
-		public T GetComponentInChildren<T>() where T : class
-		{
-			T[] all = GetComponentsInChildren<T>();
-			return all.Length > 0 ? all[0] : null;
-		}
-		public Component GetComponentInChildren(Type t)
-		{
-			foreach (GameObject g in transform.Tree()) if (g.activeInHierarchy) { Component c = g.GetComponent(t); if (c != null) return c; }
-			return null;
-		}
-		public T[] GetComponentsInChildren<T>() where T : class { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class
-		{
-			List<T> l = new List<T>();
-			foreach (GameObject g in transform.Tree())
-				if (includeInactive || g.activeInHierarchy) l.AddRange(g.GetComponents<T>());
 			return l.ToArray();
 		}
 
@@ -169,14 +126,6 @@ namespace UnityEngine
 		{
 			if (!Engine.Send(this, method, value, true) && o == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + method + " has no receiver!");
-		}
-		public void BroadcastMessage(string method) { BroadcastMessage(method, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string method, object value) { BroadcastMessage(method, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string method, object value, SendMessageOptions o)
-		{
-			bool any = false;
-			foreach (GameObject g in transform.Tree()) if (g.activeInHierarchy) any |= Engine.Send(g, method, value, true);
-			if (!any && o == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + method + " has no receiver!");
 		}
 
 		public static GameObject Find(string name)
@@ -210,8 +159,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 	}
 
 	public class Component : Object
@@ -222,33 +169,16 @@ namespace UnityEngine
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
-		public bool CompareTag(string t) { return owner.tag == t; }
 		public Component GetComponent(Type t) { return owner.GetComponent(t); }
 		public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
-		public Component GetComponent(string t) { return owner.GetComponent(t); }
-		public T[] GetComponents<T>() where T : class { return owner.GetComponents<T>(); }
 		/// <summary>What the engine does to this component each frame, after the scripts' Update.</summary>
 		internal virtual void Tick() { }
 		/// <summary>After Instantiate copied the fields: a stand-in gives the clone its own state.</summary>
 		internal virtual void Cloned() { }
-		public T GetComponentInChildren<T>() where T : class { return owner.GetComponentInChildren<T>(); }
-		public Component GetComponentInChildren(Type t) { return owner.GetComponentInChildren(t); }
-		public T[] GetComponentsInChildren<T>() where T : class { return owner.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class { return owner.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string m) { owner.SendMessage(m); }
-		public void SendMessage(string m, object v) { owner.SendMessage(m, v); }
-		public void SendMessage(string m, SendMessageOptions o) { owner.SendMessage(m, o); }
-		public void SendMessage(string m, object v, SendMessageOptions o) { owner.SendMessage(m, v, o); }
-		public void BroadcastMessage(string m) { owner.BroadcastMessage(m); }
-		public void BroadcastMessage(string m, object v) { owner.BroadcastMessage(m, v); }
 		public AudioSource audio { get { return owner.audio; } }
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 		public Animation animation { get { return owner.animation; } }
-		public Renderer renderer { get { return owner.renderer; } }
 		public Collider collider { get { return owner.collider; } }
-		public Camera camera { get { return owner.camera; } }
-		public ParticleSystem particleSystem { get { return owner.particleSystem; } }
-		public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
 	}
 
 	public class Behaviour : Component
@@ -267,13 +197,10 @@ namespace UnityEngine
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForFixedUpdate : YieldInstruction { }
-	public class WaitForEndOfFrame : YieldInstruction { }
 	public class Coroutine : YieldInstruction
 	{
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal MonoBehaviour owner;
-		internal string method;
 		internal float wakeAt;
 		internal int frame;
 		internal long seq;
@@ -284,29 +211,11 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal readonly List<Coroutine> routines = new List<Coroutine>();
-		internal readonly List<KeyValuePair<string, float[]>> invokes = new List<KeyValuePair<string, float[]>>();
 		internal bool awoken, started;
 
 		public static void print(object message) { Debug.Log(message); }
-		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
-		public Coroutine StartCoroutine(string method, object value)
-		{
-			MethodInfo m = Engine.Method(GetType(), method);
-			object r = m == null ? null : m.GetParameters().Length == 1 ? m.Invoke(this, new[] { value }) : m.Invoke(this, null);
-			return r is IEnumerator ? Engine.StartRoutine(this, (IEnumerator)r, method) : null;
-		}
-		public void StopCoroutine(string method) { foreach (Coroutine c in routines) if (c.method == method) c.done = true; }
-		public void StopAllCoroutines() { foreach (Coroutine c in routines) c.done = true; }
-		public void Invoke(string method, float time) { InvokeRepeating(method, time, -1); }
-		public void InvokeRepeating(string method, float time, float rate)
-		{
-			invokes.Add(new KeyValuePair<string, float[]>(method, new[] { Time.time + time, rate }));
-		}
-		public void CancelInvoke() { invokes.Clear(); }
-		public void CancelInvoke(string method) { invokes.RemoveAll(i => i.Key == method); }
-		public bool IsInvoking(string method) { return invokes.Exists(i => i.Key == method); }
 	}
 }
 
