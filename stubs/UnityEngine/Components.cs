@@ -8,7 +8,6 @@ namespace UnityEngine
 	public class AudioClip : Object
 	{
 		public float length = 1;
-		public AudioClip() { }
 		public AudioClip(string name) { this.name = name; }
 	}
 
@@ -16,11 +15,9 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1, pitch = 1, time;
-		public bool loop, mute, playOnAwake = true;
+		public bool loop;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; time = 0; }
-		public void PlayOneShot(AudioClip c) { }
-		public void PlayOneShot(AudioClip c, float v) { }
 		public void Stop() { isPlaying = false; }
 		public void Pause() { isPlaying = false; }
 		internal override void Tick()
@@ -34,27 +31,23 @@ namespace UnityEngine
 	public class AudioListener : Behaviour
 	{
 		public static float volume = 1;
-		public static bool pause;
 	}
 
 	public class Material : Object
 	{
 		public Color color = Color.white;
 		public Texture mainTexture;
-		public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
 		public Material() { }
 		public Material(Material m) { color = m.color; mainTexture = m.mainTexture; }
 	}
-	public class Texture : Object { public int width, height; }
+	public class Texture : Object { }
 	public class Texture2D : Texture { }
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material material = new Material(), sharedMaterial;
-		public Material[] materials = new Material[0];
+		public Material material = new Material();
 		internal bool seen;
-		public bool isVisible { get { return seen; } }
 		public Bounds bounds
 		{
 			get
@@ -66,23 +59,16 @@ namespace UnityEngine
 		internal override void Cloned() { material = new Material(material); }
 	}
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
-	public class TrailRenderer : Renderer { public float time = 1, startWidth = 1, endWidth = 1; }
-	public class LineRenderer : Renderer { }
-	public class ParticleRenderer : Renderer { }
+	public class TrailRenderer : Renderer { public float time = 1; }
 
 	public class ParticleSystem : Component
 	{
 		public bool loop = true, playOnAwake = true, enableEmission = true;
-		public float emissionRate = 10, startSpeed = 1, startSize = 1, startLifetime = 1, duration = 1, playbackSpeed = 1;
+		public float emissionRate = 10, startSpeed = 1, startSize = 1, startLifetime = 1;
 		public Color startColor = Color.white;
 		public bool isPlaying { get; private set; }
-		public bool isStopped { get { return !isPlaying; } }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void Clear() { }
-		public void Emit(int count) { }
 		/// <summary>While it emits, the first collider on its stream within the particles' reach (startSpeed by
 		/// startLifetime along its forward) gets OnParticleCollision with this object, and this object with that one.</summary>
 		internal override void Tick()
@@ -97,22 +83,15 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true, enabled = true;
-		public float minEmission, maxEmission, minSize, maxSize, minEnergy, maxEnergy;
-		public Vector3 worldVelocity, localVelocity;
-		public void Emit() { }
-		public void Emit(int count) { }
-		public void ClearParticles() { }
+		public bool emit = true;
+		public Vector3 localVelocity;
 	}
 
-	public class Light : Behaviour { public float intensity = 1, range = 10; public Color color = Color.white; }
-
-	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
+	public enum AvatarIKGoal { LeftHand }
 
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
-		readonly Dictionary<int, float> weights = new Dictionary<int, float>();
 		readonly Dictionary<string, float> curveTime = new Dictionary<string, float>();
 		List<Curve> curves = new List<Curve>();
 		class Curve { public string param; public System.Func<Animator, bool> state; public float length, from, to; }
@@ -139,12 +118,7 @@ namespace UnityEngine
 		public bool GetBool(string n) { object v; return values.TryGetValue(n, out v) && (bool)v; }
 		public void SetFloat(string n, float v) { values[n] = v; }
 		public float GetFloat(string n) { object v; return values.TryGetValue(n, out v) ? (float)v : 0; }
-		public void SetInteger(string n, int v) { values[n] = v; }
-		public int GetInteger(string n) { object v; return values.TryGetValue(n, out v) ? (int)v : 0; }
-		public void SetTrigger(string n) { values[n] = true; }
-		public void SetLayerWeight(int layer, float w) { weights[layer] = w; }
-		public float GetLayerWeight(int layer) { float w; return weights.TryGetValue(layer, out w) ? w : 0; }
-		public void Play(string state) { values["state:"] = state; }
+		public void SetLayerWeight(int layer, float w) { }
 		public void SetIKPosition(AvatarIKGoal g, Vector3 p) { }
 		public void SetIKRotation(AvatarIKGoal g, Quaternion r) { }
 		public void SetIKPositionWeight(AvatarIKGoal g, float w) { }
@@ -156,10 +130,7 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public bool orthographic;
-		public float orthographicSize = 5, fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000, depth;
-		public Color backgroundColor;
-		public int cullingMask = -1;
-		public Rect rect = new Rect(0, 0, 1, 1);
+		public float orthographicSize = 5, fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000;
 		public static Camera main
 		{
 			get
@@ -215,6 +186,5 @@ namespace UnityEngine
 	{
 		public Vector3 origin, direction;
 		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-		public Vector3 GetPoint(float d) { return origin + direction * d; }
 	}
 }
