@@ -6,14 +6,14 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, Acceleration, Impulse }
 
 	[Flags]
 	public enum RigidbodyConstraints
 	{
-		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8,
-		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
-		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+		FreezePositionX = 2, FreezePositionZ = 8,
+		FreezeRotationX = 16, FreezeRotationY = 32,
+		FreezeRotation = 112
 	}
 
 	public struct LayerMask
@@ -25,18 +25,14 @@ namespace UnityEngine
 
 	public struct ContactPoint
 	{
-		public Vector3 point, normal;
-		public Collider thisCollider, otherCollider;
+		public Vector3 point;
 	}
 
 	public class Collision
 	{
 		public Collider collider;
-		public Vector3 relativeVelocity;
 		public ContactPoint[] contacts;
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
 	}
 
 	public struct RaycastHit
@@ -45,13 +41,11 @@ namespace UnityEngine
 		public float distance;
 		public Collider collider;
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
-		public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled = true, isTrigger;
-		public Material material;
 		internal virtual Bounds Local() { return new Bounds(Vector3.zero, Vector3.one); }
 		/// <summary>The world box around the collider: its local box through the transform.</summary>
 		public Bounds bounds
@@ -105,25 +99,14 @@ namespace UnityEngine
 		}
 	}
 
-	public class MeshCollider : BoxCollider { public bool convex; }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
 		public float mass = 1, drag, angularDrag = 0.05f;
-		public bool isKinematic, useGravity = true, detectCollisions = true;
+		public bool isKinematic, useGravity = true;
 		public RigidbodyConstraints constraints;
-		public bool freezeRotation
-		{
-			get { return (constraints & RigidbodyConstraints.FreezeRotation) == RigidbodyConstraints.FreezeRotation; }
-			set { if (value) constraints |= RigidbodyConstraints.FreezeRotation; else constraints &= ~RigidbodyConstraints.FreezeRotation; }
-		}
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-		public void MovePosition(Vector3 p) { transform.position = p; }
 
-		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
 		public void AddForce(Vector3 f, ForceMode mode)
 		{
@@ -134,24 +117,18 @@ namespace UnityEngine
 				case ForceMode.Force: velocity += f * (dt / mass); break;
 				case ForceMode.Acceleration: velocity += f * dt; break;
 				case ForceMode.Impulse: velocity += f / mass; break;
-				default: velocity += f; break;
 			}
 		}
-		public void AddRelativeForce(Vector3 f) { AddForce(transform.TransformDirection(f), ForceMode.Force); }
 		public void AddRelativeForce(Vector3 f, ForceMode mode) { AddForce(transform.TransformDirection(f), mode); }
-		public void AddForceAtPosition(Vector3 f, Vector3 p) { AddForce(f, ForceMode.Force); }
 		public void AddForceAtPosition(Vector3 f, Vector3 p, ForceMode mode) { AddForce(f, mode); }
-		public void AddTorque(Vector3 t) { AddTorque(t, ForceMode.Force); }
 		public void AddTorque(Vector3 t, ForceMode mode)
 		{
 			if (isKinematic) return;
-			angularVelocity += mode == ForceMode.Force ? t * (Time.fixedDeltaTime / mass) : mode == ForceMode.Acceleration ? t * Time.fixedDeltaTime : mode == ForceMode.Impulse ? t / mass : t;
+			angularVelocity += mode == ForceMode.Force ? t * (Time.fixedDeltaTime / mass) : mode == ForceMode.Acceleration ? t * Time.fixedDeltaTime : t / mass;
 		}
-		public void AddRelativeTorque(Vector3 t) { AddTorque(transform.TransformDirection(t), ForceMode.Force); }
 		public void AddRelativeTorque(Vector3 t, ForceMode mode) { AddTorque(transform.TransformDirection(t), mode); }
 		public void AddRelativeTorque(float x, float y, float z, ForceMode mode) { AddRelativeTorque(new Vector3(x, y, z), mode); }
 		/// <summary>Pushes the body away from the point, less with distance, none beyond the radius.</summary>
-		public void AddExplosionForce(float force, Vector3 at, float radius) { AddExplosionForce(force, at, radius, 0, ForceMode.Force); }
 		public void AddExplosionForce(float force, Vector3 at, float radius, float upwards) { AddExplosionForce(force, at, radius, upwards, ForceMode.Force); }
 		public void AddExplosionForce(float force, Vector3 at, float radius, float upwards, ForceMode mode)
 		{
@@ -160,9 +137,6 @@ namespace UnityEngine
 			if (radius > 0 && dist > radius) return;
 			AddForce(d.normalized * force * (radius > 0 ? 1 - dist / radius : 1), mode);
 		}
-		public void Sleep() { velocity = angularVelocity = Vector3.zero; }
-		public void WakeUp() { }
-		public bool IsSleeping() { return velocity.sqrMagnitude < 1e-6f; }
 	}
 
 	public static class Physics
@@ -172,13 +146,11 @@ namespace UnityEngine
 		static readonly Dictionary<long, bool> pairs = new Dictionary<long, bool>();
 		static readonly Dictionary<long, Collider[]> pairColliders = new Dictionary<long, Collider[]>();
 
-		public static bool Raycast(Vector3 origin, Vector3 dir) { RaycastHit h; return Raycast(origin, dir, out h, Mathf.Infinity, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 dir, float distance) { RaycastHit h; return Raycast(origin, dir, out h, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 dir, float distance, int mask) { RaycastHit h; return Raycast(origin, dir, out h, distance, mask); }
 		public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit) { return Raycast(origin, dir, out hit, Mathf.Infinity, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit, float distance) { return Raycast(origin, dir, out hit, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray.origin, ray.direction, out hit, Mathf.Infinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray.origin, ray.direction, out hit, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int mask) { return Raycast(ray.origin, ray.direction, out hit, distance, mask); }
 		/// <summary>The nearest collider box on the ray within the distance, of a layer in the mask; a box that holds the origin is not hit.</summary>
 		public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit, float distance, int mask)
@@ -359,12 +331,9 @@ namespace UnityEngine
 			object arg = other;
 			if (!trigger)
 			{
-				Rigidbody rs = self.attachedRigidbody, ro = other.attachedRigidbody;
-				Vector3 v = (rs != null ? rs.velocity : Vector3.zero) - (ro != null ? ro.velocity : Vector3.zero);
 				Bounds sb = self.bounds, ob = other.bounds;
 				Vector3 point = Vector3.Max(sb.min, ob.min) * 0.5f + Vector3.Min(sb.max, ob.max) * 0.5f;
-				Vector3 normal = (sb.center - ob.center).normalized;
-				arg = new Collision { collider = other, relativeVelocity = v, contacts = new[] { new ContactPoint { point = point, normal = normal, thisCollider = self, otherCollider = other } } };
+				arg = new Collision { collider = other, contacts = new[] { new ContactPoint { point = point } } };
 			}
 			string name = (trigger ? "OnTrigger" : "OnCollision") + phase;
 			Engine.Send(self.gameObject, name, arg, true);
