@@ -29,13 +29,12 @@ namespace UnityEngine
 		public TouchPhase phase;
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, LeftArrow, RightArrow, UpArrow, DownArrow, X, Z }
+	public enum KeyCode { Escape, X, Z }
 
 	/// <summary>Input as the host sets it for the coming frame.</summary>
 	public static class Input
 	{
 		static readonly HashSet<string> held = new HashSet<string>(), down = new HashSet<string>();
-		static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		public static Touch[] touches = new Touch[0];
 		public static Vector3 acceleration, mousePosition;
 		public static int touchCount { get { return touches.Length; } }
@@ -48,38 +47,30 @@ namespace UnityEngine
 			if (!pressed) held.Remove(key);
 		}
 		public static void SetKey(KeyCode key, bool pressed) { SetKey(key.ToString(), pressed); }
-		public static void SetAxis(string name, float value) { axes[name] = value; }
 		public static bool GetKey(string key) { return held.Contains(key.ToLowerInvariant()); }
 		public static bool GetKey(KeyCode key) { return GetKey(key.ToString()); }
 		public static bool GetKeyDown(string key) { return down.Contains(key.ToLowerInvariant()); }
-		public static bool GetKeyDown(KeyCode key) { return GetKeyDown(key.ToString()); }
-		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0; }
+		public static float GetAxis(string name) { return 0; }
 		internal static void EndFrame() { down.Clear(); }
 	}
 
 	public static class Screen
 	{
 		public static int width = 1280, height = 720;
-		public static bool sleepTimeout;
 	}
-
-	public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
 
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
 		public static string loadedLevelName = "";
-		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static void Quit() { Debug.Log("Application.Quit"); Engine.QuitRequested = true; }
 		public static void LoadLevel(string name) { Engine.RequestLevel(name); }
-		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 	}
 
 	public static class Debug
 	{
 		public static TextWriter Out = Console.Out;
 		public static void Log(object m) { Out.WriteLine(m); }
-		public static void LogWarning(object m) { Out.WriteLine("Warning: " + m); }
 		public static void LogError(object m) { Out.WriteLine("Error: " + m); }
 		/// <summary>As the console shows it: the exception and the frames of the scripts it passed through.</summary>
 		public static void LogException(Exception e)
@@ -89,10 +80,7 @@ namespace UnityEngine
 			foreach (string f in (e.StackTrace ?? "").Split('\n'))
 				if (!f.Contains(" System.") && !f.Contains("UnityEngine.Engine")) Out.WriteLine(f.TrimEnd());
 		}
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void DrawRay(Vector3 start, Vector3 dir, Color c) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color c, float duration) { }
-		public static void DrawLine(Vector3 a, Vector3 b) { }
 		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
 	}
 
@@ -131,8 +119,6 @@ namespace UnityEngine
 		}
 		static string Get(string key) { string v; return Data.TryGetValue(key, out v) ? v : null; }
 		public static bool HasKey(string key) { return Data.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Data.Remove(key)) Save(); }
-		public static void DeleteAll() { Data.Clear(); Save(); }
 		public static void Save()
 		{
 			List<string> lines = new List<string>();
@@ -161,7 +147,6 @@ namespace UnityEngine
 			if (assets.TryGetValue(path, out o)) return o;
 			return null;
 		}
-		public static Object Load(string path, Type t) { Object o = Load(path); return t.IsInstanceOfType(o) ? o : null; }
 		public static void UnloadUnusedAssets() { }
 	}
 }
