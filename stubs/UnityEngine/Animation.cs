@@ -5,16 +5,14 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-	public enum PlayMode { StopSameLayer, StopAll }
+	public enum WrapMode { Default = 0, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum PlayMode { StopSameLayer }
 	public enum QueueMode { CompleteOthers, PlayNow }
 
 	public class AnimationEvent
 	{
-		public string functionName = "", stringParameter = "";
-		public float time, floatParameter;
-		public int intParameter;
-		public Object objectReferenceParameter;
+		public string functionName = "";
+		public float time;
 	}
 
 	public class AnimationClip : Object
@@ -22,7 +20,6 @@ namespace UnityEngine
 		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
 		public float length = 1;
 		public WrapMode wrapMode;
-		public AnimationClip() { }
 		public AnimationClip(string name, float length) { this.name = name; this.length = length; }
 		public void AddEvent(AnimationEvent e) { events.Add(e); }
 	}
@@ -31,11 +28,9 @@ namespace UnityEngine
 	{
 		public string name;
 		public AnimationClip clip;
-		public float time, speed = 1, weight = 1;
+		public float time, speed = 1;
 		public bool enabled;
 		public WrapMode wrapMode;
-		public float length { get { return clip.length; } }
-		public float normalizedTime { get { return time / clip.length; } set { time = value * clip.length; } }
 	}
 
 	public class Animation : Behaviour, IEnumerable
@@ -45,12 +40,9 @@ namespace UnityEngine
 		bool autoPlayed;
 		public AnimationClip clip;
 		public bool playAutomatically = true;
-		public WrapMode wrapMode;
 
 		public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
 		public IEnumerator GetEnumerator() { return states.ToArray().GetEnumerator(); }
-		public int GetClipCount() { return states.Count; }
-		public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
 		public void AddClip(AnimationClip c, string name)
 		{
 			states.RemoveAll(s => s.name == name);
@@ -60,7 +52,6 @@ namespace UnityEngine
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
-		public bool Play(PlayMode mode) { return Play(); }
 		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
 		/// <summary>Stops the others; a clip already playing goes on, a stopped one starts from its beginning.</summary>
 		public bool Play(string name, PlayMode mode)
@@ -74,8 +65,6 @@ namespace UnityEngine
 		}
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fade) { Play(name); }
-		public void CrossFade(string name, float fade, PlayMode mode) { Play(name); }
-		public void Blend(string name) { Play(name); }
 		public void PlayQueued(string name) { PlayQueued(name, QueueMode.CompleteOthers); }
 		public void PlayQueued(string name, QueueMode mode)
 		{
@@ -83,11 +72,7 @@ namespace UnityEngine
 			else queue.Add(name);
 		}
 		public void CrossFadeQueued(string name) { PlayQueued(name); }
-		public void CrossFadeQueued(string name, float fade) { PlayQueued(name); }
 		public void Stop() { foreach (AnimationState s in states) { s.enabled = false; s.time = 0; } queue.Clear(); }
-		public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.enabled = false; s.time = 0; } }
-		public void Rewind() { foreach (AnimationState s in states) s.time = 0; }
-		public void Sample() { }
 
 		internal override void Tick()
 		{
@@ -97,7 +82,7 @@ namespace UnityEngine
 				if (!s.enabled) continue;
 				float before = s.time;
 				s.time += Time.deltaTime * s.speed;
-				WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode;
+				WrapMode w = s.wrapMode;
 				if (s.time < s.clip.length) { Fire(s, before, s.time); continue; }
 				Fire(s, before, s.clip.length);
 				if (w == WrapMode.Loop || w == WrapMode.PingPong)

@@ -103,23 +103,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>An animation event: its function gets the parameter of the type it takes.</summary>
+		/// <summary>An animation event: its function is called on the object's scripts.</summary>
 		internal static void SendEvent(GameObject g, AnimationEvent e)
 		{
-			bool any = false;
-			foreach (Component c in g.components.ToArray())
-			{
-				MonoBehaviour b = c as MonoBehaviour;
-				MethodInfo m = b == null || b.destroyed ? null : Method(b.GetType(), e.functionName);
-				if (m == null) continue;
-				any = true;
-				ParameterInfo[] ps = m.GetParameters();
-				Type p = ps.Length == 1 ? ps[0].ParameterType : null;
-				object arg = p == null ? null : p == typeof(float) ? e.floatParameter : p == typeof(int) ? e.intParameter : p == typeof(string) ? e.stringParameter : p == typeof(AnimationEvent) ? (object)e : e.objectReferenceParameter;
-				object r = Call(b, e.functionName, arg);
-				if (r is IEnumerator) StartRoutine(b, (IEnumerator)r);
-			}
-			if (!any) Debug.LogError("AnimationEvent '" + e.functionName + "' on '" + g.name + "' has no receiver!");
+			if (!Send(g, e.functionName, null, false)) Debug.LogError("AnimationEvent '" + e.functionName + "' on '" + g.name + "' has no receiver!");
 		}
 
 		internal static void RequestLevel(string name) { levelToLoad = name; }
@@ -220,7 +207,6 @@ namespace UnityEngine
 		}
 		static void Activate(GameObject g)
 		{
-			g.awoken = true;
 			foreach (Component c in g.components.ToArray()) Wake(c);
 		}
 		static bool ActiveBelow(GameObject n, GameObject top)

@@ -53,7 +53,6 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool selfActive = true, prefab;
-		internal bool awoken;
 		public string tag = "Untagged";
 		public int layer;
 
