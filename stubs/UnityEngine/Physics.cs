@@ -81,9 +81,8 @@ namespace UnityEngine
 
 	public class SphereCollider : Collider
 	{
-		public Vector3 center;
 		public float radius = 0.5f;
-		internal override Bounds Local() { return new Bounds(center, Vector3.one * radius * 2); }
+		internal override Bounds Local() { return new Bounds(Vector3.zero, Vector3.one * radius * 2); }
 	}
 
 	public class CapsuleCollider : Collider
