@@ -25,8 +25,7 @@ public static class AdMobAndroid
 public static class AdMobAndroidManager
 {
 	public static event Action receivedAdEvent;
-#pragma warning disable 67 // the listener subscribes; no ad fails or is clicked here
-	public static event Action<string> failedToReceiveAdEvent;
+#pragma warning disable 67 // the listener subscribes; no ad is clicked here
 	public static event Action leavingApplicationEvent;
 #pragma warning restore 67
 

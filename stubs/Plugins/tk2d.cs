@@ -4,7 +4,6 @@ using UnityEngine;
 
 public class tk2dSpriteDefinition
 {
-	public string name;
 }
 
 public class tk2dSprite : MonoBehaviour
@@ -14,14 +13,12 @@ public class tk2dSprite : MonoBehaviour
 	[SerializeField] int currentSprite;
 	public int spriteId { get { return currentSprite; } }
 	public void SetSprite(int id) { currentSprite = id; }
-	public tk2dSpriteDefinition GetCurrentSpriteDef() { return new tk2dSpriteDefinition { name = "sprite " + currentSprite }; }
+	public tk2dSpriteDefinition GetCurrentSpriteDef() { return new tk2dSpriteDefinition(); }
 }
 
 public class tk2dAnimatedSprite : tk2dSprite
 {
-	[SerializeField] bool playing;
-	public bool Playing { get { return playing; } }
-	public void Play() { playing = true; }
+	public void Play() { }
 }
 
 public class tk2dTextMesh : MonoBehaviour
