@@ -100,7 +100,6 @@ public static partial class Scenes
 		o.DomyZestaw1 = domy;
 		m.KasDom = domy[16].GetComponent<RoomController>();
 		m.KasDom.KasynoObj = new GameObject[15];
-		for (int i = 1; i <= 15; i++) Resources.Register("Kasyno" + i, Prefab(Obj("Kasyno" + i)));
 		RunCoins(o, domy);
 		RunDangers(o, domy);
 		RunPowerUps(o, domy);

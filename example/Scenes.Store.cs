@@ -75,6 +75,5 @@ public static partial class Scenes
 		list.GetComponent<AchivShow>().AchivSkr = achiv; // AchivShow.Awake finds it again
 		Obj("btzZ", list, typeof(btzZ)).GetComponent<btzZ>().Matka = list;
 		Resources.Register("AchivShow", list);
-		foreach (string s in new[] { "BtnMoreGames", "BtnRate", "BtnStats" }) if (GameObject.Find(s) == null) Obj(s);
 	}
 }
