@@ -32,13 +32,13 @@ public class Cos : MonoBehaviour {
 		for(int i=0; i<=Obj.Length-1; i++){Obj[i].transform.localPosition=pozPocz[i];
 			Obj[i].transform.localEulerAngles=pozPoczR[i];
 			Obj[i].SetActive(true);
-			if(Obj[i].rigidbody!=null){Obj[i].rigidbody.velocity=Vector3.zero;
-				Obj[i].rigidbody.isKinematic=stoi;}}
+			Obj[i].rigidbody.velocity=Vector3.zero;
+			Obj[i].rigidbody.isKinematic=stoi;}
 	}
 
 	public virtual void Rozbity (Vector3 poz){
 		transform.position = poz;
 		Ustaw(false);
-		for(int i=0; i<=Obj.Length-1; i++) if(Obj[i].rigidbody!=null) Obj[i].rigidbody.AddExplosionForce(moc,poz,6,1);
+		for(int i=0; i<=Obj.Length-1; i++) Obj[i].rigidbody.AddExplosionForce(moc,poz,6,1);
 	}
 }
