@@ -29,7 +29,7 @@ namespace UnityEngine
 		public TouchPhase phase;
 	}
 
-	public enum KeyCode { Escape, X, Z }
+	public enum KeyCode { Escape, X }
 
 	/// <summary>Input as the host sets it for the coming frame.</summary>
 	public static class Input
