@@ -559,7 +559,7 @@ public class PlayerMoj : MonoBehaviour
         }
 
         // While charging, the throw's force grows with the time held, up to 1.
-        if (ladujeSile == yes) moc = Mathf.Min(moc + Time.deltaTime, 1);
+        if (ladujeSile == yes) moc = Mathf.Clamp01(moc + Time.deltaTime);
 
         if ((((fire == yes) && (!nosze)) && (!poczekajka)) && (!widzeObiekt))
         {
