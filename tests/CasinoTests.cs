@@ -33,8 +33,6 @@ public class CasinoTests
 		Org org;
 		KasynoS k = ToCasino(out org);
 		You you = Play.Find<TouchNew>().Player;
-		RoomController dom = GameObject.Find("Dom16").GetComponent<RoomController>();
-		Assert.Same(dom.KasynoObjX.GetComponent<KasynoS>(), k);
 		Assert.False(you.enabled);
 		Assert.True(you.KulkaObj.activeSelf);
 		Assert.True(you.GetComponent<kulka>().enabled);

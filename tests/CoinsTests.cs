@@ -83,16 +83,7 @@ public class CoinsTests
 	[Fact]
 	public void ABrokenSafeBurstsItsCoinsAndTheBoughtDoublerCountsEveryCoinTwice()
 	{
-		Play.Start();
-		PlayerPrefs.SetString("StorePlayerObj", new string('0', 15) + "1" + new string('0', 29));
-		PlayerPrefs.SetFloat("tut1Byl", 1);
-		Play.Restart();
-		Host.Wait(1.5f);
-		Org org = Play.Find<Org>();
-		org.WnetrzaId = 0;
-		org.IloscPozWnetrz = 1000;
-		Host.Tap("BtnPlay");
-		Host.Wait(4.5f);
+		Org org = RunTests.StartRun(plainFloors: true, inMenu: () => Play.Find<Org>().StorePlayerObj[15] = true); // the doubler, bought
 		You you = Play.Find<TouchNew>().Player;
 		Assert.True(Org.PodwajaczKasy);
 		End.CollectedCoins = 0;
@@ -127,7 +118,7 @@ public class CoinsTests
 	}
 
 	[Fact]
-	public void TheFirstJumpTutorialShowsOnceStopsTimeAndATapCloses()
+	public void TheFirstJumpAndFirstRocketTutorialsShowOnceStopTimeAndATapCloses()
 	{
 		Play.Start();
 		Host.Wait(1.5f);
@@ -153,13 +144,27 @@ public class CoinsTests
 		Assert.Equal(1, Time.timeScale);
 		Play.NoScriptThrew();
 
+		// The next start shows them no more; the first rocket bought shows its own tutorial the same way.
 		Play.Restart();
 		Host.Wait(1.5f);
+		Play.Find<Org>().StorePlayerObj[14] = true; // a rocket, bought
 		Host.Tap("BtnPlay");
-		Host.Wait(6);
-		Assert.NotNull(Play.Find<TouchNew>().Player);
-		Assert.False(Play.Find<Org>().tut1.activeSelf || Play.Find<Org>().tut2.activeSelf);
-		Assert.Equal(1, Time.timeScale);
+		Host.Wait(4.5f);
+		org = Play.Find<Org>();
+		try
+		{
+			Assert.False(org.tut1.activeSelf || org.tut2.activeSelf);
+			Assert.True(org.tut4.activeSelf);
+			Assert.Equal(0, Time.timeScale);
+			Assert.Equal(1, PlayerPrefs.GetInt("tut4Byl"));
+			Host.Tap("tutorial4");
+			Host.Wait(1.2f);
+			Assert.False(org.tut4.activeSelf);
+			Assert.Equal(1, Time.timeScale);
+			Assert.NotNull(Play.Find<TouchNew>().Player);
+			Play.NoScriptThrew();
+		}
+		finally { Org.Dopalacz = false; }
 	}
 
 	[Fact]
@@ -176,27 +181,5 @@ public class CoinsTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Time.time > time + 0.4f);
 		Play.NoScriptThrew();
-	}
-
-	[Fact]
-	public void TheRocketTutorialShowsWithTheFirstBoughtRocket()
-	{
-		Play.Start();
-		PlayerPrefs.SetString("StorePlayerObj", new string('0', 14) + "1" + new string('0', 30));
-		PlayerPrefs.SetFloat("tut1Byl", 1);
-		Play.Restart();
-		Host.Wait(1.5f);
-		Host.Tap("BtnPlay");
-		Host.Wait(4.5f);
-		Org org = Play.Find<Org>();
-		Assert.True(org.tut4.activeSelf);
-		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(1, PlayerPrefs.GetInt("tut4Byl"));
-		Host.Tap("tutorial4");
-		Host.Wait(1.2f);
-		Assert.False(org.tut4.activeSelf);
-		Assert.Equal(1, Time.timeScale);
-		Org.Dopalacz = false;
-		// No Play.NoScriptThrew(): the rocket that the tutorial comes with is set up by the power-ups part of the scene.
 	}
 }

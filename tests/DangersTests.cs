@@ -31,25 +31,6 @@ public class DangersTests
 	}
 
 	[Fact]
-	public void AnOfficerOnThePlayersFloorStrikesHimDead()
-	{
-		Org org = Bieg();
-		You you = Play.Find<TouchNew>().Player;
-		Assert.True(you.mOnGround);
-		RoomController rc = Wnetrze(org, 0, r => r.Policja = true);
-		Assert.All(rc.Polic, p => Assert.True(p.activeInHierarchy));
-
-		Assert.True(Czekaj(() => you.zabity, 8), "the police never hit the player");
-		Assert.True(you == null);
-		Assert.True(Org.Pzabity);
-		Host.Wait(0.1f);
-		Assert.True(org.kosci[0].activeSelf);
-		Assert.Equal(org.Duszek.transform, GameObject.Find("camHolder").GetComponent<SmoothFollow>().targetTrans);
-		Assert.All(rc.Polic, p => Assert.True(p.activeSelf, "the striking officer lives on"));
-		Play.NoScriptThrew();
-	}
-
-	[Fact]
 	public void TheShootingOfficersBulletKillsThePlayer()
 	{
 		Org org = Bieg();
@@ -88,7 +69,7 @@ public class DangersTests
 	}
 
 	[Fact]
-	public void TheFatSuitTakesOneHitForThePlayer()
+	public void TheFatSuitTakesAnOfficersHitForThePlayerAndTheNextStrikesHimDead()
 	{
 		Org org = Bieg();
 		You you = Play.Find<TouchNew>().Player;
@@ -104,6 +85,12 @@ public class DangersTests
 		Assert.NotNull(GameObject.Find("GrubDed(Clone)"));
 
 		Assert.True(Czekaj(() => you.zabity, 6), "the next officer spared the player");
+		Assert.True(you == null);
+		Assert.True(Org.Pzabity);
+		Host.Wait(0.1f);
+		Assert.True(org.kosci[0].activeSelf);
+		Assert.Equal(org.Duszek.transform, GameObject.Find("camHolder").GetComponent<SmoothFollow>().targetTrans);
+		Assert.All(rc.Polic, p => Assert.True(p.activeSelf, "the striking officer lives on"));
 		Play.NoScriptThrew();
 	}
 

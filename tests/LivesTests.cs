@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -6,21 +5,6 @@ using Xunit;
 
 public class LivesTests
 {
-	/// <summary>As RunTests.StartRun with plain floors, with these PlayerPrefs and what the user does in the menu before Play.</summary>
-	static Org StartRun(Dictionary<string, float> prefs, Action inMenu = null)
-	{
-		prefs["tut1Byl"] = 1;
-		Play.Start(prefs: prefs);
-		Host.Wait(1.5f);
-		if (inMenu != null) inMenu();
-		Play.Find<Org>().WnetrzaId = 0;
-		Play.Find<Org>().IloscPozWnetrz = 1000;
-		Host.Tap("BtnPlay");
-		Host.Wait(4.5f);
-		GameObject.Find("helikopter").SetActive(false);
-		return Play.Find<Org>();
-	}
-
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
 	static string Text(string label) { return GameObject.Find(label).GetComponent<UILabel>().text; }
 
@@ -37,7 +21,7 @@ public class LivesTests
 	public void ADeathShowsTheBonesAndAHeartAndRespawnsWhileLivesLastElseEndsTheRun()
 	{
 		// "Safe life" from the store: one more life in the next run.
-		Org org = StartRun(new Dictionary<string, float> { { "TotalCoins", 100 } }, () => { Host.Tap("btnZakladkaStore2"); Host.Tap("btnKup"); });
+		Org org = RunTests.StartRun(new Dictionary<string, float> { { "TotalCoins", 100 } }, true, () => { Host.Tap("btnZakladkaStore2"); Host.Tap("btnKup"); }, helicopter: false);
 		Assert.Equal(1, org.Life);
 		You you = Play.Find<TouchNew>().Player;
 		Vector3 at = you.transform.position;
@@ -149,17 +133,18 @@ public class LivesTests
 	[Fact]
 	public void TheEndScreenTalliesTheRunRaisesTheLevelMarksRecordsAndSavesThem()
 	{
-		Org org = StartRun(new Dictionary<string, float> { { "TotalCoins", 1000 }, { "TotalScoreD", 1998 }, { "totalScore", 100 },
-			{ "HigfFlrAch", 1 }, { "rekordScore", 2 }, { "TotalTime", 60 } });
+		// Every floor holds the Kasa interior: a column of coins and a safe.
+		Org org = RunTests.StartRun(new Dictionary<string, float> { { "TotalCoins", 1000 }, { "TotalScoreD", 1998 }, { "totalScore", 100 },
+			{ "HigfFlrAch", 1 }, { "rekordScore", 2 }, { "TotalTime", 60 } }, true, () => Play.Find<Org>().WnetrzaId = 4, helicopter: false);
+		float left = End.CollectedCoins; // what an earlier test left
 		for (int i = 0; i < 3; i++) { Host.Swipe("down"); Host.Wait(1.5f); }
-		End.CollectedCoins += 120; // the coins picked up on the way (the floors' coins are another part)
-		float floor = org.pietro, destr = End.DestructScore, coins = End.CollectedCoins;
+		float floor = org.pietro, destr = End.DestructScore;
 		Assert.True(floor >= 2 && destr >= 3, "floors " + floor + ", blocks " + destr);
 		EndRun();
 
 		End end = Play.Find<End>();
-		coins = float.Parse(end.LebCons.text); // with the coins still flying to the player at the end
-		Assert.True(coins >= 120);
+		float coins = float.Parse(end.LebCons.text); // with the coins still flying to the player at the end
+		Assert.True(coins > left, "coins " + coins);
 		Assert.Equal(1000 + coins, org.TotalCoins);
 		Assert.Equal((1000 + coins).ToString(), Text("LabTotalCoins"));
 		Assert.Equal(floor.ToString(), end.lebFloor.text);
@@ -192,7 +177,7 @@ public class LivesTests
 	[Fact]
 	public void ARunPastFloorFiftyAsksForAReviewOnceAndNoRecordIsMarkedBelowTheBest()
 	{
-		Org org = StartRun(new Dictionary<string, float> { { "rekordScore", 500 }, { "HigfFlrAch", 80 } });
+		Org org = RunTests.StartRun(new Dictionary<string, float> { { "rekordScore", 500 }, { "HigfFlrAch", 80 } }, true, helicopter: false);
 		org.pietro = 51; // as if 51 floors were passed
 		TextWriter console = Debug.Out;
 		StringWriter seen = new StringWriter();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -5,16 +6,7 @@ public class PowerUpsTests
 {
 	/// <summary>A run whose floors hold the furniture interior (empty here) and what a test puts there; the
 	/// rocket's tutorial already seen.</summary>
-	static Org StartPlainRun()
-	{
-		Org org = RunTests.StartRun(plainFloors: true);
-		org.tut4Byl = 1;
-		org.WnetrzaId = 0;
-		org.IloscPozWnetrz = 100;
-		Host.Tap("btnReset");
-		Host.Wait(1);
-		return org;
-	}
+	static Org StartPlainRun() { return RunTests.StartRun(new Dictionary<string, float> { { "tut4Byl", 1 } }, true); }
 
 	/// <summary>The house the player stands in.</summary>
 	static RoomController HouseOf(Org org, You you)
@@ -94,12 +86,8 @@ public class PowerUpsTests
 	[Fact]
 	public void BoughtForGoodTheRocketMagnetAndHulkComeOnTheirFloorsOnePerFloor()
 	{
-		Org org = RunTests.StartRun(plainFloors: true);
-		org.StorePlayerObj[23] = true; // the purple rocket
-		org.StorePlayerObj[21] = true; // the magnet
-		org.StorePlayerObj[25] = true; // the Hulk with a magnet
-		Host.Tap("btnReset");
-		Host.Wait(1);
+		// Bought: the purple rocket, the magnet and the Hulk with a magnet.
+		Org org = RunTests.StartRun(plainFloors: true, inMenu: () => { foreach (int i in new[] { 23, 21, 25 }) Play.Find<Org>().StorePlayerObj[i] = true; });
 		Assert.True(org.RakietaNaZawsze && org.mamRakieteFioletowa && org.MamMagnezNaZawsze && org.HalkNaStale && Org.HalkMagnez);
 
 		// All three due on the next floor: the rocket takes it, the others wait two floors each.

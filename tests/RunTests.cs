@@ -1,22 +1,28 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 public class RunTests
 {
-	/// <summary>Play, then the intro, with the first-jump tutorial already seen. With plainFloors every floor gets
-	/// Org's interior 0 (furniture), none of the random hazards: a test calls for what it needs.</summary>
-	public static Org StartRun(bool plainFloors = false)
+	/// <summary>Play, then the intro, with these PlayerPrefs and the first-jump tutorial already seen. With plainFloors every
+	/// floor gets Org's interior 0 (furniture), none of the random hazards: a test calls for what it needs. inMenu is what
+	/// the user does in the menu before Play; without the helicopter it is parked once the run starts.</summary>
+	public static Org StartRun(Dictionary<string, float> prefs = null, bool plainFloors = false, Action inMenu = null, bool helicopter = true)
 	{
-		Play.Start(prefs: new Dictionary<string, float> { { "tut1Byl", 1 } });
+		prefs = prefs ?? new Dictionary<string, float>();
+		prefs["tut1Byl"] = 1;
+		Play.Start(prefs: prefs);
 		Host.Wait(1.5f);
 		if (plainFloors)
 		{
 			Play.Find<Org>().WnetrzaId = 0;
 			Play.Find<Org>().IloscPozWnetrz = 1000;
 		}
+		if (inMenu != null) inMenu();
 		Host.Tap("BtnPlay");
 		Host.Wait(4.5f);
+		if (!helicopter) GameObject.Find("helikopter").SetActive(false);
 		return Play.Find<Org>();
 	}
 

@@ -78,7 +78,6 @@ public class Scena002Tests
 		// Right arrow: the hero walks right until the robot comes into the gun's view; the camera and the
 		// background planes follow.
 		Assert.True(Walk("btn2", () => hero.WidokS.target.name == "robot"));
-		Assert.Equal("robot", hero.WidokS.target.name);
 		Assert.True(hero.transform.position.x > 7);
 		Assert.True(hero.mGoingRight);
 		Host.Wait(0.5f);

@@ -193,27 +193,33 @@ public class StoreTests
 		Play.NoScriptThrew();
 
 		// A new start shows the banner again (the stand-in's inventory holds no purchase); a run hides it.
-		// The run's floors are another part of the scene, so Org's run start is not asked to be clean here.
 		Play.Restart();
 		Host.Wait(1.5f);
 		Assert.True(AdMobAndroid.bannerShown);
 		Play.Find<Org>().Podstrona = 4;
-		Host.Wait(0.6f);
-		Org.Reset = false;
-		Assert.False(AdMobAndroid.bannerShown);
-		Assert.False(Play.Find<AndrObsluga>().WyswietlamBaner);
+		try
+		{
+			Host.Wait(0.6f);
+			Assert.False(AdMobAndroid.bannerShown);
+			Assert.False(Play.Find<AndrObsluga>().WyswietlamBaner);
+			Play.NoScriptThrew();
+		}
+		finally { Org.Reset = false; }
 	}
 
 	[Fact]
-	public void AnAchievementPopsUpInSlowMotionAndTheListShowsItsTrophy()
+	public void AnAchievementPopsUpAloneInSlowMotionOnlyOnceAndTheListShowsItsTrophy()
 	{
 		Play.Start();
 		Host.Wait(1.5f);
 		Org org = Play.Find<Org>();
 		Achiv achiv = Play.Find<Achiv>();
 		org.HalkSzal = true;
-		org.Obsuga_Achiv();
+		Org.TvKount = 10; // achievement 12 is due too: it waits
+		try { org.Obsuga_Achiv(); }
+		finally { Org.TvKount = 0; }
 		Assert.True(achiv.AchivMent[11]);
+		Assert.False(achiv.AchivMent[12]);
 		Assert.Equal("GIANT POWER", achiv.tytulLab1.text);
 		Assert.True(achiv.AchivObj.activeSelf);
 		Host.Wait(0.6f);
@@ -237,22 +243,8 @@ public class StoreTests
 		Assert.Null(Play.Find<AchivShow>());
 		Assert.NotNull(GameObject.Find("BtnStats"));
 		Play.NoScriptThrew();
-	}
 
-	[Fact]
-	public void AchievementsComeOneAtATimeAndOnlyOnce()
-	{
-		Play.Start();
-		Host.Wait(1.5f);
-		Achiv achiv = Play.Find<Achiv>();
-		Play.Find<Org>().HalkSzal = true;
-		Org.TvKount = 10;
-		try { Play.Find<Org>().Obsuga_Achiv(); }
-		finally { Org.TvKount = 0; }
-		Assert.True(achiv.AchivMent[11]);
-		Assert.False(achiv.AchivMent[12]);
-		Host.Wait(5);
-
+		// Saved, it comes only once.
 		Play.Restart();
 		Host.Wait(1.5f);
 		Assert.True(Play.Find<Achiv>().AchivMent[11]);
