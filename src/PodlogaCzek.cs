@@ -42,7 +42,7 @@ public class PodlogaCzek : MonoBehaviour
 			{
 				rand = UnityEngine.Random.Range(0, 3);
 				AObj1[(int)rand].audio.clip = ASpadaNorm;
-				AObj1[(int)rand].audio.pitch = rand2;
+				AObj1[(int)rand].audio.pitch = 1;
 				AObj1[(int)rand].audio.Play();
 			}
 		}

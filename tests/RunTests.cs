@@ -44,6 +44,7 @@ public class RunTests
 		Assert.True(org.pietro >= 5, "floors passed: " + org.pietro);
 		Assert.True(End.DestructScore >= 6);
 		Assert.True(org.numerPietra > 6, "floors built: " + org.numerPietra);
+		foreach (GameObject a in Play.Find<PodlogaCzek>().AObj1) Assert.Equal(1, a.audio.pitch); // landings sound at their own pitch
 
 		Host.Tap("btnReset");
 		Host.Wait(1);
