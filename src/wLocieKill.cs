@@ -30,7 +30,7 @@ public class wLocieKill : MonoBehaviour
 			Vector3 kierunek;
 			kierunek = pozRand - transform.position;
 			kierunek = kierunek.normalized;
-			rigidbody.AddRelativeForce(kierunek * 10 ,ForceMode.Impulse);
+			rigidbody.AddForce(kierunek * 10 ,ForceMode.Impulse);
 			yield return new WaitForSeconds(0.6f);
 			wLocie = false;
 		}
