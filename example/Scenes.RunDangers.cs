@@ -171,7 +171,8 @@ public static partial class Scenes
 
 		// Homer crouches before his TV on house 3 (HomerObj, shown on every Reset of the house). Seeing the player
 		// he stands and walks; walking (clip "Idzie") he looks for his TV, takes it (clip "Rzuca") and throws it at
-		// the player. The TV stands at a spawner that puts it back on every Reset (wannaSpawn.nowyZrob).
+		// the player. The TV stands at a spawner that puts it back on every Reset (wannaSpawn.nowyZrob), or a new one
+		// (obiektSpam) once it is smashed.
 		{
 			GameObject elem = domy[3].GetComponent<RoomController>().objElem.gameObject;
 			GameObject h = Obj("Homer", elem, typeof(Homer), typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer));
@@ -209,6 +210,7 @@ public static partial class Scenes
 			spawn.transform.localPosition = new Vector3(0, naPodlodze + 0.15f, 0);
 			spawn.GetComponent<wannaSpawn>().obiket = tvObj;
 			spawn.GetComponent<wannaSpawn>().nowyZrob = true;
+			spawn.GetComponent<wannaSpawn>().obiektSpam = Prefab((GameObject)Object.Instantiate(tvObj, Vector3.zero, Quaternion.identity));
 			tvObj.SetActive(false);
 			domy[3].GetComponent<RoomController>().HomerObj = new[] { h, spawn };
 		}

@@ -26,7 +26,7 @@ public class wannaSpawn : MonoBehaviour
 	{
 		bool hm;
 		hm = true;
-		if ((obiket == null) && ! nowyZrob)
+		if (obiket == null)
 		{
 			obiket = (GameObject) GameObject.Instantiate(obiektSpam, transform.position, transform.rotation);
 			pozPoczatek = obiket.transform.localPosition;
