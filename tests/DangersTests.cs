@@ -185,6 +185,7 @@ public class DangersTests
 		GameObject tv = GameObject.Find("tv");
 		Assert.True(homer.gameObject.activeInHierarchy);
 		Assert.True(tv.activeSelf);
+		tv.transform.localEulerAngles = new Vector3(0, 180, 0); // the TV stands turned round: it still flies at the player
 		// Down to his floor (house 3), landing away from him: the crusher would knock him out.
 		for (int i = 0; i < 3; i++)
 		{
@@ -200,6 +201,26 @@ public class DangersTests
 		Assert.Null(tv.transform.parent);
 		Assert.False(tv.rigidbody.isKinematic);
 		Assert.True(Czekaj(() => you.zabity, 2), "the TV missed");
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void AGroundPoundSmashesHomersTvAndHisHouseGetsANewOne()
+	{
+		Org org = Bieg();
+		You you = Play.Find<TouchNew>().Player;
+		GameObject tv = GameObject.Find("tv");
+		wannaSpawn spawn = GameObject.Find("tvSpawn").GetComponent<wannaSpawn>();
+		// Down to his floor (house 3) and through it, over the TV.
+		for (int i = 0; i < 4; i++)
+		{
+			Assert.True(Czekaj(() => Mathf.Abs(you.transform.position.x - tv.transform.position.x) < 0.6f, 7));
+			Host.Swipe("down");
+			Host.Wait(1.2f);
+		}
+		Assert.True(tv == null, "the TV stood the blast");
+		Wnetrze(org, 3, r => { });
+		Assert.True(spawn.obiket != null && spawn.obiket.activeInHierarchy, "no new TV");
 		Play.NoScriptThrew();
 	}
 }
