@@ -1,5 +1,5 @@
 /// <summary>
-/// Adds gravity times gravityMultiplier as an acceleration every frame, on top of any gravity the
+/// Adds gravity times gravityMultiplier as an acceleration every physics step, on top of any gravity the
 /// rigidbody already gets.
 /// </summary>
 public class grawitacja : UnityEngine.MonoBehaviour
@@ -12,7 +12,7 @@ public class grawitacja : UnityEngine.MonoBehaviour
 
     public virtual void Start() {}
 
-    public virtual void Update()
+    public virtual void FixedUpdate()
     {
       rigidbody.AddForce(UnityEngine.Physics.gravity * gravityMultiplier, UnityEngine.ForceMode.Acceleration);
     }

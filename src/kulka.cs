@@ -13,8 +13,8 @@ public class kulka : MonoBehaviour {
 	
 	}
 
-	// Update is called once per frame
-	void Update () 
+	// FixedUpdate is called once per physics step
+	void FixedUpdate () 
 	{
 		 xAccel = Input.acceleration.x;
 		 this.sila = xAccel * 6;
@@ -24,14 +24,12 @@ public class kulka : MonoBehaviour {
 	void OnCollisionEnter (Collision other)	{
 		if(other.gameObject.layer == 19 || other.gameObject.layer == 8)
 		{
-			Vector3 distance = other.contacts[0].point - transform.position;		
 			Vector3 dir = (transform.position - other.contacts[0].point).normalized * forceToAdd;
-			rigidbody.AddForceAtPosition(dir, distance, ForceMode.Impulse);
+			rigidbody.AddForceAtPosition(dir, other.contacts[0].point, ForceMode.Impulse);
 		}else if(other.gameObject.layer == 31)
 		{
-			Vector3 distance2 = other.contacts[0].point - transform.position;		
 			Vector3 dir2 = (transform.position - other.contacts[0].point).normalized * (forceToAdd*2);
-			rigidbody.AddForceAtPosition(dir2, distance2, ForceMode.Impulse);
+			rigidbody.AddForceAtPosition(dir2, other.contacts[0].point, ForceMode.Impulse);
 		}
 			
 		KulkaObj.animation.Play();

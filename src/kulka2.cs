@@ -20,9 +20,8 @@ public class kulka2 : MonoBehaviour {
 		if(other.gameObject.layer == 31 || other.gameObject.layer == 13)
 		{
 			Life = Life -1;
-			Vector3 distance = other.contacts[0].point - transform.position;		
 			Vector3 dir = (transform.position - other.contacts[0].point).normalized * forceToAdd;
-			rigidbody.AddForceAtPosition(dir, distance, ForceMode.Impulse);
+			rigidbody.AddForceAtPosition(dir, other.contacts[0].point, ForceMode.Impulse);
 			
 			print(other.contacts[0].point);
 		}
