@@ -130,11 +130,11 @@ public class Homer : MonoBehaviour
 
                 // Facing changes only when this tick rolled randLiczba 1, and setting it to 2
                 // allows at most one turn per tick.
-                if (Kont.localRotation.y != 0 && randLiczba == 1)
+                if (Kont.localEulerAngles.y != 0 && randLiczba == 1)
                 {
-                    Quaternion rotation = Kont.localRotation;
+                    Vector3 rotation = Kont.localEulerAngles;
                     rotation.y = 0;
-                    Kont.localRotation = rotation;
+                    Kont.localEulerAngles = rotation;
                     randLiczba = 2;
                 }
             }
@@ -142,11 +142,11 @@ public class Homer : MonoBehaviour
             {
                 trans.Translate(-speed * Time.deltaTime, 0, 0);
 
-                if (Kont.localRotation.y != 180 && randLiczba == 1)
+                if (Kont.localEulerAngles.y != 180 && randLiczba == 1)
                 {
-                    Quaternion rotation = Kont.localRotation;
+                    Vector3 rotation = Kont.localEulerAngles;
                     rotation.y = 180;
-                    Kont.localRotation = rotation;
+                    Kont.localEulerAngles = rotation;
                     randLiczba = 2;
                 }
             }

@@ -30,20 +30,20 @@ public class KontPol : MonoBehaviour
 		IEnumerator Move()
 		{
 				if(EnemyS.mRight == true)
-				if(trans.localRotation.y != 180)
+				if(trans.localEulerAngles.y != 180)
 				{
 					rotBool = true;
-					Quaternion rotation = trans.localRotation;
+					Vector3 rotation = trans.localEulerAngles;
 					rotation.y = 180;
-					trans.localRotation = rotation;
+					trans.localEulerAngles = rotation;
 				}
 				if(EnemyS.mRight == false)
-				if(trans.localRotation.y != 0)
+				if(trans.localEulerAngles.y != 0)
 				{
 					rotBool = false;
-					Quaternion rotation = trans.localRotation;
+					Vector3 rotation = trans.localEulerAngles;
 					rotation.y = 0;
-					trans.localRotation = rotation;
+					trans.localEulerAngles = rotation;
 				}
 
 				if(EnemyS.uciekl == false && EnemyS.bije == false)

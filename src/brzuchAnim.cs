@@ -31,16 +31,16 @@ public class brzuchAnim : MonoBehaviour
 		 if (true == yosS.mOnRight)
 		 {
 		 	int oo = 0;
-		 	var ooo = trans.localRotation;
+		 	var ooo = trans.localEulerAngles;
 		 	var ppp = ooo.y=oo;
-		 	trans.localRotation = ooo;
+		 	trans.localEulerAngles = ooo;
 		 }
 		 else
 		 {
 		 	int pp = 180;
-		 	var ooo = trans.localRotation;
+		 	var ooo = trans.localEulerAngles;
 		 	var ppp = ooo.y=pp;
-		 	trans.localRotation = ooo;
+		 	trans.localEulerAngles = ooo;
 		 }
 		 if (true == yosS.JumpWlocie && !wLocie)
 		 {

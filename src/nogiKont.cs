@@ -26,20 +26,20 @@ public Transform trans;
         if (yosS.mOnRight == id)
         {
             int nic2 = 0;
-        	Quaternion lokRoz2 = (Quaternion)trans.localRotation;
+        	Vector3 lokRoz2 = (Vector3)trans.localEulerAngles;
         	float nic3222;
         	lokRoz2.y = (float)(nic3222 = (float)nic2);
-        	Quaternion nowyPar31 = new Quaternion();
-        	(nowyPar31) = (Quaternion)(trans.localRotation = lokRoz2);
+        	Vector3 nowyPar31 = new Vector3();
+        	(nowyPar31) = (Vector3)(trans.localEulerAngles = lokRoz2);
         }
         else
         {
             int nic2 = 180;
-        	Quaternion lokRoz2 = (Quaternion)trans.localRotation;
+        	Vector3 lokRoz2 = (Vector3)trans.localEulerAngles;
         	float nic3222;
         	lokRoz2.y = (float)(nic3222 = (float)nic2);
-        	Quaternion nowyPar31 = new Quaternion();
-        	(nowyPar31) = (Quaternion)(trans.localRotation = lokRoz2);
+        	Vector3 nowyPar31 = new Vector3();
+        	(nowyPar31) = (Vector3)(trans.localEulerAngles = lokRoz2);
         }
     }
 
