@@ -187,7 +187,7 @@ public class End : MonoBehaviour
     {
         audio.clip = audio1;
         coinSound = TempTotalCoins - coinPcz;
-        float w = (i - coinPcz) / (coinSound / 1.5f);
+        float w = coinSound > 0 ? (i - coinPcz) / (coinSound / 1.5f) : 1.5f;
         audio.pitch = w;
         audio.Play();
     }

@@ -123,6 +123,7 @@ public class KasynoS : MonoBehaviour
 	        IsBusy = false;
 	        IsInside = false;
 	        Wychodze = false;
+	        timeS = 0;
 	    
 	        IloscDoRozw = TotalCount;
 
@@ -166,11 +167,13 @@ public class KasynoS : MonoBehaviour
 	    }
 
 	    /// <summary>
-	    /// Deactivating the object also stops any running coroutines, including CzasLicze.
+	    /// Deactivating the object also stops any running coroutines, including CzasLicze, so IsBusy is
+	    /// cleared first for the count to go on when the object is shown again.
 	    /// </summary>
 	    void Disable()
 	    {
 	        BulbsBroken = 0;
+	        IsBusy = false;
 	        gameObject.SetActive(false);
 	    }
 

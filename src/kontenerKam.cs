@@ -25,7 +25,7 @@ public class kontenerKam : MonoBehaviour {
 	}
 	public IEnumerator Shake2 () {
 		szaking=true;
-		iTween.ShakePosition(this.gameObject,new Hashtable{{"x",20.02f},{"y",20.02f},{"z",0.02f},{"islocal",true},{"time",1},{"easetype","easeInQuad"},{"oncomplete","NaKoniec"}});
+		iTween.ShakePosition(this.gameObject,new Hashtable{{"x",0.02f},{"y",0.02f},{"z",0.02f},{"islocal",true},{"time",1},{"easetype","easeInQuad"},{"oncomplete","NaKoniec"}});
 		yield return new WaitForSeconds(0.7f);
 		szaking=false;
 	}
