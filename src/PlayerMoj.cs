@@ -238,6 +238,8 @@ public class PlayerMoj : MonoBehaviour
         StartCoroutine(Audio());
         StartCoroutine(PijeSobie());
         Organizer.XYPlayer = trans.position;
+        // Pressing X spawns Pocisk1 at lufa's position, using lufa2's rotation.
+        if (Input.GetKeyDown("x")) Instantiate(Pocisk1, lufa.position, lufa2.rotation);
     }
 
     /// <summary>
@@ -492,8 +494,6 @@ public class PlayerMoj : MonoBehaviour
         if (jump == yes) Jump();
         Obrancanie();
         ObslugaBroni();
-        // Pressing X spawns Pocisk1 at lufa's position, using lufa2's rotation.
-        if (Input.GetKeyDown("x")) Instantiate(Pocisk1, lufa.position, lufa2.rotation);
     }
 
     public virtual void ObslugaAnimacji()

@@ -123,6 +123,23 @@ public class Scena002Tests
 	}
 
 	[Fact]
+	public void EveryPressOfXFiresOneBullet()
+	{
+		Start();
+		// Six presses of X, five frames apart: at 60 frames and 50 physics steps a second, one falls on a frame
+		// without a step, and each press still fires one bullet.
+		for (int i = 0; i < 6; i++)
+		{
+			Input.SetKey(KeyCode.X, true);
+			Host.Frames(1);
+			Input.SetKey(KeyCode.X, false);
+			Host.Frames(4);
+		}
+		Assert.Equal(6, UnityEngine.Object.FindObjectsOfType(typeof(Pocisk)).Length);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
 	public void TheStreetHasAFireARobotThatShootsAndASodaCanThatStartsTheStory()
 	{
 		Start();
