@@ -77,11 +77,21 @@ public class Widok : MonoBehaviour
 			for (; i<=4; ++i) {
 				if (wrogowie[i]==null) {
 					pusteMiejsca++;
+				} else {
+					var dist = Vector3.Distance(wrogowie[i].position,this.Player.position);
+					if (odl>dist) {
+						odl=dist;
+						odlId=i;
+					}
 				}
 			}
 			if (pusteMiejsca==5) {
 				target=null;
+			} else if (target==other.gameObject.transform) {
+				target=wrogowie[odlId];
 			}
+			odl=1000000f;
+			odlId=100;
 		}
 	}
 	

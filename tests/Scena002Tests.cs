@@ -123,9 +123,10 @@ public class Scena002Tests
 	}
 
 	[Fact]
-	public void EveryPressOfXFiresOneBullet()
+	public void EveryPressOfXFiresOneBulletAndTheGunTurnsToTheEnemyLeftInView()
 	{
 		Start();
+		PlayerMoj hero = Hero();
 		// Six presses of X, five frames apart: at 60 frames and 50 physics steps a second, one falls on a frame
 		// without a step, and each press still fires one bullet.
 		for (int i = 0; i < 6; i++)
@@ -136,6 +137,15 @@ public class Scena002Tests
 			Host.Frames(4);
 		}
 		Assert.Equal(6, UnityEngine.Object.FindObjectsOfType(typeof(Pocisk)).Length);
+
+		// The gun aims at the robot; an enemy come up behind the hero, nearer, takes the aim, and when the hero
+		// walks on and leaves it out of view, the gun turns back to the robot.
+		Host.Wait(1);
+		Assert.True(Walk("btn2", () => hero.WidokS.target.name == "robot"));
+		G("Enemy").transform.position = hero.transform.position + new Vector3(-6, 1, 0);
+		Host.Frames(2);
+		Assert.Equal("Enemy", hero.WidokS.target.name);
+		Assert.True(Walk("btn2", () => hero.WidokS.target.name == "robot"));
 		Play.NoScriptThrew();
 	}
 
