@@ -259,6 +259,8 @@ public virtual void OnTriggerEnter(Collider other)  {
 if(other.gameObject.name == "OR")  {
 if(!ideWprawo) ideWprawo = true;
 else ideWprawo = false;
+if(ideWprawo) rand = 1;
+else rand = 2;
 }
 }
 

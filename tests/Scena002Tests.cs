@@ -150,6 +150,22 @@ public class Scena002Tests
 	}
 
 	[Fact]
+	public void ARobotThatWalksIntoATurnaroundMarkerTurnsBack()
+	{
+		Start();
+		// A turnaround marker ("OR") in the pen, a little left of the robot.
+		GameObject marker = new GameObject("OR");
+		marker.AddComponent<BoxCollider>().isTrigger = true;
+		marker.transform.position = new Vector3(15.3f, 1, 0);
+		// The robot wanders; once it walks into the marker it turns back, and it never reaches the marker's far side.
+		Transform robot = G("robot").transform;
+		float least = 99;
+		for (int i = 0; i < 600; i++) { Host.Frames(1); least = Math.Min(least, robot.position.x); }
+		Assert.InRange(least, 15.8f, 16.4f);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
 	public void TheStreetHasAFireARobotThatShootsAndASodaCanThatStartsTheStory()
 	{
 		Start();
