@@ -458,17 +458,6 @@ public class Player : MonoBehaviour
 			biegnie = true;
 		}
 
-		if (a2)
-		{
-		}
-		else
-		{
-			a2 = true;
-			bieganieF += 1;
-			yield return new WaitForSeconds(0.5f);
-			a2 = false;
-		}
-
 		if (bieganieF > 1 && graunded == Prawda)
 		{
 			nadPrzepascia = true;
@@ -534,6 +523,7 @@ public class Player : MonoBehaviour
 				jumOdliczanie = false;
 				a = false;
 			}
+			yield break;
 		}
 
 		if (inJump == Prawda && graunded == Prawda)
@@ -552,6 +542,7 @@ public class Player : MonoBehaviour
 			{
 				inJump = false;
 			}
+			yield break;
 		}
 
 		if (!graunded)
@@ -568,6 +559,17 @@ public class Player : MonoBehaviour
 				Vector3 val2;
 				rigidbody.velocity = (val2 = velocity);
 			}
+		}
+
+		if (a2)
+		{
+		}
+		else
+		{
+			a2 = true;
+			bieganieF += 1;
+			yield return new WaitForSeconds(0.5f);
+			a2 = false;
 		}
 	}
 }
