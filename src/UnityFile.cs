@@ -521,8 +521,8 @@ public class Player : MonoBehaviour
 			{
 				inJump = false;
 				jumOdliczanie = false;
-				a = false;
 			}
+			a = false;
 			yield break;
 		}
 
