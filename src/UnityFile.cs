@@ -400,7 +400,7 @@ public class PlanTla : MonoBehaviour
 		position.x = (val = x);
 		Vector3 val2;
 		myTrans.position = (val2 = position);
-		var y = pozycjaPoczatkoway - (camPoczatkoway / przsuniecie - cameraTrams.position.y / przsuniecie);
+		var y = pozycjaPoczatkoway - (camPoczatkoway / przsuniecieY - cameraTrams.position.y / przsuniecieY);
 		Vector3 position2;
 		position2 = myTrans.position;
 		float val3;
