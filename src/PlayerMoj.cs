@@ -313,8 +313,8 @@ public class PlayerMoj : MonoBehaviour
         // playing voice clip is not stopped.
         if (!(((mOnGround && run >= 0.5f) && lewa != yes) && prawa != yes))
         {
+            if (audio.loop && !mowie) audio.Stop();
             audio.loop = false;
-            if (!mowie) audio.Stop();
         }
 
         // StartedJump is a one-shot flag raised by Jump and consumed here.
