@@ -324,7 +324,7 @@ public class PlayerMoj : MonoBehaviour
             if (!mowie)
             {
                 mowie = true;
-                int rando = UnityEngine.Random.Range(1, 2);
+                int rando = UnityEngine.Random.Range(1, 10);
                 if (rando == 1)
                 {
                     audio.loop = false;
