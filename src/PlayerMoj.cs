@@ -889,7 +889,7 @@ public class PlayerMoj : MonoBehaviour
                     if ((rand == 2) && (!mowie))
                     {
                         kungFuId = (kungFuId + 1);
-                        if (kungFuId == 0)
+                        if (kungFuId == 1)
                         {
                             mowie = true;
                             audio.clip = kunfu1;
@@ -897,7 +897,7 @@ public class PlayerMoj : MonoBehaviour
                             audio.Play();
                         }
 
-                        if (kungFuId == 1)
+                        if (kungFuId == 2)
                         {
                             mowie = true;
                             audio.clip = kunfu2;
@@ -905,10 +905,18 @@ public class PlayerMoj : MonoBehaviour
                             audio.Play();
                         }
 
-                        if (kungFuId == 2)
+                        if (kungFuId == 3)
                         {
                             mowie = true;
                             audio.clip = kunfu3;
+                            audio.loop = false;
+                            audio.Play();
+                        }
+
+                        if (kungFuId == 4)
+                        {
+                            mowie = true;
+                            audio.clip = kunfu4;
                             audio.loop = false;
                             audio.Play();
                         }
