@@ -117,9 +117,9 @@ public class uiCameraSkry : MonoBehaviour
 				liczba = 0;
 				a = true;
 				b = false;
-				bb = false;
-				cc = false;
 			}
+			bb = false;
+			cc = false;
 			liczba += 0.1f;
 		}
 		if ((przekaznikX < 0) && (przekaznikX != 0) && ! (liczba <= - 1 ))
@@ -129,9 +129,9 @@ public class uiCameraSkry : MonoBehaviour
 				liczba = 0;
 				b = true;
 				a = false;
-				bb = false;
-				cc = false;
 			}
+			bb = false;
+			cc = false;
 			liczba -= 0.1f;
 		}
 		if (przekaznikX == 0)
