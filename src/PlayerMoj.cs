@@ -238,6 +238,8 @@ public class PlayerMoj : MonoBehaviour
         StartCoroutine(Audio());
         StartCoroutine(PijeSobie());
         Organizer.XYPlayer = trans.position;
+        // Pressing X spawns Pocisk1 at lufa's position, using lufa2's rotation.
+        if (Input.GetKeyDown("x")) Instantiate(Pocisk1, lufa.position, lufa2.rotation);
     }
 
     /// <summary>
@@ -311,8 +313,8 @@ public class PlayerMoj : MonoBehaviour
         // playing voice clip is not stopped.
         if (!(((mOnGround && run >= 0.5f) && lewa != yes) && prawa != yes))
         {
+            if (audio.loop && !mowie) audio.Stop();
             audio.loop = false;
-            if (!mowie) audio.Stop();
         }
 
         // StartedJump is a one-shot flag raised by Jump and consumed here.
@@ -322,7 +324,7 @@ public class PlayerMoj : MonoBehaviour
             if (!mowie)
             {
                 mowie = true;
-                int rando = UnityEngine.Random.Range(1, 2);
+                int rando = UnityEngine.Random.Range(1, 10);
                 if (rando == 1)
                 {
                     audio.loop = false;
@@ -492,8 +494,6 @@ public class PlayerMoj : MonoBehaviour
         if (jump == yes) Jump();
         Obrancanie();
         ObslugaBroni();
-        // Pressing X spawns Pocisk1 at lufa's position, using lufa2's rotation.
-        if (Input.GetKeyDown("x")) Instantiate(Pocisk1, lufa.position, lufa2.rotation);
     }
 
     public virtual void ObslugaAnimacji()
@@ -889,7 +889,7 @@ public class PlayerMoj : MonoBehaviour
                     if ((rand == 2) && (!mowie))
                     {
                         kungFuId = (kungFuId + 1);
-                        if (kungFuId == 0)
+                        if (kungFuId == 1)
                         {
                             mowie = true;
                             audio.clip = kunfu1;
@@ -897,7 +897,7 @@ public class PlayerMoj : MonoBehaviour
                             audio.Play();
                         }
 
-                        if (kungFuId == 1)
+                        if (kungFuId == 2)
                         {
                             mowie = true;
                             audio.clip = kunfu2;
@@ -905,10 +905,18 @@ public class PlayerMoj : MonoBehaviour
                             audio.Play();
                         }
 
-                        if (kungFuId == 2)
+                        if (kungFuId == 3)
                         {
                             mowie = true;
                             audio.clip = kunfu3;
+                            audio.loop = false;
+                            audio.Play();
+                        }
+
+                        if (kungFuId == 4)
+                        {
+                            mowie = true;
+                            audio.clip = kunfu4;
                             audio.loop = false;
                             audio.Play();
                         }

@@ -400,7 +400,7 @@ public class PlanTla : MonoBehaviour
 		position.x = (val = x);
 		Vector3 val2;
 		myTrans.position = (val2 = position);
-		var y = pozycjaPoczatkoway - (camPoczatkoway / przsuniecie - cameraTrams.position.y / przsuniecie);
+		var y = pozycjaPoczatkoway - (camPoczatkoway / przsuniecieY - cameraTrams.position.y / przsuniecieY);
 		Vector3 position2;
 		position2 = myTrans.position;
 		float val3;
@@ -456,17 +456,6 @@ public class Player : MonoBehaviour
 		else
 		{
 			biegnie = true;
-		}
-
-		if (a2)
-		{
-		}
-		else
-		{
-			a2 = true;
-			bieganieF += 1;
-			yield return new WaitForSeconds(0.5f);
-			a2 = false;
 		}
 
 		if (bieganieF > 1 && graunded == Prawda)
@@ -532,8 +521,9 @@ public class Player : MonoBehaviour
 			{
 				inJump = false;
 				jumOdliczanie = false;
-				a = false;
 			}
+			a = false;
+			yield break;
 		}
 
 		if (inJump == Prawda && graunded == Prawda)
@@ -552,6 +542,7 @@ public class Player : MonoBehaviour
 			{
 				inJump = false;
 			}
+			yield break;
 		}
 
 		if (!graunded)
@@ -568,6 +559,17 @@ public class Player : MonoBehaviour
 				Vector3 val2;
 				rigidbody.velocity = (val2 = velocity);
 			}
+		}
+
+		if (a2)
+		{
+		}
+		else
+		{
+			a2 = true;
+			bieganieF += 1;
+			yield return new WaitForSeconds(0.5f);
+			a2 = false;
 		}
 	}
 }

@@ -123,6 +123,49 @@ public class Scena002Tests
 	}
 
 	[Fact]
+	public void EveryPressOfXFiresOneBulletAndTheGunTurnsToTheEnemyLeftInView()
+	{
+		Start();
+		PlayerMoj hero = Hero();
+		// Six presses of X, five frames apart: at 60 frames and 50 physics steps a second, one falls on a frame
+		// without a step, and each press still fires one bullet.
+		for (int i = 0; i < 6; i++)
+		{
+			Input.SetKey(KeyCode.X, true);
+			Host.Frames(1);
+			Input.SetKey(KeyCode.X, false);
+			Host.Frames(4);
+		}
+		Assert.Equal(6, UnityEngine.Object.FindObjectsOfType(typeof(Pocisk)).Length);
+
+		// The gun aims at the robot; an enemy come up behind the hero, nearer, takes the aim, and when the hero
+		// walks on and leaves it out of view, the gun turns back to the robot.
+		Host.Wait(1);
+		Assert.True(Walk("btn2", () => hero.WidokS.target.name == "robot"));
+		G("Enemy").transform.position = hero.transform.position + new Vector3(-6, 1, 0);
+		Host.Frames(2);
+		Assert.Equal("Enemy", hero.WidokS.target.name);
+		Assert.True(Walk("btn2", () => hero.WidokS.target.name == "robot"));
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
+	public void ARobotThatWalksIntoATurnaroundMarkerTurnsBack()
+	{
+		Start();
+		// A turnaround marker ("OR") in the pen, a little left of the robot.
+		GameObject marker = new GameObject("OR");
+		marker.AddComponent<BoxCollider>().isTrigger = true;
+		marker.transform.position = new Vector3(15.3f, 1, 0);
+		// The robot wanders; once it walks into the marker it turns back, and it never reaches the marker's far side.
+		Transform robot = G("robot").transform;
+		float least = 99;
+		for (int i = 0; i < 600; i++) { Host.Frames(1); least = Math.Min(least, robot.position.x); }
+		Assert.InRange(least, 15.8f, 16.4f);
+		Play.NoScriptThrew();
+	}
+
+	[Fact]
 	public void TheStreetHasAFireARobotThatShootsAndASodaCanThatStartsTheStory()
 	{
 		Start();
