@@ -99,8 +99,6 @@ public static class Host
 	public static void Key(string key)
 	{
 		KeyCode k = (KeyCode)Enum.Parse(typeof(KeyCode), key, true);
-		// A frame with no physics step would lose the press for FixedUpdate: the press waits for one that has it.
-		while (Time.timeScale > 0 && !Engine.QuitRequested && Time.time - Time.fixedTime + Engine.FrameTime * Time.timeScale < Time.fixedDeltaTime - 1e-6f) Frames(1);
 		Input.SetKey(k, true);
 		Frames(1);
 		Input.SetKey(k, false);

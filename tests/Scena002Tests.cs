@@ -129,13 +129,7 @@ public class Scena002Tests
 		PlayerMoj hero = Hero();
 		// Six presses of X, five frames apart: at 60 frames and 50 physics steps a second, one falls on a frame
 		// without a step, and each press still fires one bullet.
-		for (int i = 0; i < 6; i++)
-		{
-			Input.SetKey(KeyCode.X, true);
-			Host.Frames(1);
-			Input.SetKey(KeyCode.X, false);
-			Host.Frames(4);
-		}
+		for (int i = 0; i < 6; i++) { Host.Key("x"); Host.Frames(4); }
 		Assert.Equal(6, UnityEngine.Object.FindObjectsOfType(typeof(Pocisk)).Length);
 
 		// The gun aims at the robot; an enemy come up behind the hero, nearer, takes the aim, and when the hero
