@@ -22,16 +22,16 @@ public class AnimSkrypt : MonoBehaviour
 		if (yosS.mOnRight == flag)
 		{
 			int num = 0;
-			Quaternion localRotation = trans.localRotation;
+			Vector3 localRotation = trans.localEulerAngles;
 			localRotation.y = num;
-			trans.localRotation = localRotation;
+			trans.localEulerAngles = localRotation;
 		}
 		else
 		{
 			int num2 = 180;
-			Quaternion localRotation2 = trans.localRotation;
+			Vector3 localRotation2 = trans.localEulerAngles;
 			localRotation2.y = num2;
-			trans.localRotation = localRotation2;
+			trans.localEulerAngles = localRotation2;
 		}
 		if (yosS.JumpWlocie == flag && !wLocie && !yosS.kostekLodu)
 		{

@@ -24,13 +24,13 @@ public class BabciaN : MonoBehaviour
 		Anim.CrossFade("Bidzie");
 		if (ideWprawo == flag)
 		{
-			if (animKont.localRotation.y == 180)
+			if (animKont.localEulerAngles.y == 180)
 			{
 				AnimWPrawo = true;
 				int num = 0;
-				Quaternion localRotation = animKont.localRotation;
+				Vector3 localRotation = animKont.localEulerAngles;
 				localRotation.y = num;
-				animKont.localRotation = localRotation;
+				animKont.localEulerAngles = localRotation;
 				float num2 = 0.2f;
 				Vector3 localPosition = this.czujnik.localPosition;
 				localPosition.x = num2;
@@ -39,13 +39,13 @@ public class BabciaN : MonoBehaviour
 		}
 		else
 		{
-			if (animKont.localRotation.y == 0)
+			if (animKont.localEulerAngles.y == 0)
 			{
 				AnimWPrawo = false;
 				int num3 = 180;
-				Quaternion localRotation2 = animKont.localRotation;
+				Vector3 localRotation2 = animKont.localEulerAngles;
 				localRotation2.y = num3;
-				animKont.localRotation = localRotation2;
+				animKont.localEulerAngles = localRotation2;
 				float num4 = -0.2f;
 				Vector3 localPosition2 = this.czujnik.localPosition;
 				localPosition2.x = num4;
@@ -89,13 +89,13 @@ public class BabciaN : MonoBehaviour
 			atakuje = false;
 			if (ideWprawo == flag)
 			{
-				if (animKont.localRotation.y == 180)
+				if (animKont.localEulerAngles.y == 180)
 				{
 					AnimWPrawo = true;
 					int num = 0;
-					Quaternion localRotation = animKont.localRotation;
+					Vector3 localRotation = animKont.localEulerAngles;
 					localRotation.y = num;
-					animKont.localRotation = localRotation;
+					animKont.localEulerAngles = localRotation;
 					float num2 = 0.2f;
 					Vector3 localPosition = this.czujnik.localPosition;
 					localPosition.x = num2;
@@ -105,13 +105,13 @@ public class BabciaN : MonoBehaviour
 			}
 			if (!ideWprawo)
 			{
-				if (animKont.localRotation.y == 0)
+				if (animKont.localEulerAngles.y == 0)
 				{
 					AnimWPrawo = false;
 					int num3 = 180;
-					Quaternion localRotation2 = animKont.localRotation;
+					Vector3 localRotation2 = animKont.localEulerAngles;
 					localRotation2.y = num3;
-					animKont.localRotation = localRotation2;
+					animKont.localEulerAngles = localRotation2;
 					float num4 = -0.2f;
 					Vector3 localPosition2 = this.czujnik.localPosition;
 					localPosition2.x = num4;
@@ -150,9 +150,9 @@ public class BabciaN : MonoBehaviour
 		{
 			AnimWPrawo = true;
 			int num3 = 0;
-			Quaternion localRotation = animKont.localRotation;
+			Vector3 localRotation = animKont.localEulerAngles;
 			localRotation.y = num3;
-			animKont.localRotation = localRotation;
+			animKont.localEulerAngles = localRotation;
 			float num4 = 0.2f;
 			Vector3 localPosition = this.czujnik.localPosition;
 			localPosition.x = num4;
@@ -162,9 +162,9 @@ public class BabciaN : MonoBehaviour
 		{
 			AnimWPrawo = false;
 			int num5 = 180;
-			Quaternion localRotation2 = animKont.localRotation;
+			Vector3 localRotation2 = animKont.localEulerAngles;
 			localRotation2.y = num5;
-			animKont.localRotation = localRotation2;
+			animKont.localEulerAngles = localRotation2;
 			float num6 = -0.2f;
 			Vector3 localPosition2 = this.czujnik.localPosition;
 			localPosition2.x = num6;

@@ -115,9 +115,9 @@ public class PoliceOfficer : MonoBehaviour
 		if (ideWprawo && !AnimWPrawo)
 		{
 			AnimWPrawo = true;
-			Quaternion rotation = animKont.localRotation;
+			Vector3 rotation = animKont.localEulerAngles;
 			rotation.y = 180;
-			animKont.localRotation = rotation;
+			animKont.localEulerAngles = rotation;
 			Vector3 sensorPosition = czujnik.localPosition;
 			sensorPosition.x = 0.2f;
 			czujnik.localPosition = sensorPosition;
@@ -125,9 +125,9 @@ public class PoliceOfficer : MonoBehaviour
 		else if (!ideWprawo && AnimWPrawo)
 		{
 			AnimWPrawo = false;
-			Quaternion rotation = animKont.localRotation;
+			Vector3 rotation = animKont.localEulerAngles;
 			rotation.y = 0;
-			animKont.localRotation = rotation;
+			animKont.localEulerAngles = rotation;
 			Vector3 sensorPosition = czujnik.localPosition;
 			sensorPosition.x = -0.2f;
 			czujnik.localPosition = sensorPosition;

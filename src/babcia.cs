@@ -144,18 +144,18 @@ public class babcia : MonoBehaviour {
 			trans.Translate(-speed*Time.deltaTime,0,0);
 			if(!udezam && !odwrocona){
 				odwrocona=true;
-				Quaternion obrot = Kont.localRotation;
+				Vector3 obrot = Kont.localEulerAngles;
 				obrot.y=180;
-				Kont.localRotation=obrot;
+				Kont.localEulerAngles=obrot;
 			}	
 		}
 		else if (!lewo && prawo == true){
 			trans.Translate(speed*Time.deltaTime,0,0);
 			if(!udezam && odwrocona == true){
 				odwrocona=false;
-				Quaternion obrot = Kont.localRotation;
+				Vector3 obrot = Kont.localEulerAngles;
 				obrot.y=0;
-				Kont.localRotation=obrot;
+				Kont.localEulerAngles=obrot;
 			}
 		}
 		if (!a){
