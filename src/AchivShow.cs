@@ -77,12 +77,11 @@ public class AchivShow : MonoBehaviour {
 	
 	public void Akrualizuj () {
 		int len = AchivObj.Length ;
-		bool I = true;
 		
 		for( int i = 0; i <= len-1; i++ ) {
 		AchivObj[i].tytul.text = tytyul[i];
 		AchivObj[i].Opis.text = Opis[i];		
-			if(AchivSkr.AchivMent[i] == I)
+			if(AchivSkr.AchivMent[i])
 				AchivObj[i].Puhar.SetActive(true);
 			else
 				AchivObj[i].Puhar.SetActive(false);

@@ -28,9 +28,8 @@ public class AchivSkr : MonoBehaviour {
 	}
 
 	public void LateUpdate () {
-		bool tru = true;
 		
-		if(obliczaj == tru){
+		if(obliczaj){
 		TargetS = new Vector3(Org.PozYou.x,Org.PozYou.y + 0.3f,0);
         
        Vector3 screenPosition = worldCamera.WorldToViewportPoint(TargetS);  

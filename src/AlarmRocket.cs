@@ -17,8 +17,7 @@ public class AlarmRocket : MonoBehaviour
 	
 	public virtual void LateUpdate()
 	{
-		bool flag = true;
-		if (obliczaj == flag && Target != null)
+		if (obliczaj && Target != null)
 		{
 			Vector3 vector = worldCamera.WorldToViewportPoint(Target.position);
 			vector = guiCamera.ViewportToWorldPoint(vector);

@@ -31,9 +31,8 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator SprawdzPolaczenieZSklepem()
 	{
-		bool flag = true;
 		yield return new WaitForSeconds(0.5f);
-		if (SklepSkrEven.JestOk == flag)
+		if (SklepSkrEven.JestOk)
 		{
 			JestOk = true;
 			string[] skus = null;
@@ -68,7 +67,6 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator Start()
 	{
-		bool flag = true;
 		if (!ReklWylaczone)
 		{
 			AdMobAndroid.init("YOUR_ADMOB_PUBLISHER_ID");
@@ -80,7 +78,7 @@ public class AndrObsluga : MonoBehaviour
 			}
 			StartCoroutine_Auto(RazNaJAkisCzas());
 		}
-		if (ReklWylaczone == flag)
+		if (ReklWylaczone)
 		{
 			SchowajPanelNaBaner();
 		}
@@ -136,32 +134,31 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual void SprawdzZakupy()
 	{
-		bool flag = true;
-		if (SklepSkrEven.kupioneRekl == flag)
+		if (SklepSkrEven.kupioneRekl)
 		{
 			SklepSkrEven.kupioneRekl = false;
 			ReklWylaczone = true;
 			WylaczReklamyF();
 		}
-		if (SklepSkrEven.sprawdz == flag)
+		if (SklepSkrEven.sprawdz)
 		{
 			SklepSkrEven.sprawdz = false;
-			if (SklepSkrEven.zakup1 == flag)
+			if (SklepSkrEven.zakup1)
 			{
 				SklepSkrEven.zakup1 = false;
 				Zakupione(1);
 			}
-			else if (SklepSkrEven.zakup2 == flag)
+			else if (SklepSkrEven.zakup2)
 			{
 				SklepSkrEven.zakup2 = false;
 				Zakupione(2);
 			}
-			else if (SklepSkrEven.zakup3 == flag)
+			else if (SklepSkrEven.zakup3)
 			{
 				SklepSkrEven.zakup3 = false;
 				Zakupione(3);
 			}
-			else if (SklepSkrEven.zakup4 == flag)
+			else if (SklepSkrEven.zakup4)
 			{
 				SklepSkrEven.zakup4 = false;
 				ReklWylaczone = true;
@@ -178,8 +175,7 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual void Kupuje(int id)
 	{
-		bool flag = true;
-		if (JestOk == flag)
+		if (JestOk)
 		{
 			if (id == 4)
 			{
@@ -223,13 +219,12 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator RazNaJAkisCzas()
 	{
-		bool flag = true;
-		if (AdMobList.JestBaner == flag && !ReklWylaczone)
+		if (AdMobList.JestBaner && !ReklWylaczone)
 		{
 			AdMobList.JestBaner = false;
 			WysunPanelNaBaner();
 		}
-		if (AdMobList.BylKlik == flag)
+		if (AdMobList.BylKlik)
 		{
 			AdMobList.BylKlik = false;
 		}
@@ -249,11 +244,11 @@ public class AndrObsluga : MonoBehaviour
 				WysunPanelNaBaner();
 			}
 		}
-		if (MenuSkr.WybrStr == 2 && WyswietlamBaner == flag && BtnWylacz.activeSelf == flag)
+		if (MenuSkr.WybrStr == 2 && WyswietlamBaner && BtnWylacz.activeSelf)
 		{
 			BtnWylacz.SetActive(false);
 		}
-		else if (MenuSkr.WybrStr != 2 && WyswietlamBaner == flag && !BtnWylacz.activeSelf)
+		else if (MenuSkr.WybrStr != 2 && WyswietlamBaner && !BtnWylacz.activeSelf)
 		{
 			BtnWylacz.SetActive(true);
 		}

@@ -18,8 +18,7 @@ public class AnimSkrypt : MonoBehaviour
 	
 	public virtual void Move()
 	{
-		bool flag = true;
-		if (yosS.mOnRight == flag)
+		if (yosS.mOnRight)
 		{
 			int num = 0;
 			Vector3 localRotation = trans.localEulerAngles;
@@ -33,7 +32,7 @@ public class AnimSkrypt : MonoBehaviour
 			localRotation2.y = num2;
 			trans.localEulerAngles = localRotation2;
 		}
-		if (yosS.JumpWlocie == flag && !wLocie && !yosS.kostekLodu)
+		if (yosS.JumpWlocie && !wLocie && !yosS.kostekLodu)
 		{
 			wLocie = true;
 			wKostce = false;
@@ -42,35 +41,35 @@ public class AnimSkrypt : MonoBehaviour
 				Anim.Play("ZJumpStart");
 				Anim.PlayQueued("ZJumpStart2");
 			}
-			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			else if (yosS.Pomniejsz && !yosS.Halk)
 			{
 				AnimMaly.Play("MalyJumpStart");
 				AnimMaly.PlayQueued("MalyJumpStart 2");
 			}
-			else if (yosS.Halk == flag)
+			else if (yosS.Halk)
 			{
 				AnimHalk.Play("HSkacze");
 				AnimHalk.CrossFadeQueued("HSkacze2");
 			}
 		}
-		else if (!yosS.JumpWlocie && wLocie == flag && !yosS.kostekLodu)
+		else if (!yosS.JumpWlocie && wLocie && !yosS.kostekLodu)
 		{
 			wLocie = false;
 			if (!yosS.Pomniejsz && !yosS.Halk && !blokada)
 			{
 				Anim.CrossFade("ZIde1", 0.1f);
 			}
-			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			else if (yosS.Pomniejsz && !yosS.Halk)
 			{
 				AnimMaly.CrossFade("MalyIde", 0.1f);
 			}
-			else if (yosS.Halk == flag)
+			else if (yosS.Halk)
 			{
 				AnimHalk.CrossFade("HIdzie", 0.1f);
 			}
 			wKostce = false;
 		}
-		if (yosS.kostekLodu == flag && !wKostce)
+		if (yosS.kostekLodu && !wKostce)
 		{
 			wLocie = false;
 			wKostce = true;
@@ -78,12 +77,12 @@ public class AnimSkrypt : MonoBehaviour
 			{
 				Anim.Play("ZIceee");
 			}
-			else if (yosS.Pomniejsz == flag)
+			else if (yosS.Pomniejsz)
 			{
 				AnimMaly.Play("ZIceeM");
 			}
 		}
-		if (yosS.kostekLodu2 == flag && wKostce == flag && !wKostce2)
+		if (yosS.kostekLodu2 && wKostce && !wKostce2)
 		{
 			wKostce2 = true;
 			if (!yosS.Pomniejsz)
@@ -91,7 +90,7 @@ public class AnimSkrypt : MonoBehaviour
 				Anim.Play("ZIceee2");
 			}
 		}
-		if (!yosS.kostekLodu && wKostce == flag)
+		if (!yosS.kostekLodu && wKostce)
 		{
 			wKostce = false;
 			wKostce2 = false;
@@ -100,11 +99,11 @@ public class AnimSkrypt : MonoBehaviour
 			{
 				Anim.Play("ZIde1");
 			}
-			else if (yosS.Pomniejsz == flag && !yosS.Halk)
+			else if (yosS.Pomniejsz && !yosS.Halk)
 			{
 				AnimMaly.Play("MalyIde");
 			}
-			else if (yosS.Halk == flag)
+			else if (yosS.Halk)
 			{
 				AnimHalk.Play("HIdzie");
 			}

@@ -19,10 +19,9 @@ public class BabciaN : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool flag = true;
 		trans = transform;
 		Anim.CrossFade("Bidzie");
-		if (ideWprawo == flag)
+		if (ideWprawo)
 		{
 			if (animKont.localEulerAngles.y == 180)
 			{
@@ -57,15 +56,14 @@ public class BabciaN : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		Move();
 		Restart();
-		if (dostalem == flag)
+		if (dostalem)
 		{
 			dostalem = false;
 			StartCoroutine_Auto(Dostalem());
 		}
-		if (widze == flag)
+		if (widze)
 		{
 			widze = false;
 			StartCoroutine_Auto(Atakuj());
@@ -74,8 +72,7 @@ public class BabciaN : MonoBehaviour
 	
 	public virtual void Restart()
 	{
-		bool flag = true;
-		if (reset == flag)
+		if (reset)
 		{
 			reset = false;
 			widze = false;
@@ -87,7 +84,7 @@ public class BabciaN : MonoBehaviour
 			Anim.CrossFade("Bidzie");
 			czujnikObj.SetActive(true);
 			atakuje = false;
-			if (ideWprawo == flag)
+			if (ideWprawo)
 			{
 				if (animKont.localEulerAngles.y == 180)
 				{
@@ -123,7 +120,6 @@ public class BabciaN : MonoBehaviour
 	
 	public virtual void Move()
 	{
-		bool flag = true;
 		if (!(trans.localPosition.x > xL))
 		{
 			ideWprawo = true;
@@ -132,7 +128,7 @@ public class BabciaN : MonoBehaviour
 		{
 			ideWprawo = false;
 		}
-		if (ideWprawo == flag && !atakuje && !zabita)
+		if (ideWprawo && !atakuje && !zabita)
 		{
 			float num = trans.position.x + speed * Time.deltaTime;
 			Vector3 position = trans.position;
@@ -146,7 +142,7 @@ public class BabciaN : MonoBehaviour
 			position2.x = num2;
 			trans.position = position2;
 		}
-		if (ideWprawo == flag && !AnimWPrawo && !zabita)
+		if (ideWprawo && !AnimWPrawo && !zabita)
 		{
 			AnimWPrawo = true;
 			int num3 = 0;
@@ -158,7 +154,7 @@ public class BabciaN : MonoBehaviour
 			localPosition.x = num4;
 			this.czujnik.localPosition = localPosition;
 		}
-		else if (!ideWprawo && AnimWPrawo == flag && !zabita)
+		else if (!ideWprawo && AnimWPrawo && !zabita)
 		{
 			AnimWPrawo = false;
 			int num5 = 180;

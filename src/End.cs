@@ -103,8 +103,7 @@ public class End : MonoBehaviour
 
     public virtual void Update()
     {
-        bool FlagP = true;
-        if (przelicz==FlagP)
+        if (przelicz)
         {
             przelicz = false;
             StartCoroutine_Auto(Przeliczanie());
@@ -115,8 +114,6 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator Przeliczanie()
     {
-         bool FlagP2 = true;
-         bool FlagP1 = true;
         Org.PodwajaczKasy = false;
         przeliczam = true;
         Record1.SetActive(false);
@@ -131,7 +128,7 @@ public class End : MonoBehaviour
         CoinKont.transform.localPosition = vect__temp4;
         if (rekordScore < DestructScore)
         {
-            rekordScoreFlaga = FlagP1;
+            rekordScoreFlaga = true;
             rekordScore = DestructScore;
             Save.SaveFloat("rekordScore", rekordScore);
             TScoreDlebStats.text = rekordScore.ToString();
@@ -139,7 +136,7 @@ public class End : MonoBehaviour
         if (HigfFlrAch < OrgS.FloorAchivd)
         {
            
-            rekordFloorFlaga = FlagP2;
+            rekordFloorFlaga = true;
             HigfFlrAch = OrgS.FloorAchivd;
             Save.SaveFloat("HigfFlrAch", HigfFlrAch);
             HFlrAchLebStats.text = HigfFlrAch.ToString();
@@ -283,17 +280,16 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator Dalej3()
     {
-      bool FlagP3 = true;
         DestrKont.audio.Stop();
         DestrKont.audio.loop = false;
         yield return new WaitForSeconds(0.5f);
-        if (rekordFloorFlaga==FlagP3)
+        if (rekordFloorFlaga)
         {
             rekordFloorFlaga = false;
             StartCoroutine_Auto(Rekord1F());
         }
         yield return new WaitForSeconds(0.5f);
-        if (rekordScoreFlaga==FlagP3)
+        if (rekordScoreFlaga)
         {
             rekordScoreFlaga = false;
             StartCoroutine_Auto(Rekord2F());

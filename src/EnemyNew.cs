@@ -170,18 +170,17 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual void Move()
 	{
-		bool deedee = true;
 		if(lewo == false && prawo == false && rand == 0)
 			rand = UnityEngine.Random.Range(1, 3);
 		
-		if(lewo == false && prawo == deedee)
+		if(lewo == false && prawo)
 		{
 			transform.Translate(-speed * Time.deltaTime, 0, 0);
 			mRight = false;
 			rand = 0;
 		}
 		
-		if(lewo == deedee && prawo == false)
+		if(lewo && prawo == false)
 		{
 			transform.Translate(speed * Time.deltaTime, 0, 0);
 			mRight = true;

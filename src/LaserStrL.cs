@@ -13,8 +13,7 @@ public class LaserStrL : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (widzialny == yes)
+		if (widzialny)
 			Move();
 	}
 	public virtual void Move()

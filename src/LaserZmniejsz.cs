@@ -58,8 +58,7 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Move()
 	{
-		bool yes = true;
-		if (widzialny == yes)
+		if (widzialny)
 		{
 			Fire();
 			OdliczanieF();
@@ -76,7 +75,7 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 			UnityEngine.Color newColor2;
 			GlowSzk2.color = (newColor2 = tempColor2);
 			if (!strzala)
-			if (kula.activeSelf == yes)
+			if (kula.activeSelf)
 			{
 				kula.SetActive(false);
 			};
@@ -84,7 +83,6 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 	}
 	public virtual void OdliczanieF()
 	{
-		bool yes = true;
 		if (!(skala < 1))
 		{
 			wTyl = true;
@@ -98,11 +96,11 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 		{
 			skala += odliczanie * UnityEngine.Time.deltaTime;
 		}
-		else if (wTyl == yes && blokada2 == yes)
+		else if (wTyl && blokada2)
 		{
 			skala -= odliczanie * UnityEngine.Time.deltaTime;
 		};
-		if (swiatelko == yes && !wTylSwi)
+		if (swiatelko && !wTylSwi)
 		{
 			blokada2 = false;
 			skala2 += odliczanieL * UnityEngine.Time.deltaTime;
@@ -120,7 +118,7 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 				FireB = true;
 			};
 		};
-		if (swiatelko == yes && wTylSwi == yes)
+		if (swiatelko && wTylSwi)
 		{
 			skala2 -= odliczanieL * UnityEngine.Time.deltaTime;
 			d = false;
@@ -135,10 +133,9 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Fire()
 	{
-		bool yes = true;
 		float alpha = default(float);
 		UnityEngine.Color tempColor = default(UnityEngine.Color);
-		if (FireB == yes)
+		if (FireB)
 		{
 			s = false;
 			skala3 += odliczanieLS * UnityEngine.Time.deltaTime;
@@ -161,7 +158,7 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 				fire.SetActive(true);
 			};
 		}
-		else if (!FireB && WylaczL == yes)
+		else if (!FireB && WylaczL)
 		{
 			if (!s)
 			{
@@ -172,7 +169,7 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 			};
 			skala4 -= odliczanieLS * UnityEngine.Time.deltaTime;
 			if (!(skala4 >= 0.4f))
-			if (fire.activeSelf == yes)
+			if (fire.activeSelf)
 			{
 				fire.SetActive(false);
 			};

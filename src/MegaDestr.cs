@@ -21,8 +21,7 @@ public class MegaDestr : UnityEngine.MonoBehaviour {
 	}
 	public virtual void LateUpdate()
 	{
-		bool yes = true;
-		if (obliczaj == yes)
+		if (obliczaj)
 		{
 			UnityEngine.Vector3 myPos = worldCamera.WorldToViewportPoint(TargetS);
 			myPos = guiCamera.ViewportToWorldPoint(myPos);

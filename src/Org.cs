@@ -1183,9 +1183,8 @@ public class Org : MonoBehaviour
 	}
 	
 	public IEnumerator Resetowanie(){
-		bool on = true;
 		
-		if (Reset == on && pomocReset!=true) 
+		if (Reset && pomocReset!=true) 
 		{
 			
 			pomocReset = true;
@@ -1263,7 +1262,7 @@ public class Org : MonoBehaviour
 			yield return new WaitForSeconds(0.3f);
 			
 			
-			if (touch.Player == null && intro == on)
+			if (touch.Player == null && intro)
 			{
 				 var play = (GameObject)Instantiate(Player, spawner.position, spawner.rotation);
 				PlayerWgrze = play;

@@ -134,8 +134,7 @@ public class RoomController : UnityEngine.MonoBehaviour
 
     public virtual void Reset()
     {
-      bool ado = true;
-      if (resetGlob == ado) {
+      if (resetGlob) {
         // Refills the coin counter so the bonus check starts over. With no money packs,
         // LiczbaMonet stays 0, which already passes the cleared test.
         LiczbaMonetTemp = LiczbaMonet;
@@ -156,10 +155,10 @@ public class RoomController : UnityEngine.MonoBehaviour
         if (TlaObj != null) TlaObj.SetActive(true);
         // Only one rocket is shown: RakietaZ wins, and RakietaF is used only when RakietaZ is
         // false or its object is missing.
-        if (RakietaZ == ado && RakietaZObj != null) RakietaZObj.SetActive(true); else if (RakietaF == ado && RakietaFObj != null) RakietaFObj.SetActive(true);
-        if (PrzedKasyno == ado && PrzedKasynoObj != null) PrzedKasynoObj.SetActive(true);
+        if (RakietaZ && RakietaZObj != null) RakietaZObj.SetActive(true); else if (RakietaF && RakietaFObj != null) RakietaFObj.SetActive(true);
+        if (PrzedKasyno && PrzedKasynoObj != null) PrzedKasynoObj.SetActive(true);
 
-        if (PolSkrz == ado && PolStrzObj != null) {
+        if (PolSkrz && PolStrzObj != null) {
           PolStrzObj.SetActive(true);
           float LosujStrz = 0;
           // x falls between -1.4 and 1.2. A positive x sets the y rotation to -180, and zero or
@@ -184,16 +183,16 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Kasyno == ado && KasynoSkr == ado) {
+        if (Kasyno && KasynoSkr) {
           // kasynoNr must be a valid index into KasynoObj. The instance is parented to objElem,
           // and Wylacz destroys the one held in KasynoObjX.
           KasynoObjX = UnityEngine.Object.Instantiate(KasynoObj[kasynoNr], objElem.position, objElem.rotation) as UnityEngine.GameObject;
           KasynoObjX.transform.parent = objElem;
         }
 
-        if (Magnez == ado && MagnezObj != null) MagnezObj.SetActive(true);
+        if (Magnez && MagnezObj != null) MagnezObj.SetActive(true);
 
-        if (Meble == ado) {
+        if (Meble) {
           if (MebleObj != null) MebleObj.SetActive(true);
           // Each object is activated before reset is set on its cached Cos script, which relies on
           // Awake having filled ObjCosS in the same order.
@@ -205,13 +204,13 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Halk == ado && HalkObj != null) {
+        if (Halk && HalkObj != null) {
           HalkObj.SetActive(true);
           HalkSkr.reset = true;
-          if (Org.HalkMagnez == ado) HalkSkrSpr.SetSprite(82); else HalkSkrSpr.SetSprite(205);
+          if (Org.HalkMagnez) HalkSkrSpr.SetSprite(82); else HalkSkrSpr.SetSprite(205);
         }
 
-        if (Lodowka == ado) {
+        if (Lodowka) {
           if (LodowkaObj != null) LodowkaObj.SetActive(true);
           if (ObjCosLod.Length > 0) {
             for (int I8 = 0; I8 <= ObjCosLod.Length-1; I8++) {
@@ -221,7 +220,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Laser == ado) {
+        if (Laser) {
           if (LaserObj != null) LaserObj.SetActive(true);
           if (ObjLaser.Length > 0) {
             for (int I9 = 0; I9 <= ObjLaser.Length-1; I9++) {
@@ -231,7 +230,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Wanna == ado) {
+        if (Wanna) {
           if (WannaObj != null) WannaObj.SetActive(true);
           if (Obiekt.Length > 0) {
             for (int I10 = 0; I10 <= Obiekt.Length-1; I10++) {
@@ -242,7 +241,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Policja == ado) {
+        if (Policja) {
           if (PolicjaObj != null) PolicjaObj.SetActive(true);
           if (Polic.Length > 0) {
             for (int I11 = 0; I11 <= Polic.Length-1; I11++) {
@@ -252,7 +251,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (BBabcia == ado) {
+        if (BBabcia) {
           if (BBabciaObj != null) BBabciaObj.SetActive(true);
           if (Babcia.Length > 0) {
             for (int I12 = 0; I12 <= Babcia.Length-1; I12++) {
@@ -262,7 +261,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Kasa == ado) {
+        if (Kasa) {
           if (KasaObj != null) KasaObj.SetActive(true);
           if (MonKont != null) {
             // Moves the coin container to a random x between -1.02 and 0.98 on every reset with
@@ -300,14 +299,14 @@ public class RoomController : UnityEngine.MonoBehaviour
           NumrText.Commit();
         }
 
-        if (Rekord == ado && RekordObj != null) {
+        if (Rekord && RekordObj != null) {
           RekordObj.SetActive(true);
           rekordText.text = (IdPietro + 1).ToString();
           rekordText.Commit();
 
           // PrzedKasynoObj and rekordText are used without null checks here, so a Rekord floor
           // needs both assigned.
-          if (PrzedKasynoObj.activeSelf == ado) PrzedKasynoObj.SetActive(false);
+          if (PrzedKasynoObj.activeSelf) PrzedKasynoObj.SetActive(false);
         }
       }
     }
@@ -319,30 +318,29 @@ public class RoomController : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Wylacz()
     {
-      bool a = true;
 
-      if (wylacz == a) {
+      if (wylacz) {
         wylacz = false;
         bonus = podlogaDotknieta = RakietaZ = RakietaF = false;
 
         if (RakietaZObj != null) {
-          if (RakietaZObj.activeSelf == a) RakietaZObj.SetActive(false);
+          if (RakietaZObj.activeSelf) RakietaZObj.SetActive(false);
           // RakietaFObj is checked only when RakietaZObj is assigned, so the two must be assigned
           // together.
-          if (RakietaFObj.activeSelf == a) RakietaFObj.SetActive(false);
+          if (RakietaFObj.activeSelf) RakietaFObj.SetActive(false);
         }
 
-        if (Rekord == a) Rekord = false;
-        if (RekordObj != null && RekordObj.activeSelf == a) RekordObj.SetActive(false);
+        if (Rekord) Rekord = false;
+        if (RekordObj != null && RekordObj.activeSelf) RekordObj.SetActive(false);
 
-        if (PrzedKasyno == a) {
+        if (PrzedKasyno) {
           PrzedKasyno = false;
           if (PrzedKasynoObj != null) PrzedKasynoObj.SetActive(false);
         }
 
-        if (Kasyno == a) {
+        if (Kasyno) {
           Kasyno = false;
-          if (KasynoSkr == a) {
+          if (KasynoSkr) {
             UnityEngine.Object.Destroy(KasynoObjX);
             KasynoObjX = null;
           }
@@ -350,19 +348,19 @@ public class RoomController : UnityEngine.MonoBehaviour
 
         if (TlaObj != null) TlaObj.SetActive(false);
 
-        if (Halk == a) {
+        if (Halk) {
           Halk = false;
           if (HalkObj != null) HalkObj.SetActive(false);
         }
-        if (PolSkrz == a && PolStrzObj != null) {
+        if (PolSkrz && PolStrzObj != null) {
           PolSkrz = false;
           PolStrzObj.SetActive(false);
         }
-        if (Magnez == a) {
+        if (Magnez) {
           Magnez = false;
           if (MagnezObj != null) MagnezObj.SetActive(false);
         }
-        if (Kasa == a) {
+        if (Kasa) {
           Kasa = false;
           if (KasaObj != null) KasaObj.SetActive(false);
         }
@@ -373,24 +371,24 @@ public class RoomController : UnityEngine.MonoBehaviour
           }
         }
 
-        if (Laser == a && LaserObj != null) {
+        if (Laser && LaserObj != null) {
           Laser = false;
           LaserObj.SetActive(false);
         }
 
         // Meble, Lodowka and Laser are cleared only when their object is assigned; if the object
         // is missing, the flag stays set.
-        if (Meble == a && MebleObj != null) {
+        if (Meble && MebleObj != null) {
           Meble = false;
           MebleObj.SetActive(false);
         }
 
-        if (Lodowka == a && LodowkaObj != null) {
+        if (Lodowka && LodowkaObj != null) {
           Lodowka = false;
           LodowkaObj.SetActive(false);
         }
 
-        if (BBabcia == a) {
+        if (BBabcia) {
           if (Babcia.Length > 0) {
             for (int I2 = 0; I2 <= Babcia.Length-1; I2++) {
               Babcia[I2].SetActive(false);
@@ -399,7 +397,7 @@ public class RoomController : UnityEngine.MonoBehaviour
           BBabcia = false;
         }
 
-        if (Policja == a) {
+        if (Policja) {
           Policja = false;
           if (Polic.Length > 0) {
             for (int I3 = 0; I3 <= Polic.Length-1; I3++) {
@@ -410,7 +408,7 @@ public class RoomController : UnityEngine.MonoBehaviour
 
         // This branch runs only when MebleObj is assigned. It sends Wylacz to each non-null Obiekt
         // and waits 0.1 s before hiding WannaObj, which must then be assigned.
-        if (Wanna == a && MebleObj != null) {
+        if (Wanna && MebleObj != null) {
           Wanna = false;
           if (Obiekt.Length > 0) {
             for (int I4 = 0; I4 <= Obiekt.Length-1; I4++) {
@@ -425,17 +423,16 @@ public class RoomController : UnityEngine.MonoBehaviour
 
     public virtual void SprawdzajCzyBonus()
     {
-      bool a = true;
 
       // Grants the bonus when the counter is at or below zero, the floor was not touched, MebleObj
       // exists and dawaj is true. The bonus flag then blocks it until Reset clears that flag.
-      if (LiczbaMonetTemp <= 0 && podlogaDotknieta == false && bonus == false && MebleObj != null && dawaj == a) {
+      if (LiczbaMonetTemp <= 0 && podlogaDotknieta == false && bonus == false && MebleObj != null && dawaj) {
         bonus = true;
         Bonus();
       }
       // Touching the floor while coins remain and no bonus was given zeroes Org.EcxNal; skucha
       // limits this to once per reset.
-      if (skucha == false && podlogaDotknieta == a && !(LiczbaMonetTemp <= 0) && bonus == false) { 
+      if (skucha == false && podlogaDotknieta && !(LiczbaMonetTemp <= 0) && bonus == false) { 
         skucha = true;
         Org.EcxNal = 0;
       }

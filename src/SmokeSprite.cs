@@ -31,8 +31,7 @@ public class SmokeSprite : UnityEngine.MonoBehaviour
 
     public virtual void Move()
     {
-      bool tt = true;
-      if (start == tt) {
+      if (start) {
 
       #region Wlaczam
         // The first frame with start set primes the puff; blokada keeps that from repeating on

@@ -146,21 +146,19 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  Update (){
-		bool zmienna=true;
 		Obsluga();
 		StartCoroutine(Player());
 		StartCoroutine(UpgradesF());
 		StartCoroutine(PowerupsF());
 		StartCoroutine(BankF());
 		
-		if(Odswiez==zmienna)Odswiez=false;
+		if(Odswiez)Odswiez=false;
 	}
 	
 	public virtual void  Obsluga (){
-		bool prawda=true;
-		if(PodstrId!=WybrId||Odswiez==prawda)
+		if(PodstrId!=WybrId||Odswiez)
 		if(PodstrId==1){
-		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
 		infoBtn.SetActive(true);
 
 		TloCena.SetActive(true);
@@ -188,7 +186,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		
 		}else
 		if(PodstrId==2){
-		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
 		
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.192839f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.192839f,btnLight.transform.localPosition.z);
@@ -219,7 +217,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		
 		}else
 		if(PodstrId==3){
-		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.192839f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.192839f,btnLight.transform.localPosition.z);
 		infoBtn.SetActive(true);
@@ -243,7 +241,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		iTween.MoveTo(Prostokat,iTween.Hash("x",0.1149854f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.easeOutQuad));
 		}else
 		if(PodstrId==4){
-		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.09526f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.09526f,btnLight.transform.localPosition.z);
 		
@@ -454,9 +452,8 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual IEnumerator  PowerupsF (){
-		bool prawda=true;
-		if(PlayerId!=PlaIdW&&PodstrId==2||Odswiez==prawda){
-		if(Odswiez==prawda)ObslugaBtnowLebeliCenItd(PlayerId);
+		if(PlayerId!=PlaIdW&&PodstrId==2||Odswiez){
+		if(Odswiez)ObslugaBtnowLebeliCenItd(PlayerId);
 		if(PlayerId<=10&&Odswiez==false){
 			PlaIdW=PlayerId;
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
@@ -622,7 +619,6 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  SelectedGotIt (float id){
-		bool prawda=true;
 		//Ustawiam Wszystkie False;
 		for(var i=0;i<=OrgS.WybranySPlayerObj.Length-1;i++)
 		{              
@@ -653,15 +649,14 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		Save.SaveBoolArray("WybranySPlayerObj",OrgS.WybranySPlayerObj);
 		
 		Save.SaveFloat("TotalCoins",OrgS.TotalCoins);
-		if(OrgS.AndroidWer==prawda)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
+		if(OrgS.AndroidWer)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
 		
 		
 		
 	}
 	public virtual IEnumerator  UpgradesF (){
-		bool prawda=true;
-		if(PlayerId!=PlaIdW&&PodstrId==3||Odswiez==prawda){
-		if(Odswiez==prawda)ObslugaBtnowLebeliCenItd(PlayerId);
+		if(PlayerId!=PlaIdW&&PodstrId==3||Odswiez){
+		if(Odswiez)ObslugaBtnowLebeliCenItd(PlayerId);
 		if(PlayerId<=20&&Odswiez==false){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
 			PlaIdW=PlayerId;
@@ -788,7 +783,6 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual IEnumerator  BankF (){
-		bool prawda=true;
 		if(PlayerId!=PlaIdW&&PodstrId==4&&!OrgS.AndroidWer){
 		if(PlayerId<=30){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
@@ -846,7 +840,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			PlayerId=31;
 			
 		}
-	 }if(PlayerId!=PlaIdW&&PodstrId==4&&OrgS.AndroidWer==prawda){
+	 }if(PlayerId!=PlaIdW&&PodstrId==4&&OrgS.AndroidWer){
 		if(PlayerId<=30){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
 			PlaIdW=PlayerId;
@@ -907,14 +901,13 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  ObslugaBtnowLebeliCenItd (int x){
-		bool prawda=true;
 		if(PodstrId==3||PodstrId==2||PodstrId==1){
 		if(OrgS.YourLevel >= PlayerLevelObj[x])OrgS.Obj1ExUnLock[x]=true;
 		
 		
 		if(OrgS.WybranySPlayerObj[x]==false){
 	  
-		if(!OrgS.StorePlayerObj[x]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==prawda){
+		if(!OrgS.StorePlayerObj[x]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]){
 		KupLebel.SetActive(true);
 		KupCena.text=PlayerCenaObj[x].ToString();
 		BtnKupObj.SetActive(true);
@@ -931,7 +924,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		}
 	  
 	  
-		if(OrgS.LiteWer==prawda){
+		if(OrgS.LiteWer){
 			UnlockFullVers.SetActive(true);
 			BtnKupObj.SetActive(true);
 	    }
@@ -939,7 +932,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	  
 	  
 		//Gdy_zakupu_za_Prawdziwa_kase_Gdy_wersja_android;
-		if(!OrgS.StorePlayerObj[x]&&OrgS.AndroidWer==prawda&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==false){
+		if(!OrgS.StorePlayerObj[x]&&OrgS.AndroidWer&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==false){
 			UnlockErlAndroid.SetActive(true);
 			cenaUnlockEarlyAndroid.text=CenaAndroidUnlockLevelsTab[x].ToString();
 			BtnKupObj.SetActive(true);
@@ -950,7 +943,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	  
 	  
 	  
-		if(OrgS.StorePlayerObj[x]==prawda){
+		if(OrgS.StorePlayerObj[x]){
 			bool ktorybyl=false;
 			for(var i=0;i<=OrgS.ObjOdbloNaStale.Length-1;i++)
 			{if(OrgS.ObjOdbloNaStale[i]==x){ktorybyl=true;print("nieoDblokowywalny");}}
@@ -961,15 +954,14 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			}
 		}
 		}else
-		if(OrgS.WybranySPlayerObj[x]==prawda){
+		if(OrgS.WybranySPlayerObj[x]){
 	   		GotIt.SetActive(true);
 		}
 	   }
 	}
 	
 	public virtual void  Player_GdyMojLewelExpiraneJestOkiMamkaseLubNie (float id){
-		bool prawda=true;
-		if(OrgS.TotalCoins>=PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]==prawda)
+		if(OrgS.TotalCoins>=PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id])
 		{               
 			OrgS.TotalCoins-=PlayerCenaObj[(int)id];
 			OrgS.StorePlayerObj[(int)id]=true;
@@ -999,7 +991,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			GotIt.SetActive(true);
 			DzwiekKupowania();
 	        
-	    }else{if(OrgS.TotalCoins<PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]==prawda){ZaMaloKasy();}}
+	    }else{if(OrgS.TotalCoins<PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]){ZaMaloKasy();}}
 	}
 	
 	public virtual void  Player_GdyMojLewelExpiranceJestZaMalyImamKaseLubNie (float id){
@@ -1047,13 +1039,11 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	
 	
 	public virtual void  GdyToJestWersjaLite (){
-		bool poror=true;
-		if(OrgS.LiteWer==poror)print("Link");
+		if(OrgS.LiteWer)print("Link");
 	}
 	
 	public virtual void  GdyAndroid_MojLewelExpjestZaMaly_gdy_mam_kase_androidowa_lub_nie (float id){
-		bool andr=true;
-		if(OrgS.TotalAndroidCoins>=CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer==andr&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id])
+		if(OrgS.TotalAndroidCoins>=CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id])
 		{     
 			OrgS.TotalAndroidCoins-=CenaAndroidUnlockLevelsTab[(int)id];
 			UnlockLevels();
@@ -1083,7 +1073,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			DzwiekKupowania();
         
 	    
-	    }else{if(OrgS.TotalAndroidCoins<CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer==andr&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id]){ZaMaloAndroidKasy();ZaMalyLewelJakisEfekt();}}
+	    }else{if(OrgS.TotalAndroidCoins<CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id]){ZaMaloAndroidKasy();ZaMalyLewelJakisEfekt();}}
 	}
 	
 	public virtual void  ZaMalyLewelJakisEfekt (){
@@ -1114,14 +1104,13 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  DzwiekKupowania (){
-		bool prawda=true;
 		ASource.audio.clip = CashSound;
 		ASource.audio.Play();
 
 		Save.SaveBoolArray("StorePlayerObj",OrgS.StorePlayerObj);
 		Save.SaveBoolArray("WybranySPlayerObj",OrgS.WybranySPlayerObj);
 		Save.SaveFloat("TotalCoins",OrgS.TotalCoins);
-		if(OrgS.AndroidWer==prawda)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
+		if(OrgS.AndroidWer)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
 		
 		
 	}

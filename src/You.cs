@@ -174,7 +174,6 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Start() {
-        bool ja = true;
         this.audio.clip = WalkAudio;
         this.audio.Play();
         OrgObj = GameObject.Find("Org");
@@ -199,23 +198,23 @@ public class You : MonoBehaviour {
         WybrGlowy();
         iTween.MoveTo(KamHolder0, new Hashtable() { {"y",(0)}, {"islocal",true}, {"easetype",("easeInOutCubic")} });
         dopalacz = false;
-        if (OrgSkrypt.DopalaczCzop == ja) {
+        if (OrgSkrypt.DopalaczCzop) {
             DopalCzop = true;
             OrgSkrypt.DopalaczCzop = false;
             StartCoroutine(CzopRakietaIn());
         }
         else DopalCzop = false;
-        if (Org.TeczaOn == ja) {
+        if (Org.TeczaOn) {
             tecza.SetActive(true);
             Org.TeczaOn = false;
             print(("teczOn" + Org.TeczaOn));
         }
-        if (Org.PaczekOn == ja) {
+        if (Org.PaczekOn) {
             paczki.SetActive(true);
             Org.PaczekOn = false;
             print(("paczkiOn" + Org.PaczekOn));
         }
-        if (Org.wKasynie == ja) {
+        if (Org.wKasynie) {
             ((BoxCollider)(this.gameObject.GetComponent(typeof(BoxCollider)))).enabled = false;
             KulkaObj.SetActive(true);
             Org.wKasynie = true;
@@ -244,36 +243,35 @@ public class You : MonoBehaviour {
     }
 
     public virtual void WybrGlowy() {
-        bool a = true;
-        if (OrgSkrypt.Glowa_Standard == a) {
+        if (OrgSkrypt.Glowa_Standard) {
             Glowa_stand.SetActive(true);
             Glowa_kot.SetActive(false);
             Glowa_afro.SetActive(false);
             Glowa_punk.SetActive(false);
             Glowa_zajac.SetActive(false);
         }
-        else if (OrgSkrypt.Glowa_Afro == a) {
+        else if (OrgSkrypt.Glowa_Afro) {
             Glowa_stand.SetActive(false);
             Glowa_kot.SetActive(false);
             Glowa_afro.SetActive(true);
             Glowa_punk.SetActive(false);
             Glowa_zajac.SetActive(false);
         }
-        else if (OrgSkrypt.Glowa_Punk == a) {
+        else if (OrgSkrypt.Glowa_Punk) {
             Glowa_stand.SetActive(false);
             Glowa_kot.SetActive(false);
             Glowa_afro.SetActive(false);
             Glowa_punk.SetActive(true);
             Glowa_zajac.SetActive(false);
         }
-        else if (OrgSkrypt.Glowa_Zajac == a) {
+        else if (OrgSkrypt.Glowa_Zajac) {
             Glowa_stand.SetActive(false);
             Glowa_kot.SetActive(false);
             Glowa_afro.SetActive(false);
             Glowa_punk.SetActive(false);
             Glowa_zajac.SetActive(true);
         }
-        else if (OrgSkrypt.Glowa_Kot == a) {
+        else if (OrgSkrypt.Glowa_Kot) {
             Glowa_stand.SetActive(false);
             Glowa_kot.SetActive(true);
             Glowa_afro.SetActive(false);
@@ -283,9 +281,8 @@ public class You : MonoBehaviour {
     }
 
     public virtual void DetonacjaRozp() {
-        bool a = true;
         if (kostekLodu == (false)) Instantiate(bomba, zgniatacz.transform.position, zgniatacz.transform.rotation);
-        else if (kostekLodu == a) Instantiate(bomba2, zgniatacz.transform.position, zgniatacz.transform.rotation);
+        else if (kostekLodu) Instantiate(bomba2, zgniatacz.transform.position, zgniatacz.transform.rotation);
         Org.SChrup = true;
         if (!(RozNr > 0)) BedzieBoom = false;
         else RozNr = RozNr - 1;
@@ -296,8 +293,7 @@ public class You : MonoBehaviour {
     public virtual void SprawdzBlok() {}
 
     public virtual void ObslugaLudkow() {
-        bool id = true;
-        if (Pomniejsz == id && malyJa.activeSelf == (false) && Halk == (false)) {
+        if (Pomniejsz && malyJa.activeSelf == (false) && Halk == (false)) {
             Org.Maly = true;
             kiedyMaly = 0.05f;
             duzyJa.SetActive(false);
@@ -310,7 +306,7 @@ public class You : MonoBehaviour {
                 RecalcBounds();
             }
         }
-        else if (Pomniejsz == (false) && malyJa.activeSelf == (id)) {
+        else if (Pomniejsz == (false) && malyJa.activeSelf) {
             duzyJa.SetActive(true);
             malyJa.SetActive(false);
             Org.Maly = false;
@@ -323,12 +319,12 @@ public class You : MonoBehaviour {
                 RecalcBounds();
             }
         }
-        if (Halk == id && HalkJa.activeSelf == (false)) {
+        if (Halk && HalkJa.activeSelf == (false)) {
             HalkJa.SetActive(true);
             duzyJa.SetActive(false);
             speed += 0.7f;
             sh2.SetActive(true);
-            if (Pomniejsz == id) {
+            if (Pomniejsz) {
                 malyJa.SetActive(false);
                 Pomniejsz = false;
             }
@@ -336,7 +332,7 @@ public class You : MonoBehaviour {
             Org.Maly = false;
             kiedyMaly = 0;
         }
-        else if (Halk == (false) && HalkJa.activeSelf == id) {
+        else if (Halk == (false) && HalkJa.activeSelf) {
             HalkJa.SetActive(false);
             duzyJa.SetActive(true);
             Org.Halk = false;
@@ -346,27 +342,26 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Update() {
-        bool d = true;
         float a = trans.position.x;
         if (!(a <= 2)) ZabijMniee();
         if (!(a >= -2.1f)) ZabijMniee();
         if (pauza == (false)) {
             ObslugaLudkow();
             SprawdzBlok();
-            if (rozw == d) {
+            if (rozw) {
                 JumpWlocie = true;
                 rozw = false;
                 StartCoroutine(Wyskok());
                 jump = true;
-                if (grubas == d) RozNr = 2;
+                if (grubas) RozNr = 2;
             }
-            if (detonuj1 == d) {
+            if (detonuj1) {
                 detonuj1 = false;
                 DetonacjaRozp();
             }
             StartCoroutine(FZgniatacz());
-            if (mOnGround == d) airFriction = 0.98f - kiedyMaly;
-            if (wLocie == d && mOnGround == d) {
+            if (mOnGround) airFriction = 0.98f - kiedyMaly;
+            if (wLocie && mOnGround) {
                 wLocie = false;
                 JumpWlocie = false;
                 sprite.color = Color.white;
@@ -374,12 +369,12 @@ public class You : MonoBehaviour {
             StartCoroutine(DopalaczF());
             SoundWalk();
         }
-        else if (pauza == d) rigidbody.isKinematic = true;
-        if (WRakiecie == d) {
+        else if (pauza) rigidbody.isKinematic = true;
+        if (WRakiecie) {
             WRakiecie = false;
             StartCoroutine(RakietaIn());
         }
-        if (WRakiecieOut == d) {
+        if (WRakiecieOut) {
             WRakiecieOut = false;
             RakietaOut();
         }
@@ -397,15 +392,14 @@ public class You : MonoBehaviour {
     }
 
     public virtual void FixedUpdate() {
-        bool a = true;
         if (pauza == (false)) {
             UpdateGroundInfo();
             Org.PozYou = trans.position;
             Jump();
             GetBottomCenter();
             if (dopalacz == (false) && frezowanie == (false)) StartCoroutine(Move());
-            else if (dopalacz == a && WrakiecieJest == (false)) Move2();
-            else if (dopalacz == a && WrakiecieJest == (a)) Move3();
+            else if (dopalacz && WrakiecieJest == (false)) Move2();
+            else if (dopalacz && WrakiecieJest) Move3();
             UpdateJumping();
             NaBoki();
             if (babciaHit == (false)) ApplyGravity();
@@ -419,8 +413,7 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Move3() {
-        bool bl = true;
-        if (RakietaGotowa == bl) {
+        if (RakietaGotowa) {
             trans.Translate(RocketSpeedH * Time.deltaTime, RocketSpeedV * Time.deltaTime, 0);
             float a = Input.acceleration.x;
             if (!(trans.position.x >= -1.8f)) RocketSpeedH = 10;
@@ -453,9 +446,8 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator DopalaczF() {
-        bool a = true;
-        if (dopalacz == a && dopBlokada == (false)) {
-            if (kostekLodu == a) OrgSkrypt.WKostceWann = true;
+        if (dopalacz && dopBlokada == (false)) {
+            if (kostekLodu) OrgSkrypt.WKostceWann = true;
             rigidbody.isKinematic = true;
             KamHolder.SendMessage("Shake3");
             Org.Dopalacz = true;
@@ -480,16 +472,14 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator FZgniatacz() {
-        bool a = true;
-        if (zgniatacz.activeSelf == (false) && BedzieBoom == a) {
+        if (zgniatacz.activeSelf == (false) && BedzieBoom) {
             yield return new WaitForSeconds(0.1f);
             zgniatacz.SetActive(true);
         }
-        if (zgniatacz.activeSelf == a && wLocie == (false)) zgniatacz.SetActive(false);
+        if (zgniatacz.activeSelf && wLocie == (false)) zgniatacz.SetActive(false);
     }
 
     public virtual void NaBoki() {
-        bool i = true;
         float a = mCharacterWidth * 0.6f;
         Vector3 c = trans.TransformDirection(new Vector3(a, 0, 0));
         Vector3 d = trans.TransformDirection(new Vector3(-a, 0, 0));
@@ -501,7 +491,7 @@ public class You : MonoBehaviour {
                 prawo = true;
                 lewo = false;
             }
-            else if (Pomniejsz == i || zaczeNaDobre == i) {
+            else if (Pomniejsz || zaczeNaDobre) {
                 prawo = true;
                 lewo = false;
             }
@@ -513,7 +503,7 @@ public class You : MonoBehaviour {
                 lewo = true;
                 prawo = false;
             }
-            else if (Pomniejsz == i || zaczeNaDobre == i) {
+            else if (Pomniejsz || zaczeNaDobre) {
                 lewo = true;
                 prawo = false;
             }
@@ -544,7 +534,6 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator Move() {
-        bool a = true;
         var velocity = this.rigidbody.velocity;
         if (this.rigidbody.isKinematic == (false)) {
             if (!(velocity.y >= 0.02f) && !(velocity.y <= -0.02f) && mOnGround == (false)) {
@@ -553,20 +542,20 @@ public class You : MonoBehaviour {
                     naliczanie = true;
                     yield return new WaitForSeconds(0.1f);
                     naliczanie = false;
-                    if (zaczepiony == a) zaczeNaDobre = true;
+                    if (zaczepiony) zaczeNaDobre = true;
                 }
             }
-            if (mOnGround == a) {
+            if (mOnGround) {
                 zaczepiony = false;
                 zaczeNaDobre = false;
             }
         }
-        if (lewo == (false) && prawo == a) {
+        if (lewo == (false) && prawo) {
             trans.Translate(-speed * Time.deltaTime, 0, 0);
             mOnRight = false;
             rand = 0;
         }
-        if (lewo == a && prawo == (false)) {
+        if (lewo && prawo == (false)) {
             trans.Translate(speed * Time.deltaTime, 0, 0);
             mOnRight = true;
             rand = 0;
@@ -574,8 +563,7 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Jump() {
-        bool c = true;
-        if (jump == c) {
+        if (jump) {
             jump = false;
             mJumpPressed = true;
             if (mJumpFramesLeft == 0 && mInJump == (false)) {
@@ -606,7 +594,6 @@ public class You : MonoBehaviour {
     }
 
     public virtual void UpdateGroundInfo() {
-        bool r = true;
         float a = 0.04f;
         float c = mCharacterHeight * 0.2f;
         float d = mCharacterWidth * 0.1f;
@@ -623,7 +610,7 @@ public class You : MonoBehaviour {
         else stopa1Kol = false;
         if (Physics.Raycast(i, j, 0.1f, maska)) stopa2Kol = true;
         else stopa2Kol = false;
-        if (stopa1Kol == r || stopa2Kol == r) mOnGround = true;
+        if (stopa1Kol || stopa2Kol) mOnGround = true;
         else mOnGround = false;
         mGroundDirection = Vector3.right;
     }
@@ -650,12 +637,11 @@ public class You : MonoBehaviour {
     }
 
     public virtual void ApplyGravity() {
-        bool x = true;
         if (mOnGround == (false)) {
             this.rigidbody.AddForce((Physics.gravity * gravityMultiplier), ForceMode.Acceleration);
             spadam = true;
         }
-        else if (mOnGround == x && spadam == x && this.rigidbody.isKinematic == (false)) {
+        else if (mOnGround && spadam && this.rigidbody.isKinematic == (false)) {
             Vector3 c = this.rigidbody.velocity;
             c.y = 0;
             this.rigidbody.velocity = c;
@@ -665,18 +651,17 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Dostalem(GameObject enemy) {
-        bool a = true;
         if (grubas == (false) && kostekLodu == (false) && Halk == (false) && dopalacz == (false)) ZabijMniee();
-        else if (grubas == a) {
+        else if (grubas) {
             grubas = false;
             GrubasOf();
             enemy.gameObject.SendMessage("Dostalem");
         }
-        else if (kostekLodu == a && kostekLodu2 == a) {
+        else if (kostekLodu && kostekLodu2) {
             enemy.gameObject.SendMessage("Dostalem");
             StajeSieLodemOf();
         }
-        else if (kostekLodu == a && kostekLodu2 == (false)) {
+        else if (kostekLodu && kostekLodu2 == (false)) {
             kostekLodu2 = true;
             kostkaLSpr1.SetActive(false);
             kostkaLSpr2.SetActive(true);
@@ -686,13 +671,13 @@ public class You : MonoBehaviour {
             ASource4.audio.pitch = Random.Range(0.89f, 1.11f);
             ASource4.audio.Play();
         }
-        else if (Halk == a) {
+        else if (Halk) {
             if (enemy.gameObject != null) {
                 enemy.gameObject.SendMessage("Dostalem");
                 OrgSkrypt.HalkSzal = true;
             }
         }
-        else if (dopalacz == a) if (enemy.gameObject != null) enemy.gameObject.SendMessage("Dostalem");
+        else if (dopalacz) if (enemy.gameObject != null) enemy.gameObject.SendMessage("Dostalem");
     }
 
     public virtual void ZabijMniee() {
@@ -752,7 +737,6 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator StajeSieLodem() {
-        bool a = true;
         if (kostekLodu == (false) && Halk == (false) && Pomniejsz == (false) && WrakiecieJest == (false) && WrakiecieJest == (false)) {
             ASource3.audio.clip = IceChangA;
             ASource3.audio.pitch = 1;
@@ -768,7 +752,7 @@ public class You : MonoBehaviour {
             RecalcBounds();
             speed += 0.7f;
             yield return new WaitForSeconds(10);
-            if (kostekLodu == a) StajeSieLodemOf();
+            if (kostekLodu) StajeSieLodemOf();
         }
     }
 
@@ -793,8 +777,7 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator PomniejszIn() {
-        bool a = true;
-        if (kostekLodu == a) StajeSieLodemOf();
+        if (kostekLodu) StajeSieLodemOf();
         if (dopalacz == (false)) {
             if (Halk == (false)) {
                 por1.SetActive(true);
@@ -803,7 +786,7 @@ public class You : MonoBehaviour {
                 yield return new WaitForSeconds(15);
                 PomniejszOut();
             }
-            if (Halk == a) {
+            if (Halk) {
                 HalkOut();
                 yield return new WaitForSeconds(0.1f);
                 por1.SetActive(true);
@@ -816,17 +799,15 @@ public class You : MonoBehaviour {
     }
 
     public virtual void PomniejszOut() {
-        bool a = true;
-        if (Pomniejsz == a) Pomniejsz = false;
+        if (Pomniejsz) Pomniejsz = false;
     }
 
     public virtual IEnumerator HalkIn() {
-        bool a = true;
         if (WrakiecieJest == (false)) {
-            if (kostekLodu == a) StajeSieLodemOf();
+            if (kostekLodu) StajeSieLodemOf();
             Halk = true;
             Org.Halk = true;
-            if (Org.HalkMagnez == a) Org.MonKolSiz = 1;
+            if (Org.HalkMagnez) Org.MonKolSiz = 1;
             var part1 = ((GameObject)(Instantiate(PartikleHalkIn, trans.position, trans.rotation)));
             part1.transform.parent = this.gameObject.transform;
             var part2 = ((GameObject)(Instantiate(PartHalkPuff, trans.position, trans.rotation)));
@@ -841,11 +822,10 @@ public class You : MonoBehaviour {
     }
 
     public virtual void HalkOut() {
-        bool c = true;
-        if (Halk == c) {
+        if (Halk) {
             var a = ((GameObject)(Instantiate(PartHalkPuff, trans.position, trans.rotation)));
             a.transform.parent = this.gameObject.transform;
-            if (Org.HalkMagnez == c) Org.MonKolSiz = 0.3f;
+            if (Org.HalkMagnez) Org.MonKolSiz = 0.3f;
             ASource4.audio.clip = haklAudout;
             ASource4.audio.pitch = 1;
             ASource4.audio.volume = 1;
@@ -856,8 +836,7 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator TrzepBabci() {
-        bool a = true;
-        if (grubas == a) {
+        if (grubas) {
             grubas = false;
             GrubasOf();
         }
@@ -873,9 +852,8 @@ public class You : MonoBehaviour {
     }
 
     public virtual void SoundWalk() {
-        bool a = true;
-        if (mOnGround == a && OrgSkrypt.WSlowMo == (false)) this.audio.volume = 1;
-        else if (mOnGround == (false) && WrakiecieJest == (false) || OrgSkrypt.WSlowMo == a) this.audio.volume = 0;
+        if (mOnGround && OrgSkrypt.WSlowMo == (false)) this.audio.volume = 1;
+        else if (mOnGround == (false) && WrakiecieJest == (false) || OrgSkrypt.WSlowMo) this.audio.volume = 0;
     }
 
     public virtual void Reset() {
@@ -974,7 +952,6 @@ public class You : MonoBehaviour {
     }
 
     public virtual IEnumerator RakietaIn() {
-        bool tt = true;
         if (OrgSkrypt.tut4Byl == 0) {
             OrgSkrypt.tut4Byl = OrgSkrypt.tut4Byl + 1;
             Save.SaveInt("tut4Byl", OrgSkrypt.tut4Byl);
@@ -984,7 +961,7 @@ public class You : MonoBehaviour {
         ASource4.audio.pitch = 1;
         ASource4.audio.Play();
         RakietaGotowa = false;
-        if (OrgSkrypt.mamRakieteFioletowa == tt) Org.MonKolSiz = 1;
+        if (OrgSkrypt.mamRakieteFioletowa) Org.MonKolSiz = 1;
         rigidbody.isKinematic = true;
         this.collider.isTrigger = true;
         Org.Dopalacz = true;
@@ -1054,8 +1031,7 @@ public class You : MonoBehaviour {
     }
 
     public virtual void RakietaOut() {
-        bool d = true;
-        if (OrgSkrypt.mamRakieteFioletowa == d) Org.MonKolSiz = 0.3f;
+        if (OrgSkrypt.mamRakieteFioletowa) Org.MonKolSiz = 0.3f;
         OrgSkrypt.odlGPow = 4.4f;
         this.collider.isTrigger = false;
         rigidbody.isKinematic = false;
@@ -1121,12 +1097,11 @@ public class You : MonoBehaviour {
     }
 
     public virtual void OnTriggerEnter(Collider other) {
-        bool a = true;
         if (other.gameObject.layer == 11 && WrakiecieJest == (false)) {
             dopalacz = true;
             other.gameObject.SendMessage("WWannie", this.gameObject);
         }
-        else if (other.gameObject.layer == 30 && mOnGround == a) other.gameObject.SendMessage("ZabijMnie");
+        else if (other.gameObject.layer == 30 && mOnGround) other.gameObject.SendMessage("ZabijMnie");
     }
 
     public virtual void Main() {}

@@ -13,13 +13,12 @@ public class bombShild : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ){
-		bool a = true;
 		if(other.gameObject.layer == 8||other.gameObject.layer == 17){
 			other.gameObject.SetActive(false);
 			Org.spamSkrawki = true;
 			Org.pozSkr = other.gameObject.transform.position;
 		}
-		else if(other.gameObject.layer == 16 && other.gameObject.activeSelf == a){
+		else if(other.gameObject.layer == 16 && other.gameObject.activeSelf){
 			other.gameObject.SendMessage("Dostalem");
 		}
 

@@ -17,7 +17,6 @@ public class bomba : MonoBehaviour {
 	}
 
 	public virtual IEnumerator Start (){
-		bool l = true;
 
 		Org.SChrup=true;
 		Org.Boom3Poz=transform.position;
@@ -28,10 +27,10 @@ public class bomba : MonoBehaviour {
 		if(!Org.Maly && !Org.Halk || id==1){
 		iTween.ScaleTo(gameObject , iTween.Hash("x", scala, "y", scala,"z", scala,"time", speed, "easetype", "easeOutQuad"));}
 
-		else if (Org.Maly==l){
+		else if (Org.Maly){
 			iTween.ScaleTo(gameObject , iTween.Hash("x", scala/4, "y", scala/4,"z", scala/4,"time", speed));
 		}
-		else if (Org.Halk==l){
+		else if (Org.Halk){
 			iTween.ScaleTo(gameObject , iTween.Hash("x", scala*2, "y", scala*2,"z", scala*2,"time", speed));
 		}
 
@@ -42,8 +41,7 @@ public class bomba : MonoBehaviour {
 	}
 
 	public virtual void Update (){
-		bool a = true;
-		if(Org.Reset==a) Destroy(gameObject);
+		if(Org.Reset) Destroy(gameObject);
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ){

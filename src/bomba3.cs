@@ -39,8 +39,7 @@ public class bomba3 : MonoBehaviour {
 	}
 
 	public virtual void Move (){
-		bool a = true;
-		if(start==a){
+		if(start){
 			if(!Blok){Blok=true;
 				skala=0;kolider.localScale=Vector3.zero;}
 			skala+=time*Time.deltaTime;
@@ -59,7 +58,7 @@ public class bomba3 : MonoBehaviour {
 				kolider.localScale=Vector3.zero;
 			}
 		}
-		if(Org.Reset==a){
+		if(Org.Reset){
 			start=false;Blok=false;gameObject.SetActive(false);
 				kolider.localScale=Vector3.zero;
 		}

@@ -50,14 +50,13 @@ public class moneta : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool bull = true;
-	if(reset == bull)
+	if(reset)
 	{
 		reset = false;
 		Reset();
 	}
 	
-	if(przyciagaj == bull)
+	if(przyciagaj)
 	{
 		Move();
 	}
@@ -75,12 +74,11 @@ public class moneta : MonoBehaviour {
 	
 	void Move()
 	{
-		bool bull = true;
 		odleglosc = (Org.PozYou - trans.position).sqrMagnitude;
 		trans.position = Vector3.Lerp(trans.position, new Vector3(Org.PozYou.x, Org.PozYou.y, trans.position.z), speed * Time.deltaTime);
 		liczenieCzas += 0.5f * Time.deltaTime;
 		
-		if(odleglosc <= 0.05f &&  zebrany == bull || liczenieCzas > 0.5f)
+		if(odleglosc <= 0.05f &&  zebrany || liczenieCzas > 0.5f)
 		{
 			Koniec();
 		}

@@ -32,7 +32,6 @@ public class moneta2 : MonoBehaviour {
 	}
 	void Move()
 	{
-		bool bull = true;
 		if(a == false)
 		{
 			a = true;
@@ -42,7 +41,7 @@ public class moneta2 : MonoBehaviour {
 			speedT = 5;
 		}
 		
-		if(blok == bull)
+		if(blok)
 		return;
 		
 		odleglosc = (Org.PozYou - trans.position).sqrMagnitude;

@@ -35,8 +35,7 @@ public class moneta4 : MonoBehaviour {
 	}
 	void Move()
 	{
-		bool bull = true;
-		if(dawaj == bull)
+		if(dawaj)
 		{
 			if(a == false)
 			{
@@ -48,7 +47,7 @@ public class moneta4 : MonoBehaviour {
 				speedT = 5;
 			}
 		
-			if(blok == bull)
+			if(blok)
 			return;
 		
 			odleglosc = (Org.PozYou - trans.position).sqrMagnitude;

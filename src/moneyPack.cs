@@ -32,13 +32,12 @@ public bool wylacz;
 
     new public virtual void Update ()
     {
-        bool de = true;
-        if (reset == de)
+        if (reset)
         {
             reset = false;
             Reset();
         }
-        if (wylacz == de)
+        if (wylacz)
         {
             wylacz = false;
             Wylacz();

@@ -22,8 +22,7 @@ public Transform trans;
 
     public virtual void Move ()
     {
-        bool id = true;
-        if (yosS.mOnRight == id)
+        if (yosS.mOnRight)
         {
             int nic2 = 0;
         	Vector3 lokRoz2 = (Vector3)trans.localEulerAngles;

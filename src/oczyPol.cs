@@ -20,7 +20,6 @@ public bool pocz;
 
     new public virtual void OnTriggerEnter (Collider other)
     {
-        bool tak = true;
         if (other.gameObject.layer == 13)
         {
             this.skr.widze = true;
@@ -28,7 +27,7 @@ public bool pocz;
         else if ((other.gameObject.layer != 13&skr.widze == false)&(other.gameObject.layer != 14)&(other.gameObject.layer != 10))
         {
             print("widzePoli");
-            if (this.skr.prawo == tak&this.skr.lewo == false)
+            if (this.skr.prawo&this.skr.lewo == false)
             {
                 this.skr.lewo = true;
                 this.skr.prawo = false;

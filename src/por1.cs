@@ -40,8 +40,7 @@ public Rigidbody You;
 
     new public virtual void Update ()
     {
-        bool mida = true;
-        if (dawaj == mida)
+        if (dawaj)
         {
             dawaj = false;
             skala = (float )0 ;
