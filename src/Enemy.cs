@@ -74,7 +74,6 @@ public class Enemy : MonoBehaviour
 	public virtual void Move()
 	{
 		
-		bool deedee = true;
 		if(lewo == false && prawo == false && rand == 0)
 			rand = UnityEngine.Random.Range(1, 3);
 		
@@ -84,13 +83,13 @@ public class Enemy : MonoBehaviour
 		if(lewo == false && prawo == false && rand == 2)
 			trans.Translate(-speed * Time.deltaTime, 0, 0);
 		
-		if(lewo == false && prawo == deedee)
+		if(lewo == false && prawo)
 		{
 			trans.Translate(-speed * Time.deltaTime, 0, 0);
 			rand = 0;
 		}
 		
-		if(lewo == deedee && prawo == false)
+		if(lewo && prawo == false)
 		{
 			trans.Translate(speed * Time.deltaTime, 0, 0);
 			rand = 0;
@@ -99,7 +98,6 @@ public class Enemy : MonoBehaviour
 	
 	public virtual IEnumerator Jump()
 	{
-		bool deedee = true;
 		if(test == false)
 		{
 			test = true;
@@ -108,7 +106,7 @@ public class Enemy : MonoBehaviour
 			mJumpFramesLeft = 2;
 			test = false;
 		}
-		if (jump == deedee && mJumpFramesLeft != 0)
+		if (jump && mJumpFramesLeft != 0)
 		{
 			Vector3 vel = rigidbody.velocity;
 			vel.y = jumpVelocity;

@@ -248,8 +248,7 @@ public class PlayerMoj : MonoBehaviour
     /// </summary>
     public virtual IEnumerator PijeSobie()
     {
-        bool yes = true;
-        if (pije == yes && !zacPicie)
+        if (pije && !zacPicie)
         {
             animator.SetLayerWeight(3, 1);
             zacPicie = true;
@@ -264,10 +263,9 @@ public class PlayerMoj : MonoBehaviour
 
     public virtual IEnumerator Audio()
     {
-        bool yes = true;
         // A footstep plays when the animator float Stopki exceeds 0.2 on the ground with no voice
         // playing, then dzwiekBlokada blocks the next one for one second.
-        if ((!(animator.GetFloat("Stopki") <= 0.2f) && !dzwiekBlokada && mOnGround == yes) && !mowie)
+        if ((!(animator.GetFloat("Stopki") <= 0.2f) && !dzwiekBlokada && mOnGround) && !mowie)
         {
             dzwiekBlokada = true;
             float rand = UnityEngine.Random.Range(0.87f, 0.98f);
@@ -303,7 +301,7 @@ public class PlayerMoj : MonoBehaviour
         }
 
         // While running on the ground, the current clip is looped.
-        if (((run > 0.5f && mOnGround == yes) && !audio.loop) && !(animator.GetFloat("Stopki") <= 0.2f) && !mowie)
+        if (((run > 0.5f && mOnGround) && !audio.loop) && !(animator.GetFloat("Stopki") <= 0.2f) && !mowie)
         {
             audio.loop = true;
             audio.Play();
@@ -311,14 +309,14 @@ public class PlayerMoj : MonoBehaviour
 
         // The loop stops when airborne, when run is below 0.5 or when either wall ray hits; a
         // playing voice clip is not stopped.
-        if (!(((mOnGround && run >= 0.5f) && lewa != yes) && prawa != yes))
+        if (!(((mOnGround && run >= 0.5f) && !lewa) && !prawa))
         {
             if (audio.loop && !mowie) audio.Stop();
             audio.loop = false;
         }
 
         // StartedJump is a one-shot flag raised by Jump and consumed here.
-        if (StartedJump == yes)
+        if (StartedJump)
         {
             StartedJump = false;
             if (!mowie)
@@ -429,11 +427,10 @@ public class PlayerMoj : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Dostalem()
     {
-        bool yes = true;
         if (!zabity)
         {
             zabity = true;
-            if (nosze == yes)
+            if (nosze)
             {
                 moc = 0.1f;
                 nosidlo.SendMessage("Puszczam");
@@ -471,7 +468,6 @@ public class PlayerMoj : MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate()
     {
-        bool yes = true;
         direction = Organizer.KontrolX;
         fire = Organizer.Fire;
         jump = Organizer.Jump;
@@ -491,14 +487,13 @@ public class PlayerMoj : MonoBehaviour
         }
 
         StartCoroutine(FireObsluga());
-        if (jump == yes) Jump();
+        if (jump) Jump();
         Obrancanie();
         ObslugaBroni();
     }
 
     public virtual void ObslugaAnimacji()
     {
-        bool yes = true;
         animator.SetBool("MonRight", mGoingRight);
         // This maps the facing to -1 or 1 for the OnRight float.
         if (!mGoingRight) wprawo = -1;
@@ -509,8 +504,8 @@ public class PlayerMoj : MonoBehaviour
         animator.SetBool("StartedJump", mJumpPressed);
         // This leaves podnosze true only while unlockPoPusczeniu2 and nosze are both true; with
         // unlockPoPusczeniu2 true and nosze false it is set and then cleared again.
-        if (unlockPoPusczeniu2 == yes) podnosze = true;
-        if ((!unlockPoPusczeniu2) || ((unlockPoPusczeniu2 == yes) && (!nosze))) podnosze = false;
+        if (unlockPoPusczeniu2) podnosze = true;
+        if ((!unlockPoPusczeniu2) || (unlockPoPusczeniu2 && (!nosze))) podnosze = false;
         animator.SetBool("podnosze", podnosze);
         animator.SetBool("onGraund", mOnGround);
         animator.SetBool("niesie", nosze);
@@ -525,14 +520,13 @@ public class PlayerMoj : MonoBehaviour
     /// </summary>
     public virtual IEnumerator FireObsluga()
     {
-        bool yes = true;
         // The arrow is shown exactly while something is carried.
-        if ((nosze == yes) && (!this.strzalka.activeSelf)) this.strzalka.SetActive(true);
-        if ((!nosze) && (this.strzalka.activeSelf == yes)) this.strzalka.SetActive(false);
-        if (((fire == yes) && (widzeObiekt == yes)) && (!unlockPoPusczeniu2)) unlockPoPusczeniu2 = true;
+        if (nosze && (!this.strzalka.activeSelf)) this.strzalka.SetActive(true);
+        if ((!nosze) && this.strzalka.activeSelf) this.strzalka.SetActive(false);
+        if ((fire && widzeObiekt) && (!unlockPoPusczeniu2)) unlockPoPusczeniu2 = true;
         // On releasing fire after arming a grab, chwytak is told to send its object info, and the
         // view flag is cleared.
-        if ((((!fire) && (widzeObiekt == yes)) && (unlockPoPusczeniu2 == yes)))
+        if ((((!fire) && widzeObiekt) && unlockPoPusczeniu2))
         {
             unlockPoPusczeniu2 = false;
             chwytak.SendMessage("WysylajInfoOobiekcie");
@@ -541,7 +535,7 @@ public class PlayerMoj : MonoBehaviour
 
         // On releasing while armed, carrying and charging stop at once; one second later the
         // cooldown and arm flags clear, so a new throw or spray can start.
-        if (((!fire) && (nosze == yes)) && (unlockPoPusczeniu == yes))
+        if (((!fire) && nosze) && unlockPoPusczeniu)
         {
             nosze = false;
             ladujeSile = false;
@@ -550,7 +544,7 @@ public class PlayerMoj : MonoBehaviour
             unlockPoPusczeniu = false;
         }
 
-        if ((((fire == yes) && (nosze == yes)) && (!unlockPoPusczeniu)) && (!poczekajka))
+        if (((fire && nosze) && (!unlockPoPusczeniu)) && (!poczekajka))
         {
             poczekajka = true;
             unlockPoPusczeniu = true;
@@ -559,13 +553,13 @@ public class PlayerMoj : MonoBehaviour
         }
 
         // While charging, the throw's force grows with the time held, up to 1.
-        if (ladujeSile == yes) moc = Mathf.Clamp01(moc + Time.deltaTime);
+        if (ladujeSile) moc = Mathf.Clamp01(moc + Time.deltaTime);
 
-        if ((((fire == yes) && (!nosze)) && (!poczekajka)) && (!widzeObiekt))
+        if (((fire && (!nosze)) && (!poczekajka)) && (!widzeObiekt))
         {
             // Coming from the ramp-down, the ramp-up restarts from the current strength, not from
             // zero.
-            if (blokada == yes)
+            if (blokada)
             {
                 blokada = false;
                 skala = 0;
@@ -613,15 +607,14 @@ public class PlayerMoj : MonoBehaviour
 
     public virtual void ObslugaBroni()
     {
-        bool yes = true;
         // Widok and Gun follow MamGun, and are only toggled when their state differs.
-        if ((MamGun == yes) && (!this.Widok.activeSelf))
+        if (MamGun && (!this.Widok.activeSelf))
         {
             this.Widok.SetActive(true);
             Gun.SetActive(true);
         }
 
-        if (((!MamGun) && (this.Widok.activeSelf == yes)))
+        if (((!MamGun) && this.Widok.activeSelf))
         {
             this.Widok.SetActive(false);
             Gun.SetActive(false);
@@ -658,12 +651,11 @@ public class PlayerMoj : MonoBehaviour
 
     public virtual void Obrancanie()
     {
-        bool yes = true;
         // PlayerInside turns about z toward 180 when facing left and toward 0 when facing right,
         // covering 10·dt of the remaining gap each call; the 179 and 1 thresholds stop the
         // approach near the target.
         if ((!(PlayerInside.localEulerAngles.z >= 179)) && (!mGoingRight)) PlayerInside.localEulerAngles = Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x, PlayerInside.localEulerAngles.y, 180), 10 * Time.deltaTime);
-        if ((!(PlayerInside.localEulerAngles.z <= 1)) && (mGoingRight == yes)) PlayerInside.localEulerAngles = Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x, PlayerInside.localEulerAngles.y, 0), 10 * Time.deltaTime);
+        if ((!(PlayerInside.localEulerAngles.z <= 1)) && mGoingRight) PlayerInside.localEulerAngles = Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x, PlayerInside.localEulerAngles.y, 0), 10 * Time.deltaTime);
     }
 
     public virtual void Jump()
@@ -832,7 +824,6 @@ public class PlayerMoj : MonoBehaviour
 
     public virtual void Walk(float direction)
     {
-        bool yes = true;
         // While stuck to a wall, pushing away drains the stickiness by the step time and there is
         // no movement; ReleasedWall is raised once it runs out.
         if (mOnWall && !(mWallStickynessLeft <= 0))
@@ -843,8 +834,8 @@ public class PlayerMoj : MonoBehaviour
         else
         {
             // Input toward a side whose wall ray hit is dropped.
-            if (((prawa == yes) && !(direction <= 0))) direction = 0;
-            if (((lewa == yes) && !(direction >= 0))) direction = 0;
+            if ((prawa && !(direction <= 0))) direction = 0;
+            if ((lewa && !(direction >= 0))) direction = 0;
             // Translate moves in local space; at full input and a 0.02 s step this is 15 × 0.02 =
             // 0.3 units.
             trans.Translate(direction * maxSpeedWalking * Time.deltaTime, 0, 0);

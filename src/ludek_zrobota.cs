@@ -42,8 +42,7 @@ public class ludek_zrobota : MonoBehaviour
 	
 	IEnumerator Koniec()
 	{
-		bool bull = true;
-		if(kolideuje == bull && koniec == false)
+		if(kolideuje && koniec == false)
 		{
 			koniec = true;
 			yield return new WaitForSeconds(1);
@@ -51,7 +50,7 @@ public class ludek_zrobota : MonoBehaviour
 			Zabijanie();
 		}
 		
-		if(zadlugo == bull && koniec == false)
+		if(zadlugo && koniec == false)
 		{
 			koniec = true;
 			Zabijanie();

@@ -26,13 +26,12 @@ public Transform cel;
 
     public virtual void Obsluga ()
     {
-        bool de = true;
-        if (SkrLudek.nosze == de && mamto == false)
+        if (SkrLudek.nosze && mamto == false)
         {
             mamto = true;
             Chwytam();
         }
-        if (SkrLudek.nosze == false && mamto == de)
+        if (SkrLudek.nosze == false && mamto)
         {
             mamto = false;
             Puszczam();

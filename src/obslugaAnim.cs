@@ -50,8 +50,7 @@ public sterowanie Stero;
 
     new public virtual void FixedUpdate ()
     {
-        bool zh = true;
-        if (dawaj == zh)
+        if (dawaj)
         {
             float nic2;
         	{

@@ -22,8 +22,7 @@ public bool klijduje;
 
     public virtual void puszczanieReja ()
     {
-        bool salodzia = true;
-        if (enemySkrypt.ideWprawo == salodzia)
+        if (enemySkrypt.ideWprawo)
         {
             kierunek = dlugosc;
         }
