@@ -4,7 +4,6 @@
  * pieces out from there.
  */
 using UnityEngine;
-using System.Collections;
 
 [System.Serializable]
 public class Cos : MonoBehaviour {

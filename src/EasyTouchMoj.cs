@@ -1,10 +1,4 @@
-using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
-using Object = UnityEngine.Object;
-using Component = UnityEngine.Component;
-using Boo.Lang;
 
 [System.Serializable]
 public class EasyTouchMoj : MonoBehaviour

@@ -1,12 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
-using Object = UnityEngine.Object;
-using Component = UnityEngine.Component;
-using Boo.Lang;
 
 [System.Serializable]
 public class End : MonoBehaviour

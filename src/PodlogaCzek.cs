@@ -3,8 +3,6 @@
  * domS.podlogaDotknieta. It then plays a landing sound on one of three audio objects chosen at
  * random.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 

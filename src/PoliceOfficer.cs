@@ -4,11 +4,8 @@
  * activates the next pooled bonus through Org. ZabijMnie plays a short attack during which the
  * officer stands still and cannot be hit.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]

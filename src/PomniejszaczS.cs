@@ -3,8 +3,6 @@
  * "PomniejszIn" and switches itself off, and it also switches off once no camera renders it.
  * Because it is deactivated rather than destroyed, the same object can be reused.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 

@@ -2,8 +2,6 @@
  * A stationary version of the shrink pickup: the first contact from layer 13 gets "PomniejszIn",
  * and then the pickup is destroyed.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 

@@ -7,8 +7,6 @@
  * compares the coin counter with the floor-touched flag and either grants a bonus or zeroes
  * Org.EcxNal.
  */
-using System;
-
 public class RoomController : UnityEngine.MonoBehaviour
 {
     public float dlugosc;

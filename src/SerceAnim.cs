@@ -5,10 +5,8 @@
  * object 2 seconds after the shrink ends.
  */
 using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]

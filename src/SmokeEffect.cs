@@ -2,8 +2,6 @@
  * Runs a particle system for ten seconds, then stops emission and destroys the object five seconds
  * later. Meanwhile its start size shrinks from 0.8 toward 0.2 over about ten seconds.
  */
-using System;
-
 public class SmokeEffect : UnityEngine.MonoBehaviour
 {
     public UnityEngine.ParticleSystem myPartikle;

@@ -3,8 +3,6 @@
  * random spin, grows back toward full size, spins at speedRot degrees per second, fades out and
  * then deactivates its object.
  */
-using System;
-
 public class SmokeSprite : UnityEngine.MonoBehaviour
 {
     UnityEngine.Transform trans;

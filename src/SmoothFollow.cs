@@ -3,7 +3,6 @@
  * for the height. The holder keeps its own depth.
  */
 using UnityEngine;
-using System.Collections;
 
 [System.Serializable]
 public class SmoothFollow : MonoBehaviour {

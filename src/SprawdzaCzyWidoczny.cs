@@ -2,8 +2,6 @@
  * Shows a single NGUI sprite only while its transform is within 4 units of Organizer.KamPozXY,
  * measured in the XY plane.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 

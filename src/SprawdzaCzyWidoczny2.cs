@@ -2,8 +2,6 @@
  * Applies the same 4-unit camera-distance rule as the single-sprite version to up to four NGUI
  * sprites. Any of them may be left unassigned, and null slots are skipped.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 

@@ -2,8 +2,6 @@
  * Expands a sprite from zero to scale 5 while fading its alpha from 1 to 0, then destroys the
  * object about one second after its first Update.
  */
-using System;
-
 public class WaveEffect : UnityEngine.MonoBehaviour
 {
     public tk2dSprite sprite;

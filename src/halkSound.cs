@@ -3,8 +3,6 @@
  * plays one of three clips from the You Skr for the values 1 to 3. blok keeps another clip
  * from starting until Pocz releases it one second later.
  */
-using System;
-
 public class halkSound : UnityEngine.MonoBehaviour
 {
     public You Skr;

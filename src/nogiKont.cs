@@ -25,20 +25,20 @@ public Transform trans;
         if (yosS.mOnRight)
         {
             int nic2 = 0;
-        	Vector3 lokRoz2 = (Vector3)trans.localEulerAngles;
+        	Vector3 lokRoz2 = trans.localEulerAngles;
         	float nic3222;
-        	lokRoz2.y = (float)(nic3222 = (float)nic2);
+        	lokRoz2.y = nic3222 = nic2;
         	Vector3 nowyPar31 = new Vector3();
-        	(nowyPar31) = (Vector3)(trans.localEulerAngles = lokRoz2);
+        	(nowyPar31) = trans.localEulerAngles = lokRoz2;
         }
         else
         {
             int nic2 = 180;
-        	Vector3 lokRoz2 = (Vector3)trans.localEulerAngles;
+        	Vector3 lokRoz2 = trans.localEulerAngles;
         	float nic3222;
-        	lokRoz2.y = (float)(nic3222 = (float)nic2);
+        	lokRoz2.y = nic3222 = nic2;
         	Vector3 nowyPar31 = new Vector3();
-        	(nowyPar31) = (Vector3)(trans.localEulerAngles = lokRoz2);
+        	(nowyPar31) = trans.localEulerAngles = lokRoz2;
         }
     }
 

@@ -24,18 +24,18 @@ public bool test2;
     public virtual void WysIn ()
     {
         int nic2 = 800;
-    	Vector3 lokPoz3 = (Vector3)karta.transform.localPosition;
+    	Vector3 lokPoz3 = karta.transform.localPosition;
     	float nic3222;
-    	lokPoz3.y = (float)(nic3222 = (float)nic2);
+    	lokPoz3.y = nic3222 = nic2;
     	Vector3 nowyPar31 = new Vector3();
-    	(nowyPar31) = (Vector3)(karta.transform.localPosition = lokPoz3);
-        iTween.MoveTo(karta, (Hashtable)(new Boo.Lang.Hash{{"y",(float)(44.71602f)},{"time",(float)(0.5f)},{"islocal",true},{"easetype","easeOutQuad"},{"ignoretimescale",true}}));
+    	(nowyPar31) = karta.transform.localPosition = lokPoz3;
+        iTween.MoveTo(karta, new Boo.Lang.Hash { { "y", 44.71602f }, { "time", 0.5f }, { "islocal", true }, { "easetype", "easeOutQuad" }, { "ignoretimescale", true } });
         wysun = true;
     }
 
     public virtual IEnumerator WysOut ()
     {
-        iTween.MoveTo(karta, (Hashtable)(new Boo.Lang.Hash{{"y",800},{"time",(float)(0.4f)},{"islocal",true},{"easetype","easeInOutQuad"},{"ignoretimescale",true}}));
+        iTween.MoveTo(karta, new Boo.Lang.Hash { { "y", 800 }, { "time", 0.4f }, { "islocal", true }, { "easetype", "easeInOutQuad" }, { "ignoretimescale", true } });
         wysun = false;
         yield return new WaitForSeconds((float)(0.4f));
         iTween.Stop(karta);

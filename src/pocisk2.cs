@@ -9,7 +9,7 @@ public GameObject PSzyba;
 
     public pocisk2 ()
     {
-        speed = (float )1 ;
+        speed = 1;
     }
 
     new public virtual void Start ()

@@ -28,9 +28,9 @@ public Rigidbody You;
 
     public por1 ()
     {
-        speed = (float )1 ;
-        skalaP1 = (float )1 ;
-        czest = (float )0.1f ;
+        speed = 1;
+        skalaP1 = 1;
+        czest = 0.1f;
     }
 
     new public virtual void Start ()
@@ -43,7 +43,7 @@ public Rigidbody You;
         if (dawaj)
         {
             dawaj = false;
-            skala = (float )0 ;
+            skala = 0;
             StartCoroutine_Auto(KolorZmiana());
             Asource4.audio.clip = Audio1;
             Asource4.audio.Play();
@@ -55,34 +55,34 @@ public Rigidbody You;
             skalaF = Mathf.Lerp(skalaP1,skalaP2,skala);
             skalaK = Mathf.Lerp(skalaP1,skalaP2*1.5f,skala);
             {
-            	float nicFloat23 = (float)(skalaF);
+            	float nicFloat23 = skalaF;
             	Vector3 lokSkal4 = szielet.scale;
             	float nicFloat234;
-            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
-            	Vector3 wyspr = szielet.scale = (Vector3)lokSkal4;
-            	lokSkal4.y = (float)(nicFloat23);
+            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
+            	Vector3 wyspr = szielet.scale = lokSkal4;
+            	lokSkal4.y = nicFloat23;
             	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = szielet.scale = (Vector3)lokSkal4;
+            	(nowyPar51) = szielet.scale = lokSkal4;
             }
             {
-            	float nicFloat23 = (float)(skalaF);
+            	float nicFloat23 = skalaF;
             	Vector3 lokSkal4 = cialo.scale;
             	float nicFloat234;
-            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
-            	Vector3 wyspr = cialo.scale = (Vector3)lokSkal4;
-            	lokSkal4.y = (float)(nicFloat23);
+            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
+            	Vector3 wyspr = cialo.scale = lokSkal4;
+            	lokSkal4.y = nicFloat23;
             	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = cialo.scale = (Vector3)lokSkal4;
+            	(nowyPar51) = cialo.scale = lokSkal4;
             }
             {
-            	float nicFloat23 = (float)(skalaK);
+            	float nicFloat23 = skalaK;
             	Vector3 lokSkal4 = kontur.scale;
             	float nicFloat234;
-            	lokSkal4.x = (float)(nicFloat234 = (float)nicFloat23);
-            	Vector3 wyspr = kontur.scale = (Vector3)lokSkal4;
-            	lokSkal4.y = (float)(nicFloat23);
+            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
+            	Vector3 wyspr = kontur.scale = lokSkal4;
+            	lokSkal4.y = nicFloat23;
             	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = kontur.scale = (Vector3)lokSkal4;
+            	(nowyPar51) = kontur.scale = lokSkal4;
             }
         }
         if (skala>=1)
@@ -101,11 +101,11 @@ public Rigidbody You;
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color2;
         cialo.color = Color3;
         szielet.color = Color2;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;
@@ -113,23 +113,23 @@ public Rigidbody You;
         kontur.color = Color2;
         cialo.color = Color3;
         szielet.color = Color2;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color2;
         cialo.color = Color3;
         szielet.color = Color2;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color2;
         cialo.color = Color3;
         szielet.color = Color2;
-        yield return new WaitForSeconds((float)(czest));
+        yield return new WaitForSeconds(czest);
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;

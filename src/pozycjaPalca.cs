@@ -12,7 +12,7 @@ public Vector3 poz;
 
     new public virtual void Awake ()
     {
-        obiektCel=(Transform)(GameObject.Find("Cel")).transform;
+        obiektCel= (GameObject.Find("Cel")).transform;
     }
 
     new public virtual void On_TouchStart (Gesture gesture)
@@ -20,7 +20,7 @@ public Vector3 poz;
         if (gesture.pickObject == gameObject)
         {
             Organizer.dotykany = true;
-            poz = gesture.GetTouchToWordlPoint((float )5 );
+            poz = gesture.GetTouchToWordlPoint(5);
             Organizer.pozKropki = poz;
             obiektCel.position = poz;
         }
@@ -31,7 +31,7 @@ public Vector3 poz;
         if (gesture.pickObject == gameObject)
         {
             Organizer.dotykany = true;
-            poz = gesture.GetTouchToWordlPoint((float )5 );
+            poz = gesture.GetTouchToWordlPoint(5);
             Organizer.pozKropki = poz;
             obiektCel.position = poz;
         }

@@ -54,7 +54,7 @@ zabity = true;
 Instantiate(partikle , transform.position , transform.rotation);
 Instantiate(boom , transform.position , transform.rotation);
 SprAnim.SetActive(false);
-yield return new WaitForSeconds((float)5);
+yield return new WaitForSeconds(5);
 Destroy(gameObject);
 }
 

@@ -7,7 +7,7 @@ public float skala;
 	
 public virtual IEnumerator Start()  {
 anim.SetLayerWeight(1,0.3f);
-yield return new WaitForSeconds((float)4);
+yield return new WaitForSeconds(4);
 anim.SetLayerWeight(1,0);
 }
 
