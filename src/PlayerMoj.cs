@@ -10,7 +10,6 @@
  * Organizer's static fields.
  */
 using UnityEngine;
-using UnityScript.Lang;
 using System.Collections;
 
 [System.Serializable]

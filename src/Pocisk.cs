@@ -3,11 +3,8 @@
  * its first hit. Enemies get a "Dostalem" message, "Szyba" objects are replaced by a PSzyba prefab
  * at the same pose, and "Sciana" walls simply absorb the bullet.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]

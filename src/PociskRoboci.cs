@@ -3,11 +3,8 @@
  * On a wall it spawns the bomba prefab and disappears; on the player it sends "Dostalem" and
  * disappears. The koniec and zestrzellil flags keep each effect to once per bullet.
  */
-using Boo.Lang;
-using UnityScript.Lang;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]

@@ -63,7 +63,7 @@ public Transform cel;
             ((impactForce)((System.Object)obiekt.GetComponent(typeof(impactForce)))).enabled = true;
             Vector3 nowyWektor= (cel.position-trans.position);
             nowyWektor = nowyWektor.normalized;
-            obiekt.rigidbody.AddForce(nowyWektor*(float)15*SkrLudek.moc, ForceMode.Impulse);
+            obiekt.rigidbody.AddForce(nowyWektor* 15 * SkrLudek.moc, ForceMode.Impulse);
         }
     }
 

@@ -45,7 +45,7 @@ public sterowanie Stero;
 
     new public virtual void Start ()
     {
-        Player=(Transform)(GameObject.Find("PlayerKont")).transform;
+        Player= (GameObject.Find("PlayerKont")).transform;
     }
 
     new public virtual void FixedUpdate ()
@@ -54,17 +54,17 @@ public sterowanie Stero;
         {
             float nic2;
         	{
-            	Vector3 lokPoz3 = (Vector3)camKont.transform.position;
-            	lokPoz3.x = (float)(nic2 = (float)hydrant.transform.position.x);
+            	Vector3 lokPoz3 = camKont.transform.position;
+            	lokPoz3.x = nic2 = hydrant.transform.position.x;
             	Vector3 nowyPar31 = new Vector3();
-            	(nowyPar31) = (Vector3)(camKont.transform.position = lokPoz3);
+            	(nowyPar31) = camKont.transform.position = lokPoz3;
             }
             float nic22;
         	{
-            	Vector3 lokPoz3 = (Vector3)camKont.transform.position;
-            	lokPoz3.y = (float)(nic22 = (float)hydrant.transform.position.y);
+            	Vector3 lokPoz3 = camKont.transform.position;
+            	lokPoz3.y = nic22 = hydrant.transform.position.y;
             	Vector3 nowyPar31 = new Vector3();
-            	(nowyPar31) = (Vector3)(camKont.transform.position = lokPoz3);
+            	(nowyPar31) = camKont.transform.position = lokPoz3;
             }
         }
     }
@@ -79,9 +79,9 @@ public sterowanie Stero;
         szafa.animation.Play();
         kontSh.SendMessage("Shake1");
         kubel.rigidbody.isKinematic = false;
-        kubel.rigidbody.AddExplosionForce((float)(100), (Vector3)butlaGas.transform.position, (float)(20), (float)(6));
+        kubel.rigidbody.AddExplosionForce(100, butlaGas.transform.position, 20, 6);
         tv.rigidbody.isKinematic = false;
-        tv.rigidbody.AddExplosionForce((float)(600), (Vector3)butlaGas.transform.position, (float)(40), (float)(5));
+        tv.rigidbody.AddExplosionForce(600, butlaGas.transform.position, 40, 5);
         smothKam.targetTrans = cel0.transform;
         smothKam.damp = 1;
         boom1.SetActive(true);
@@ -101,7 +101,7 @@ public sterowanie Stero;
     public virtual void BoomCar ()
     {
         szafa.rigidbody.isKinematic = false;
-        szafa.rigidbody.AddExplosionForce((float)(100), (Vector3)butlaGas.transform.position, (float)(20), (float)(6));
+        szafa.rigidbody.AddExplosionForce(100, butlaGas.transform.position, 20, 6);
         boom4.SetActive(true);
         kontSh.SendMessage("Shake1");
     }
@@ -151,19 +151,19 @@ public sterowanie Stero;
         boom7.SetActive(true);
         kontSh.SendMessage("Shake3");
         yield return new WaitForSeconds((float)(0.3f));
-        iTween.RotateTo(drzwi1, (Hashtable)(new Boo.Lang.Hash{{"z",-80},{"islocal",true}}));
+        iTween.RotateTo(drzwi1, new Boo.Lang.Hash { { "z", -80 }, { "islocal", true } });
         kurz1.SetActive(true);
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
         roboWychodzace2.SetActive(true);
         roboWychodzace1.SetActive(true);
-        iTween.RotateTo(drzwi2, (Hashtable)(new Boo.Lang.Hash{{"z",80},{"islocal",true}}));
+        iTween.RotateTo(drzwi2, new Boo.Lang.Hash { { "z", 80 }, { "islocal", true } });
         kurz2.SetActive(true);
-        yield return new WaitForSeconds((float)(12));
+        yield return new WaitForSeconds(12);
         roboWychodzace2.SetActive(false);
         smothKam.targetTrans = Player;
         smothKam.damp = 4;
         smothKam.dampHigh = 2;
-        yield return new WaitForSeconds((float)(2));
+        yield return new WaitForSeconds(2);
         Organizer.fireRobot = true;
         smothKam.damp = 20;
         smothKam.dampHigh = 2;

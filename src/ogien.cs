@@ -30,7 +30,7 @@ public Transform wyrzutani;
         if (other.gameObject.tag == "Sciana")
         {
             tk2dSprite nowySkrypt = (tk2dSprite)(other.gameObject.GetComponent(typeof(tk2dSprite)));
-            nowySkrypt.color = new Color (0.5f,0.5f,0.5f, (float )1 );
+            nowySkrypt.color = new Color (0.5f,0.5f,0.5f, 1);
         }
         else if (other.gameObject.tag == "Sikawka")
         {
@@ -51,15 +51,15 @@ public Transform wyrzutani;
             Organizer.LudekPeka = true;
             Object.Destroy((CapsuleCollider)(GetComponent(typeof(CapsuleCollider))));
             koniec = true;
-            Pogien.emissionRate = (float)(0);
+            Pogien.emissionRate = 0;
             Pogien.startLifetime = 0.5f;
-            scala += (float)2 * Time.deltaTime;
-            Pogien.startSize = (float)Mathf.Lerp(0.2f, 0.001f, (float)scala);
+            scala += 2 * Time.deltaTime;
+            Pogien.startSize = Mathf.Lerp(0.2f, 0.001f, scala);
             Object.Instantiate(dym, gameObject.transform.position, gameObject.transform.rotation);
-            yield return new WaitForSeconds((float)(2));
+            yield return new WaitForSeconds(2);
             Object.Destroy(gameObject);
         }
-        life -= (float)1;
+        life -= 1;
     }
 
     new public virtual void Main ()

@@ -12,7 +12,7 @@ public bool klijduje;
 
     public patrzalka ()
     {
-        dlugosc = (float)(3);
+        dlugosc = 3;
     }
 
     new public virtual void Start ()
@@ -28,7 +28,7 @@ public bool klijduje;
         }
         else
         {
-            kierunek = dlugosc * (float)-1;
+            kierunek = dlugosc * -1;
         }
         Vector3 fwd = transform.TransformDirection(new Vector3(kierunek, 0, 0));
         Debug.DrawRay(transform.position, fwd, Color.green, 1);

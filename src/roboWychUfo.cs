@@ -15,7 +15,7 @@ public bool zmianamat;
 public GameObject ludek;
 	
 public virtual IEnumerator Start()  {
-yield return new WaitForSeconds((float)1);
+yield return new WaitForSeconds(1);
 anim2Ludka.SetBool("wyladowal",true);
 }
 

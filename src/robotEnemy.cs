@@ -129,7 +129,7 @@ public virtual IEnumerator Strzela()  {
 var c = true;
 if(widzeCel == c && !zainteresowany)  {
 zainteresowany = true;
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 zainteresowany = false;
 }
 if(!mysli)  {
@@ -200,7 +200,7 @@ public virtual IEnumerator Jump()  {
 var c = true;
 if(!test)  {
 test = true;
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 jump = true;
 mJumpFramesLeft = 2;
 test = false;
@@ -249,7 +249,7 @@ Destroy(gameObject);
 if(!zabity)  {
 Organizer.roboExplo = true;
 zabity = true;
-Instantiate((this.bomba as GameObject) , transform.position , transform.rotation);
+Instantiate(bomba, transform.position , transform.rotation);
 Instantiate(ludekZrob , transform.position , transform.rotation);
 Instantiate(pKrew , transform.position , transform.rotation);
 }

@@ -5,25 +5,25 @@ public class robotyWychdozce1 : MonoBehaviour {
 public GameObject[] roboty;
 	
 public virtual IEnumerator Start()  {
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[0].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[1].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[2].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[3].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[4].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[5].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[6].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[7].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[8].SetActive(true);
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 roboty[9].SetActive(true);
 }
 
