@@ -217,9 +217,3 @@ namespace UnityEngine
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 	}
 }
-
-namespace UnityScript.Lang
-{
-	// Stand-in of the UnityScript runtime library: the scripts import this namespace and call nothing in it.
-	internal class Array { }
-}
