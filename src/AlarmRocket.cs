@@ -52,10 +52,6 @@ public class AlarmRocket : MonoBehaviour
 		obliczaj = false;
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public Transform Target;
 	
 	public Camera worldCamera;

@@ -290,10 +290,6 @@ public class AndrObsluga : MonoBehaviour
 		AdMobAndroid.destroyBanner();
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public bool ReklWylaczone;
 	
 	public bool JestOk;

@@ -119,10 +119,6 @@ public class AnimSkrypt : MonoBehaviour
 		Anim.CrossFade("ZIde1", 0.1f);
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public You yosS;
 	
 	public Transform trans;

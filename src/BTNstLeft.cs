@@ -13,9 +13,5 @@ public class BTNstLeft : MonoBehaviour
 		storeS.WTyl = true;
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public Store storeS;
 }

@@ -13,9 +13,5 @@ public class BTNstRight : MonoBehaviour
 		storeS.Wprzod = true;
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public Store storeS;
 }

@@ -206,10 +206,6 @@ public class BabciaN : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	public bool ideWprawo;
 	
 	public bool SZedlR;

@@ -4,16 +4,9 @@ using UnityEngine;
 [Serializable]
 public class CircleRotate1 : MonoBehaviour
 {
-	public CircleRotate1()
-	{
-	}
 	
 	public virtual void Update()
 	{
 		transform.Rotate(Vector3.up * Time.deltaTime * 15);
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

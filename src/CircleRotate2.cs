@@ -4,16 +4,9 @@ using UnityEngine;
 [Serializable]
 public class CircleRotate2 : MonoBehaviour
 {
-	public CircleRotate2()
-	{
-	}
 	
 	public virtual void Update()
 	{
 		transform.Rotate(Vector3.down * Time.deltaTime * -2);
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -12,5 +12,4 @@ public class CounterLabel : UnityEngine.MonoBehaviour
       fff.text = jj.ToString();
       fff.Commit();
     }
-    public virtual void Main() {}
 }

@@ -43,8 +43,4 @@ public class EnemyN : MonoBehaviour
 	public virtual void Reset()
 	{
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -269,8 +269,4 @@ public class EnemyNew : MonoBehaviour
 	{
 			bije = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

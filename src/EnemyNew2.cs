@@ -5,19 +5,12 @@ using UnityEngine;
 [Serializable]
 public class EnemyNew2 : MonoBehaviour
 {
-	public EnemyNew2()
-	{
-	}
 	
 	public virtual void Start()
 	{
 	}
 	
 	public virtual void Update()
-	{
-	}
-	
-	public virtual void Main()
 	{
 	}
 }

@@ -6,10 +6,6 @@ public class FaceLikeKont : MonoBehaviour
 {
 	public Store storeS;
 	
-	public FaceLikeKont()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		var deedee = true;
@@ -19,10 +15,6 @@ public class FaceLikeKont : MonoBehaviour
 	}
 	
 	public virtual void Update()
-	{
-	}
-	
-	public virtual void Main()
 	{
 	}
 }

@@ -26,8 +26,4 @@ public class GetYoutubeLike : MonoBehaviour
 		matka.SetActive(false);
 		OrgS.TotalCoins += nagroda;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -59,8 +59,4 @@ public class Grubas : MonoBehaviour
 			}
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

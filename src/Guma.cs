@@ -11,10 +11,6 @@ public class Guma : MonoBehaviour
 	public tk2dSprite Tarcza;
 	public CapsuleCollider MyKol;
 	
-	public Guma()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		
@@ -89,9 +85,5 @@ public class Guma : MonoBehaviour
 		skala = Tarcza.scale;
 		skala.y = x;
 		Tarcza.scale = skala;
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Halkowanie : MonoBehaviour
 {
-	public Halkowanie()
-	{
-	}
 	
 	public virtual void Start()
 	{
@@ -23,9 +20,5 @@ public class Halkowanie : MonoBehaviour
 			other.gameObject.	SendMessage("HalkIn");
 			Destroy(gameObject);
 		}
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -19,10 +19,6 @@ public class HitCombo : MonoBehaviour
 	public GameObject[] CzapPolic;
 	public int wybrCzapka;
 	
-	public HitCombo()
-	{
-	}
-	
 	public virtual void Awake()
 	{
 		trans = transform;
@@ -85,9 +81,5 @@ public class HitCombo : MonoBehaviour
 		obliczaj = false;
 		gameObject.SetActive(false);
 		CzapPolic[wybrCzapka].SetActive(false);
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -36,7 +36,4 @@ public class KulkaRozp : UnityEngine.MonoBehaviour {
 	public virtual void Update()
 	{
 	}
-	public virtual void Main()
-	{
-	}
 } //KulkaRozp

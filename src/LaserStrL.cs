@@ -4,9 +4,6 @@ public class LaserStrL : UnityEngine.MonoBehaviour {
 	public bool widzialny;
 	public UnityEngine.Transform trans;
 	public UnityEngine.Transform Pusty;
-	public LaserStrL ()
-	{
-	}
 	public virtual void Awake()
 	{
 		trans = transform;
@@ -42,8 +39,5 @@ public class LaserStrL : UnityEngine.MonoBehaviour {
 	public virtual void OnBecameVisible()
 	{
 		widzialny = true;
-	}
-	public virtual void Main()
-	{
 	}
 } //LaserStrL

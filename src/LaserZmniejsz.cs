@@ -185,7 +185,4 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 			laserCelow.color = (newColor2 = tempColor2);
 		};
 	}
-	public virtual void Main()
-	{
-	}
 } //LaserZmniejsz

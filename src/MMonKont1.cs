@@ -5,9 +5,6 @@ public class MMonKont1 : UnityEngine.MonoBehaviour {
 	public float newX;
 	public float newY;
 	public float skala1;
-	public MMonKont1 ()
-	{
-	}
 	public virtual void Start()
 	{
 	}
@@ -29,8 +26,5 @@ public class MMonKont1 : UnityEngine.MonoBehaviour {
 			moneta2S[i].skala1 = 0;
 			moneta2S[i].speed2 = 2;
 		}
-	}
-	public virtual void Main()
-	{
 	}
 } //MMonKont1

@@ -1,8 +1,5 @@
 [System.Serializable]
 public class MagnezZ : UnityEngine.MonoBehaviour {
-	public MagnezZ ()
-	{
-	}
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		if (other.gameObject.layer == 13)
@@ -10,8 +7,5 @@ public class MagnezZ : UnityEngine.MonoBehaviour {
 			other.gameObject.SendMessage("Mg");
 			gameObject.SetActive(false);
 		};
-	}
-	public virtual void Main()
-	{
 	}
 } //MagnezZ

@@ -9,9 +9,6 @@ public class MegaDestr : UnityEngine.MonoBehaviour {
 	public UnityEngine.AudioClip AlarmSource;
 	public UILabel numerL;
 	public UnityEngine.GameObject partikle;
-	public MegaDestr ()
-	{
-	}
 	public virtual void Awake()
 	{
 		trans = transform;
@@ -51,8 +48,5 @@ public class MegaDestr : UnityEngine.MonoBehaviour {
 		yield return new UnityEngine.WaitForSeconds(1.5f);
 		obliczaj = false;
 		gameObject.SetActive(false);
-	}
-	public virtual void Main()
-	{
 	}
 } //MegaDestr

@@ -3,9 +3,6 @@ public class MyRakiet : UnityEngine.MonoBehaviour {
 	public bool Rakieta2;
 	public UnityEngine.GameObject[] Zielona;
 	public UnityEngine.GameObject[] Fioletowa;
-	public MyRakiet ()
-	{
-	}
 	public virtual void Start()
 	{
 		var index = default(int);
@@ -31,9 +28,6 @@ public class MyRakiet : UnityEngine.MonoBehaviour {
 		};
 	}
 	public virtual void Update()
-	{
-	}
-	public virtual void Main()
 	{
 	}
 } //MyRakiet

@@ -1367,9 +1367,4 @@ public class Org : MonoBehaviour
 		FloorAchivd = pietro;
 		EndS.przelicz = true;
 	}
-
-	public void Main () { 
-		
-
-	}
 }

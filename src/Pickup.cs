@@ -6,5 +6,4 @@ public class Pickup : UnityEngine.MonoBehaviour
     public virtual void Dostalem()
     {
     }
-    public virtual void Main() {}
 }

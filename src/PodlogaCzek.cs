@@ -45,8 +45,4 @@ public class PodlogaCzek : MonoBehaviour
 			}
 		}
 	}
-	
-	public PodlogaCzek()
-	{
-	}
 }

@@ -451,5 +451,4 @@ public class RoomController : UnityEngine.MonoBehaviour
       // With dawaj false, SprawdzajCzyBonus grants no further bonus.
       dawaj = false;
     }
-    public virtual void Main() {}
 }

@@ -23,5 +23,4 @@ public class SmokeEffect : UnityEngine.MonoBehaviour
 
       myPartikle.startSize = UnityEngine.Mathf.Lerp(0.8f, 0.2f, scala);
     }
-    public virtual void Main() {}
 }

@@ -76,5 +76,4 @@ public class SmokeSprite : UnityEngine.MonoBehaviour
       }
       }
     }
-    public virtual void Main() {}
 }

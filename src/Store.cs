@@ -1121,6 +1121,4 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		yield return new WaitForSeconds (0.2f);
 		OpisObj.SetActive(false);
 	}
-	
-	public virtual void  Main (){}
 }

@@ -76,8 +76,4 @@ public class StrzalK : MonoBehaviour
 			Dostalem();
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -14,8 +14,4 @@ public class Touch2 : MonoBehaviour
 	public virtual void Update ()
 	{
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -95,8 +95,4 @@ public class TouchNew : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		opoz=false;
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

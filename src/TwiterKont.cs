@@ -19,8 +19,4 @@ public class TwiterKont : MonoBehaviour
 	public virtual void Update ()
 	{
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

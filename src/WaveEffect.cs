@@ -41,5 +41,4 @@ public class WaveEffect : UnityEngine.MonoBehaviour
         UnityEngine.Object.Destroy(gameObject);
       }
     }
-    public virtual void Main() {}
 }

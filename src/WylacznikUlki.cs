@@ -76,8 +76,4 @@ public class WylacznikUlki : MonoBehaviour
 			PalyerS.enabled=true;
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -1102,6 +1102,4 @@ public class You : MonoBehaviour {
         }
         else if (other.gameObject.layer == 30 && mOnGround) other.gameObject.SendMessage("ZabijMnie");
     }
-
-    public virtual void Main() {}
 }

@@ -61,8 +61,4 @@ public class bonusP : MonoBehaviour
 		obliczaj = false;
 		gameObject.SetActive(false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -45,8 +45,4 @@ public class boomCold : MonoBehaviour
 		 	Destroy(gameObject);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -47,8 +47,4 @@ public class boomHalk : MonoBehaviour
 		 	Destroy(gameObject);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

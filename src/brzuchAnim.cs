@@ -57,8 +57,4 @@ public class brzuchAnim : MonoBehaviour
 		 	AnimNogi.Play("nogiWalk1");
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

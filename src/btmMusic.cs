@@ -29,8 +29,4 @@ public class btmMusic : MonoBehaviour
 		 	Belka.SetActive(false);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

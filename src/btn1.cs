@@ -18,8 +18,4 @@ public class btn1 : MonoBehaviour
 		 else
 		 spr.color = Color.white;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

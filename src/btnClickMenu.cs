@@ -20,8 +20,4 @@ public class btnClickMenu : MonoBehaviour
 	{
 		obsMenu.GlMenuNr = przeniesDo;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

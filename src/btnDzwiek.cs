@@ -29,8 +29,4 @@ public class btnDzwiek : MonoBehaviour
 		 	Belka.SetActive(false);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -12,8 +12,4 @@ public class btnFacebook : MonoBehaviour
 	{
 		EtceteraAndroid.showWebView("http://www.facebook.com/examplestudiogames");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -14,8 +14,4 @@ public class btnGetFree : MonoBehaviour
 	{
 		storeS.PlayerId = 31;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class btnInfoStore : MonoBehaviour
 		storeS.info = true;
 		gameObject.SetActive(false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -11,8 +11,4 @@ public class btnKoniec : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

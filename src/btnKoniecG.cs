@@ -16,8 +16,4 @@ public class btnKoniecG : MonoBehaviour
 	{
 		OrgObj.SendMessage("KWyjscie");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

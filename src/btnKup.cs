@@ -14,8 +14,4 @@ public class btnKup : MonoBehaviour
 	{
 		storeS.Kup = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

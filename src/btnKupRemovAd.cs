@@ -16,8 +16,4 @@ public class btnKupRemovAd : MonoBehaviour
 	{
 		AndrObj.SendMessage("Kupuje", idZakupu);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -13,8 +13,4 @@ public class btnLead : MonoBehaviour
 	public virtual void OnClick()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

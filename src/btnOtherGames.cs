@@ -12,8 +12,4 @@ public class btnOtherGames : MonoBehaviour
 	{
 		EtceteraAndroid.showWebView("http://www.studio.example/our-games/");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

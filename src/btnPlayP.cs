@@ -55,8 +55,4 @@ public class btnPlayP : MonoBehaviour
 		 sourceA.audio.clip = AudioPlop;
 		 sourceA.audio.Play();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -12,8 +12,4 @@ public class btnRateApp : MonoBehaviour
 	{
 		EtceteraAndroid.askForReviewNow("Do you like this game?", "Please rate so we can keep the free updates coming", false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

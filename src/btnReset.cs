@@ -16,8 +16,4 @@ public class btnReset : MonoBehaviour
 	{
 		Org.Reset = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

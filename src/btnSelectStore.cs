@@ -14,8 +14,4 @@ public class btnSelectStore : MonoBehaviour
 	{
 		storeS.Select = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

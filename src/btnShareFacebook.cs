@@ -41,8 +41,4 @@ public class btnShareFacebook : MonoBehaviour
 		 	napisZszeruj.SetActive(true);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

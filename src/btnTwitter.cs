@@ -12,8 +12,4 @@ public class btnTwitter : MonoBehaviour
 	{
 		EtceteraAndroid.showWebView("https://twitter.com/Example_Studio");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class btnZakladkaStore : MonoBehaviour
 	{
 		storeS.PodstrId = zakladka;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

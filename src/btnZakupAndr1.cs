@@ -31,8 +31,4 @@ public class btnZakupAndr1 : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		pocz = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

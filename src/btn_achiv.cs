@@ -36,8 +36,4 @@ public class btn_achiv : MonoBehaviour
 		 
 		 poczka = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -18,8 +18,4 @@ public class btn_exitTotal : MonoBehaviour
 	{
 		panExit.SendMessage("WysOut");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -57,8 +57,4 @@ public class btnpauza : MonoBehaviour
 		 
 		 Org.Pauza = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -14,8 +14,4 @@ public class btzZ : MonoBehaviour
 	{
 		Matka.SendMessage("Zamknij");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

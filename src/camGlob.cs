@@ -138,8 +138,4 @@ public class camGlob : MonoBehaviour
 		var ppp2 = ooo2.z=oo2;
 		trans.localPosition = ooo2;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

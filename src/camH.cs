@@ -23,8 +23,4 @@ public class camH : MonoBehaviour
 	{
 		CamHG.SendMessage("Koniec");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -37,8 +37,4 @@ public class cartoonSmoke : MonoBehaviour
 		if (skala>= 1)
 		Destroy(gameObject);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -23,8 +23,4 @@ public class claudRot : MonoBehaviour
 	{
 		trans.Rotate(0, 0, speed * Time.deltaTime, Space.Self);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

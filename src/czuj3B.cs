@@ -19,8 +19,4 @@ public class czuj3B : MonoBehaviour
 		 if (other.gameObject.layer == 13)
 		 skr.widze = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

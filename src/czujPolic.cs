@@ -18,8 +18,4 @@ public class czujPolic : MonoBehaviour
 	{
 		matka.SendMessage("ZabijMnie");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

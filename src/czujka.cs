@@ -27,8 +27,4 @@ public class czujka : MonoBehaviour
 		 skrypt.prawo = true;
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

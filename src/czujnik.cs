@@ -15,8 +15,4 @@ public class czujnik : MonoBehaviour
 		 if (other.gameObject.layer == 13)
 		 skr.widze = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

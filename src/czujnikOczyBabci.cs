@@ -22,8 +22,4 @@ public class czujnikOczyBabci : MonoBehaviour
 		 gameObject.SetActive(false);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

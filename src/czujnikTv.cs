@@ -20,8 +20,4 @@ public class czujnikTv : MonoBehaviour
 		 gameObject.SetActive(false);
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

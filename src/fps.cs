@@ -29,5 +29,4 @@ public class fps : UnityEngine.MonoBehaviour
 
       lebtekst.text = ("FPS: " + ym.ToString("f2"));
     }
-    public virtual void Main() {}
 }

@@ -21,5 +21,4 @@ public class galaz : UnityEngine.MonoBehaviour
         pochylam = false;
       }
     }
-    public virtual void Main() {}
 }

@@ -17,5 +17,4 @@ public class getFaceBookLike : UnityEngine.MonoBehaviour
       matka.SetActive(false);
       OrgS.TotalCoins += nagroda;
     }
-    public virtual void Main() {}
 }

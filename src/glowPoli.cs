@@ -20,5 +20,4 @@ public class glowPoli : UnityEngine.MonoBehaviour
       matka.dostalem = true;
       gameObject.SetActive(false);
     }
-    public virtual void Main() {}
 }

@@ -17,5 +17,4 @@ public class glowaBabCzujka : UnityEngine.MonoBehaviour
         gameObject.SetActive(false);
       }
     }
-    public virtual void Main() {}
 }

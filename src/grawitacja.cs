@@ -16,5 +16,4 @@ public class grawitacja : UnityEngine.MonoBehaviour
     {
       rigidbody.AddForce(UnityEngine.Physics.gravity * gravityMultiplier, UnityEngine.ForceMode.Acceleration);
     }
-    public virtual void Main() {}
 }

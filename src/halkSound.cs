@@ -51,5 +51,4 @@ public class halkSound : UnityEngine.MonoBehaviour
       yield return new UnityEngine.WaitForSeconds(1);
       blok = false;
     }
-    public virtual void Main() {}
 }

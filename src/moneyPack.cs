@@ -10,11 +10,7 @@ public moneta[] monSkr;
 public bool reset;
 public bool wylacz;
 
-    public moneyPack ()
-    {
-    }
-
-    new public virtual void Awake ()
+    public virtual void Awake ()
     {
         if (Obiekty.Length>0)
         {
@@ -26,11 +22,11 @@ public bool wylacz;
         }
     }
 
-    new public virtual void Start ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Update ()
+    public virtual void Update ()
     {
         if (reset)
         {
@@ -65,9 +61,5 @@ public bool wylacz;
                 Obiekty[i].SetActive(false);
             }
         }
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

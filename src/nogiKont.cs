@@ -6,16 +6,12 @@ public class nogiKont : MonoBehaviour
 public You yosS;
 public Transform trans;
 
-    public nogiKont ()
-    {
-    }
-
-    new public virtual void Start ()
+    public virtual void Start ()
     {
         trans = gameObject.transform;
     }
 
-    new public virtual void Update ()
+    public virtual void Update ()
     {
         Move();
     }
@@ -40,9 +36,5 @@ public Transform trans;
         	Vector3 nowyPar31 = new Vector3();
         	(nowyPar31) = trans.localEulerAngles = lokRoz2;
         }
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

@@ -3,12 +3,4 @@ using UnityEngine;
 public class obslugaStore : MonoBehaviour
 {
     public float KasaMn;
-
-    public obslugaStore ()
-    {
-    }
-
-    new public virtual void Main ()
-    {
-    }
 }

@@ -6,19 +6,15 @@ public class oczyPol : MonoBehaviour
 public EnemyNew skr;
 public bool pocz;
 
-    public oczyPol ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
+    public virtual void Update ()
     {
     }
 
-    new public virtual void Update ()
-    {
-    }
-
-    new public virtual void OnTriggerEnter (Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.gameObject.layer == 13)
         {
@@ -38,9 +34,5 @@ public bool pocz;
                 this.skr.prawo = true;
             }
         }
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

@@ -5,19 +5,15 @@ public class oczyPol2 : MonoBehaviour
 
 public EnemyNew skr;
 
-    public oczyPol2 ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
+    public virtual void Update ()
     {
     }
 
-    new public virtual void Update ()
-    {
-    }
-
-    new public virtual void OnTriggerEnter (Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.gameObject.layer == 13)
         {
@@ -25,15 +21,11 @@ public EnemyNew skr;
         }
     }
 
-    new public virtual void OnTriggerExit (Collider other)
+    public virtual void OnTriggerExit (Collider other)
     {
         if (other.gameObject.layer == 13)
         {
             this.skr.widze2 = false;
         }
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

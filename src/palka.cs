@@ -5,24 +5,16 @@ public class palka : MonoBehaviour
 
 public EnemyNew Skr;
 
-    public palka ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
-    {
-    }
-
-    new public virtual void Update ()
+    public virtual void Update ()
     {
     }
 
     public virtual void Udezenie ()
     {
         Skr.udezam = true;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

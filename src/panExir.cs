@@ -9,15 +9,11 @@ public bool wysun;
 public bool test;
 public bool test2;
 
-    public panExir ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
-    {
-    }
-
-    new public virtual void Update ()
+    public virtual void Update ()
     {
     }
 
@@ -40,9 +36,5 @@ public bool test2;
         yield return new WaitForSeconds((float)(0.4f));
         iTween.Stop(karta);
         gameObject.SetActive(false);
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

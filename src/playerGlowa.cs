@@ -6,12 +6,4 @@ public class playerGlowa : MonoBehaviour
 public bool zabity;
 public bool sprawdzam;
 public GameObject player;
-
-    public playerGlowa ()
-    {
-    }
-
-    new public virtual void Main ()
-    {
-    }
 }

@@ -12,16 +12,16 @@ public GameObject PSzyba;
         speed = 1;
     }
 
-    new public virtual void Start ()
+    public virtual void Start ()
     {
         rigidbody.AddRelativeForce(new Vector3 (speed,0,0), ForceMode.Impulse);
     }
 
-    new public virtual void Update ()
+    public virtual void Update ()
     {
     }
 
-    new public virtual void OnCollisionEnter (Collision other)
+    public virtual void OnCollisionEnter (Collision other)
     {
         if (other.gameObject.tag == "Enemy")
         {
@@ -39,9 +39,5 @@ public GameObject PSzyba;
             Object.Instantiate(bomba, other.gameObject.transform.position, other.gameObject.transform.rotation);
             Object.Destroy(gameObject);
         }
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

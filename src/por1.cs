@@ -33,12 +33,12 @@ public Rigidbody You;
         czest = 0.1f;
     }
 
-    new public virtual void Start ()
+    public virtual void Start ()
     {
         Asource4=GameObject.Find("ASource4");
     }
 
-    new public virtual void Update ()
+    public virtual void Update ()
     {
         if (dawaj)
         {
@@ -138,9 +138,5 @@ public Rigidbody You;
     public virtual void Porazenie1 ()
     {
         dawaj = true;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

@@ -6,16 +6,12 @@ public class pozycjaPalca : MonoBehaviour
 public Transform obiektCel;
 public Vector3 poz;
 
-    public pozycjaPalca ()
-    {
-    }
-
-    new public virtual void Awake ()
+    public virtual void Awake ()
     {
         obiektCel= (GameObject.Find("Cel")).transform;
     }
 
-    new public virtual void On_TouchStart (Gesture gesture)
+    public virtual void On_TouchStart (Gesture gesture)
     {
         if (gesture.pickObject == gameObject)
         {
@@ -26,7 +22,7 @@ public Vector3 poz;
         }
     }
 
-    new public virtual void On_TouchDown (Gesture gesture)
+    public virtual void On_TouchDown (Gesture gesture)
     {
         if (gesture.pickObject == gameObject)
         {
@@ -37,16 +33,12 @@ public Vector3 poz;
         }
     }
 
-    new public virtual void On_TouchUp (Gesture gesture)
+    public virtual void On_TouchUp (Gesture gesture)
     {
         if (gesture.pickObject == gameObject)
         {
             Organizer.dotykany = false;
         }
         Organizer.dotykany = false;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

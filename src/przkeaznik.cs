@@ -6,15 +6,11 @@ public class przkeaznik : MonoBehaviour
 public wanna wannaS;
 public GameObject Player;
 
-    public przkeaznik ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
-    {
-    }
-
-    new public virtual void Update ()
+    public virtual void Update ()
     {
     }
 
@@ -24,9 +20,5 @@ public GameObject Player;
         wannaS.PlayTr = x.transform;
         wannaS.teraz = true;
         gameObject.SetActive(false);
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

@@ -89,8 +89,4 @@ public class tutorial2 : MonoBehaviour
 		OrgObj.SendMessage("SlowMoOutFunc3");
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

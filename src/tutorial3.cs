@@ -75,8 +75,4 @@ public class tutorial3 : MonoBehaviour
 		OrgObj.SendMessage("SlowMoOutFunc3");
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

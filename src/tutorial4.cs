@@ -79,8 +79,4 @@ public class tutorial4 : MonoBehaviour
 		OrgObj.SendMessage("SlowMoOutFunc3");
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

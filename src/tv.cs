@@ -47,8 +47,4 @@ public class tv : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

@@ -55,8 +55,4 @@ public class wLocieKill : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

@@ -103,8 +103,4 @@ public class wanna : MonoBehaviour
 		GameObject.Destroy(gameObject);
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

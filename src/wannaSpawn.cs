@@ -75,8 +75,4 @@ public class wannaSpawn : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

@@ -148,8 +148,4 @@ public class wlacznikKulki : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

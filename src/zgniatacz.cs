@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class zgniatacz : MonoBehaviour {
 
-	public zgniatacz() {
-	}
-
 	// Use this for initialization
 	public void Start () {
 	
