@@ -172,8 +172,4 @@ public class Enemy : MonoBehaviour
 		mCharacterHeight = collider.bounds.size.y;
 		mCharacterWidth = collider.bounds.size.x;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

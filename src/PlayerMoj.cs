@@ -977,8 +977,4 @@ public class PlayerMoj : MonoBehaviour
             other.gameObject.collider.isTrigger = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -60,8 +60,4 @@ public class PociskRoboci : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
-	
-	public PociskRoboci()
-	{
-	}
 }

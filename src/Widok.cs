@@ -94,8 +94,4 @@ public class Widok : MonoBehaviour
 			odlId=100;
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

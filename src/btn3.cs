@@ -25,8 +25,4 @@ public class btn3 : MonoBehaviour
 		 	spr.color = Color.white;
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -27,8 +27,4 @@ public class btn4 : MonoBehaviour
 		 	spr.color = Color.white;
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class btn5restart : MonoBehaviour
 	{
 		Application.LoadLevel("scena002");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

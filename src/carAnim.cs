@@ -30,8 +30,4 @@ public class carAnim : MonoBehaviour
 	{
 		obsAnim.SendMessage("BoomCar");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -22,8 +22,4 @@ public class czujnikKosza : MonoBehaviour
 		 	obsSkrypt.SendMessage("Soda");
 		 }
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -10,15 +10,11 @@ public bool mamto;
 public float rigHolderMasa;
 public Transform cel;
 
-    public nosidlo ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Start ()
-    {
-    }
-
-    new public virtual void Update ()
+    public virtual void Update ()
     {
         Move();
         Obsluga();
@@ -90,9 +86,5 @@ public Transform cel;
     public virtual void WysylajInfoOobiekcie ()
     {
         SkrLudek.nosze = true;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

@@ -39,16 +39,12 @@ public GameObject roboWychodzace1;
 public GameObject roboWychodzace2;
 public sterowanie Stero;
 
-    public obslugaAnim ()
-    {
-    }
-
-    new public virtual void Start ()
+    public virtual void Start ()
     {
         Player= (GameObject.Find("PlayerKont")).transform;
     }
 
-    new public virtual void FixedUpdate ()
+    public virtual void FixedUpdate ()
     {
         if (dawaj)
         {
@@ -167,9 +163,5 @@ public sterowanie Stero;
         Organizer.fireRobot = true;
         smothKam.damp = 20;
         smothKam.dampHigh = 2;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

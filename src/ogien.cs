@@ -17,15 +17,15 @@ public Transform wyrzutani;
         life = 1;
     }
 
-    new public virtual void Start ()
+    public virtual void Start ()
     {
     }
 
-    new public virtual void Update ()
+    public virtual void Update ()
     {
     }
 
-    new public virtual void OnTriggerEnter (Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.gameObject.tag == "Sciana")
         {
@@ -60,9 +60,5 @@ public Transform wyrzutani;
             Object.Destroy(gameObject);
         }
         life -= 1;
-    }
-
-    new public virtual void Main ()
-    {
     }
 }

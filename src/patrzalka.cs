@@ -15,7 +15,7 @@ public bool klijduje;
         dlugosc = 3;
     }
 
-    new public virtual void Start ()
+    public virtual void Start ()
     {
         puszczanieReja();
     }
@@ -56,11 +56,7 @@ public bool klijduje;
         puszczanieReja();
     }
 
-    new public virtual void Update ()
-    {
-    }
-
-    new public virtual void Main ()
+    public virtual void Update ()
     {
     }
 }

@@ -23,8 +23,4 @@ public class ufoRozp : MonoBehaviour
 	{
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }

@@ -163,8 +163,4 @@ public class uiCameraSkry : MonoBehaviour
 		Organizer.KontrolX = liczba;
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-	
 }
