@@ -30,8 +30,9 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator SprawdzPolaczenieZSklepem()
 	{
+		bool flag = true;
 		yield return new WaitForSeconds(0.5f);
-		if (SklepSkrEven.JestOk)
+		if (SklepSkrEven.JestOk == flag)
 		{
 			JestOk = true;
 			string[] skus = null;
@@ -66,6 +67,7 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator Start()
 	{
+		bool flag = true;
 		if (!ReklWylaczone)
 		{
 			AdMobAndroid.init("YOUR_ADMOB_PUBLISHER_ID");
@@ -77,7 +79,7 @@ public class AndrObsluga : MonoBehaviour
 			}
 			StartCoroutine_Auto(RazNaJAkisCzas());
 		}
-		if (ReklWylaczone)
+		if (ReklWylaczone == flag)
 		{
 			SchowajPanelNaBaner();
 		}
@@ -133,31 +135,32 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual void SprawdzZakupy()
 	{
-		if (SklepSkrEven.kupioneRekl)
+		bool flag = true;
+		if (SklepSkrEven.kupioneRekl == flag)
 		{
 			SklepSkrEven.kupioneRekl = false;
 			ReklWylaczone = true;
 			WylaczReklamyF();
 		}
-		if (SklepSkrEven.sprawdz)
+		if (SklepSkrEven.sprawdz == flag)
 		{
 			SklepSkrEven.sprawdz = false;
-			if (SklepSkrEven.zakup1)
+			if (SklepSkrEven.zakup1 == flag)
 			{
 				SklepSkrEven.zakup1 = false;
 				Zakupione(1);
 			}
-			else if (SklepSkrEven.zakup2)
+			else if (SklepSkrEven.zakup2 == flag)
 			{
 				SklepSkrEven.zakup2 = false;
 				Zakupione(2);
 			}
-			else if (SklepSkrEven.zakup3)
+			else if (SklepSkrEven.zakup3 == flag)
 			{
 				SklepSkrEven.zakup3 = false;
 				Zakupione(3);
 			}
-			else if (SklepSkrEven.zakup4)
+			else if (SklepSkrEven.zakup4 == flag)
 			{
 				SklepSkrEven.zakup4 = false;
 				ReklWylaczone = true;
@@ -174,7 +177,8 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual void Kupuje(int id)
 	{
-		if (JestOk)
+		bool flag = true;
+		if (JestOk == flag)
 		{
 			if (id == 4)
 			{
@@ -218,12 +222,13 @@ public class AndrObsluga : MonoBehaviour
 	
 	public virtual IEnumerator RazNaJAkisCzas()
 	{
-		if (AdMobList.JestBaner && !ReklWylaczone)
+		bool flag = true;
+		if (AdMobList.JestBaner == flag && !ReklWylaczone)
 		{
 			AdMobList.JestBaner = false;
 			WysunPanelNaBaner();
 		}
-		if (AdMobList.BylKlik)
+		if (AdMobList.BylKlik == flag)
 		{
 			AdMobList.BylKlik = false;
 		}
@@ -243,11 +248,11 @@ public class AndrObsluga : MonoBehaviour
 				WysunPanelNaBaner();
 			}
 		}
-		if (MenuSkr.WybrStr == 2 && WyswietlamBaner && BtnWylacz.activeSelf)
+		if (MenuSkr.WybrStr == 2 && WyswietlamBaner == flag && BtnWylacz.activeSelf == flag)
 		{
 			BtnWylacz.SetActive(false);
 		}
-		else if (MenuSkr.WybrStr != 2 && WyswietlamBaner && !BtnWylacz.activeSelf)
+		else if (MenuSkr.WybrStr != 2 && WyswietlamBaner == flag && !BtnWylacz.activeSelf)
 		{
 			BtnWylacz.SetActive(true);
 		}

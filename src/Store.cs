@@ -146,19 +146,21 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  Update (){
+		bool zmienna=true;
 		Obsluga();
 		StartCoroutine(Player());
 		StartCoroutine(UpgradesF());
 		StartCoroutine(PowerupsF());
 		StartCoroutine(BankF());
 		
-		if(Odswiez)Odswiez=false;
+		if(Odswiez==zmienna)Odswiez=false;
 	}
 	
 	public virtual void  Obsluga (){
-		if(PodstrId!=WybrId||Odswiez)
+		bool prawda=true;
+		if(PodstrId!=WybrId||Odswiez==prawda)
 		if(PodstrId==1){
-		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
 		infoBtn.SetActive(true);
 
 		TloCena.SetActive(true);
@@ -186,7 +188,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		
 		}else
 		if(PodstrId==2){
-		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
 		
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.192839f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.192839f,btnLight.transform.localPosition.z);
@@ -217,7 +219,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		
 		}else
 		if(PodstrId==3){
-		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.192839f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.192839f,btnLight.transform.localPosition.z);
 		infoBtn.SetActive(true);
@@ -241,7 +243,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		iTween.MoveTo(Prostokat,iTween.Hash("x",0.1149854f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.easeOutQuad));
 		}else
 		if(PodstrId==4){
-		if(OpisObj.activeSelf)StartCoroutine(ZamykOpis());
+		if(OpisObj.activeSelf==prawda)StartCoroutine(ZamykOpis());
 		btnRight.transform.localPosition=new Vector3(btnRight.transform.localPosition.x,2.09526f,btnRight.transform.localPosition.z);
 		btnLight.transform.localPosition=new Vector3(btnLight.transform.localPosition.x,2.09526f,btnLight.transform.localPosition.z);
 		
@@ -452,8 +454,9 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual IEnumerator  PowerupsF (){
-		if(PlayerId!=PlaIdW&&PodstrId==2||Odswiez){
-		if(Odswiez)ObslugaBtnowLebeliCenItd(PlayerId);
+		bool prawda=true;
+		if(PlayerId!=PlaIdW&&PodstrId==2||Odswiez==prawda){
+		if(Odswiez==prawda)ObslugaBtnowLebeliCenItd(PlayerId);
 		if(PlayerId<=10&&Odswiez==false){
 			PlaIdW=PlayerId;
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
@@ -619,6 +622,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  SelectedGotIt (float id){
+		bool prawda=true;
 		//Ustawiam Wszystkie False;
 		for(var i=0;i<=OrgS.WybranySPlayerObj.Length-1;i++)
 		{              
@@ -649,14 +653,15 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		Save.SaveBoolArray("WybranySPlayerObj",OrgS.WybranySPlayerObj);
 		
 		Save.SaveFloat("TotalCoins",OrgS.TotalCoins);
-		if(OrgS.AndroidWer)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
+		if(OrgS.AndroidWer==prawda)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
 		
 		
 		
 	}
 	public virtual IEnumerator  UpgradesF (){
-		if(PlayerId!=PlaIdW&&PodstrId==3||Odswiez){
-		if(Odswiez)ObslugaBtnowLebeliCenItd(PlayerId);
+		bool prawda=true;
+		if(PlayerId!=PlaIdW&&PodstrId==3||Odswiez==prawda){
+		if(Odswiez==prawda)ObslugaBtnowLebeliCenItd(PlayerId);
 		if(PlayerId<=20&&Odswiez==false){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
 			PlaIdW=PlayerId;
@@ -783,6 +788,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual IEnumerator  BankF (){
+		bool prawda=true;
 		if(PlayerId!=PlaIdW&&PodstrId==4&&!OrgS.AndroidWer){
 		if(PlayerId<=30){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
@@ -840,7 +846,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			PlayerId=31;
 			
 		}
-	 }if(PlayerId!=PlaIdW&&PodstrId==4&&OrgS.AndroidWer){
+	 }if(PlayerId!=PlaIdW&&PodstrId==4&&OrgS.AndroidWer==prawda){
 		if(PlayerId<=30){
 			//RuszammyPowerupsy_w_lewo_wlaczonym_
 			PlaIdW=PlayerId;
@@ -901,13 +907,14 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  ObslugaBtnowLebeliCenItd (int x){
+		bool prawda=true;
 		if(PodstrId==3||PodstrId==2||PodstrId==1){
 		if(OrgS.YourLevel >= PlayerLevelObj[x])OrgS.Obj1ExUnLock[x]=true;
 		
 		
 		if(OrgS.WybranySPlayerObj[x]==false){
 	  
-		if(!OrgS.StorePlayerObj[x]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]){
+		if(!OrgS.StorePlayerObj[x]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==prawda){
 		KupLebel.SetActive(true);
 		KupCena.text=PlayerCenaObj[x].ToString();
 		BtnKupObj.SetActive(true);
@@ -924,7 +931,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 		}
 	  
 	  
-		if(OrgS.LiteWer){
+		if(OrgS.LiteWer==prawda){
 			UnlockFullVers.SetActive(true);
 			BtnKupObj.SetActive(true);
 	    }
@@ -932,7 +939,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	  
 	  
 		//Gdy_zakupu_za_Prawdziwa_kase_Gdy_wersja_android;
-		if(!OrgS.StorePlayerObj[x]&&OrgS.AndroidWer&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==false){
+		if(!OrgS.StorePlayerObj[x]&&OrgS.AndroidWer==prawda&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[x]==false){
 			UnlockErlAndroid.SetActive(true);
 			cenaUnlockEarlyAndroid.text=CenaAndroidUnlockLevelsTab[x].ToString();
 			BtnKupObj.SetActive(true);
@@ -943,7 +950,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	  
 	  
 	  
-		if(OrgS.StorePlayerObj[x]){
+		if(OrgS.StorePlayerObj[x]==prawda){
 			bool ktorybyl=false;
 			for(var i=0;i<=OrgS.ObjOdbloNaStale.Length-1;i++)
 			{if(OrgS.ObjOdbloNaStale[i]==x){ktorybyl=true;print("nieoDblokowywalny");}}
@@ -954,14 +961,15 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			}
 		}
 		}else
-		if(OrgS.WybranySPlayerObj[x]){
+		if(OrgS.WybranySPlayerObj[x]==prawda){
 	   		GotIt.SetActive(true);
 		}
 	   }
 	}
 	
 	public virtual void  Player_GdyMojLewelExpiraneJestOkiMamkaseLubNie (float id){
-		if(OrgS.TotalCoins>=PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id])
+		bool prawda=true;
+		if(OrgS.TotalCoins>=PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]==prawda)
 		{               
 			OrgS.TotalCoins-=PlayerCenaObj[(int)id];
 			OrgS.StorePlayerObj[(int)id]=true;
@@ -991,7 +999,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			GotIt.SetActive(true);
 			DzwiekKupowania();
 	        
-	    }else{if(OrgS.TotalCoins<PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]){ZaMaloKasy();}}
+	    }else{if(OrgS.TotalCoins<PlayerCenaObj[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&!OrgS.LiteWer&&OrgS.Obj1ExUnLock[(int)id]==prawda){ZaMaloKasy();}}
 	}
 	
 	public virtual void  Player_GdyMojLewelExpiranceJestZaMalyImamKaseLubNie (float id){
@@ -1039,11 +1047,13 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	
 	
 	public virtual void  GdyToJestWersjaLite (){
-		if(OrgS.LiteWer)print("Link");
+		bool poror=true;
+		if(OrgS.LiteWer==poror)print("Link");
 	}
 	
 	public virtual void  GdyAndroid_MojLewelExpjestZaMaly_gdy_mam_kase_androidowa_lub_nie (float id){
-		if(OrgS.TotalAndroidCoins>=CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id])
+		bool andr=true;
+		if(OrgS.TotalAndroidCoins>=CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer==andr&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id])
 		{     
 			OrgS.TotalAndroidCoins-=CenaAndroidUnlockLevelsTab[(int)id];
 			UnlockLevels();
@@ -1073,7 +1083,7 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 			DzwiekKupowania();
         
 	    
-	    }else{if(OrgS.TotalAndroidCoins<CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id]){ZaMaloAndroidKasy();ZaMalyLewelJakisEfekt();}}
+	    }else{if(OrgS.TotalAndroidCoins<CenaAndroidUnlockLevelsTab[(int)id]&&!OrgS.StorePlayerObj[(int)id]&&OrgS.AndroidWer==andr&&!OrgS.LiteWer&&!OrgS.Obj1ExUnLock[(int)id]){ZaMaloAndroidKasy();ZaMalyLewelJakisEfekt();}}
 	}
 	
 	public virtual void  ZaMalyLewelJakisEfekt (){
@@ -1104,13 +1114,14 @@ ObjOpis[25]="Become the strongest person who attract coins!";
 	}
 	
 	public virtual void  DzwiekKupowania (){
+		bool prawda=true;
 		ASource.audio.clip = CashSound;
 		ASource.audio.Play();
 
 		Save.SaveBoolArray("StorePlayerObj",OrgS.StorePlayerObj);
 		Save.SaveBoolArray("WybranySPlayerObj",OrgS.WybranySPlayerObj);
 		Save.SaveFloat("TotalCoins",OrgS.TotalCoins);
-		if(OrgS.AndroidWer)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
+		if(OrgS.AndroidWer==prawda)Save.SaveFloat("TotalAndroidCoins",OrgS.TotalAndroidCoins);
 		
 		
 	}
