@@ -18,8 +18,8 @@ namespace UnityEngine
 
 		public static bool operator ==(Object a, Object b)
 		{
-			bool an = (object)a == null || a.destroyed, bn = (object)b == null || b.destroyed;
-			if (an || bn) return an && bn;
+			bool aNull = (object)a == null || a.destroyed, bNull = (object)b == null || b.destroyed;
+			if (aNull || bNull) return aNull && bNull;
 			return ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }

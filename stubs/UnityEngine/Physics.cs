@@ -208,8 +208,8 @@ namespace UnityEngine
 			if (r.angularDrag > 0) r.angularVelocity *= Math.Max(0, 1 - r.angularDrag * dt);
 			for (int a = 0; a < 3; a++)
 			{
-				if (((int)k & (2 << a)) != 0) r.velocity[a] = 0;
-				if (((int)k & (16 << a)) != 0) r.angularVelocity[a] = 0;
+				if (((int)k & ((int)RigidbodyConstraints.FreezePositionX << a)) != 0) r.velocity[a] = 0;
+				if (((int)k & ((int)RigidbodyConstraints.FreezeRotationX << a)) != 0) r.angularVelocity[a] = 0;
 			}
 			if (r.angularVelocity.sqrMagnitude > 0)
 				r.transform.rotation = Quaternion.AngleAxis(r.angularVelocity.magnitude * dt * Mathf.Rad2Deg, r.angularVelocity) * r.transform.rotation;

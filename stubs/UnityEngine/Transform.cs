@@ -10,14 +10,14 @@ namespace UnityEngine
 	public class Transform : Component, IEnumerable
 	{
 		internal readonly List<Transform> children = new List<Transform>();
-		Transform up_;
+		Transform parentTransform;
 		public Vector3 localPosition;
 		public Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent
 		{
-			get { return up_; }
+			get { return parentTransform; }
 			set { SetParent(value, true); }
 		}
 		public void SetParent(Transform p, bool worldPositionStays)
@@ -25,14 +25,14 @@ namespace UnityEngine
 			if (p != null && p.IsChildOf(this)) return;
 			Vector3 pos = position; Quaternion rot = rotation;
 			bool was = gameObject.activeInHierarchy;
-			if (up_ != null) up_.children.Remove(this);
-			up_ = p;
+			if (parentTransform != null) parentTransform.children.Remove(this);
+			parentTransform = p;
 			if (p != null) p.children.Add(this);
 			if (worldPositionStays) { position = pos; rotation = rot; }
 			Engine.ActiveChanged(gameObject, was);
 		}
-		internal void AttachTo(Transform p) { up_ = p; p.children.Add(this); }
-		public Transform root { get { Transform t = this; while (t.up_ != null) t = t.up_; return t; } }
+		internal void AttachTo(Transform p) { parentTransform = p; p.children.Add(this); }
+		public Transform root { get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 		public Transform Find(string path)
 		{
@@ -46,7 +46,7 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.up_) if (t == p) return true; return false; }
+		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentTransform) if (t == p) return true; return false; }
 		internal IEnumerable<GameObject> Tree()
 		{
 			yield return gameObject;
@@ -55,15 +55,15 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return up_ == null ? localPosition : up_.TransformPoint(localPosition); }
-			set { localPosition = up_ == null ? value : up_.InverseTransformPoint(value); }
+			get { return parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition); }
+			set { localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
 		}
 		public Quaternion rotation
 		{
-			get { return up_ == null ? localRotation : up_.rotation * localRotation; }
-			set { localRotation = up_ == null ? value : Quaternion.Inverse(up_.rotation) * value; }
+			get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
+			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
-		public Vector3 lossyScale { get { return up_ == null ? localScale : Vector3.Scale(up_.lossyScale, localScale); } }
+		public Vector3 lossyScale { get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
