@@ -77,15 +77,13 @@ public static class Host
 	public static void Swipe(string dir)
 	{
 		Vector2 d = dir == "left" ? new Vector2(-1, 0) : dir == "right" ? new Vector2(1, 0) : dir == "up" ? new Vector2(0, 1) : new Vector2(0, -1);
-		Vector2 start = new Vector2(Screen.width / 2, Screen.height / 2), at = start;
-		Touch t = new Touch { position = start, phase = TouchPhase.Began, tapCount = 1 };
+		Touch t = new Touch { position = new Vector2(Screen.width / 2, Screen.height / 2), phase = TouchPhase.Began, tapCount = 1 };
 		for (int i = 0; i <= 6; i++)
 		{
 			if (i > 0)
 			{
 				t.deltaPosition = d * 50;
-				at = at + t.deltaPosition;
-				t.position = at;
+				t.position += t.deltaPosition;
 				t.phase = i == 6 ? TouchPhase.Ended : TouchPhase.Moved;
 			}
 			t.deltaTime = Engine.FrameTime;
@@ -120,17 +118,16 @@ public static class Host
 		}
 		// What takes a tap or a press: an OnClick or OnPress receiver, or a box on the UI layer that a script reads touches on.
 		List<string> taps = new List<string>();
-		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(Component)))
+		foreach (Component c in UnityEngine.Object.FindObjectsOfType(typeof(Component)))
 		{
-			Component c = (Component)o;
 			if (taps.Contains(c.name)) continue;
 			if (c is Collider && c.gameObject.layer == 5 || c is MonoBehaviour && (Receives(c, "OnClick") || Receives(c, "OnPress"))) taps.Add(c.name);
 		}
 		s.AppendLine("tap: " + string.Join(" ", taps));
-		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UILabel)))
-			s.AppendFormat("{0}: {1}\n", ((UILabel)o).name, ((UILabel)o).text);
-		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(tk2dTextMesh)))
-			s.AppendFormat("{0}: {1}\n", ((tk2dTextMesh)o).name, ((tk2dTextMesh)o).text);
+		foreach (UILabel l in UnityEngine.Object.FindObjectsOfType(typeof(UILabel)))
+			s.AppendFormat("{0}: {1}\n", l.name, l.text);
+		foreach (tk2dTextMesh m in UnityEngine.Object.FindObjectsOfType(typeof(tk2dTextMesh)))
+			s.AppendFormat("{0}: {1}\n", m.name, m.text);
 		return s.ToString().TrimEnd();
 	}
 	static bool Receives(Component c, string method) { return c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null; }

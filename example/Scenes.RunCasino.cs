@@ -46,7 +46,7 @@ public static partial class Scenes
 		// along each wall.
 		k.GumaObj = new GameObject[3];
 		k.GumaSkr = new Guma[3];
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < k.GumaObj.Length; i++)
 		{
 			bool floor = i == 0;
 			k.GumaObj[i] = Part(c, "Guma" + i, floor ? 0 : i == 1 ? -1.9f : 1.9f, floor ? -1.5f : -0.8f, Vector3.zero, false, 19, typeof(CapsuleCollider), typeof(Guma));
@@ -62,7 +62,7 @@ public static partial class Scenes
 		// Bulbs above the bumpers: all broken open the safe.
 		k.Zarowki = new GameObject[3];
 		k.ZarokwiSkr = new zarowka[3];
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < k.Zarowki.Length; i++)
 		{
 			k.Zarowki[i] = Part(c, "zarowka" + i, -1.3f + i * 1.3f, -1.1f, new Vector3(0.3f, 0.3f, 1), true, 0, typeof(zarowka));
 			zarowka z = k.ZarokwiSkr[i] = k.Zarowki[i].GetComponent<zarowka>();
@@ -74,7 +74,7 @@ public static partial class Scenes
 
 		// Chips over the bumpers, hit from below; atom balls that burst and break what lies near.
 		k.KulZeton = new GameObject[2];
-		for (int i = 0; i < 2; i++)
+		for (int i = 0; i < k.KulZeton.Length; i++)
 		{
 			k.KulZeton[i] = Part(c, "kulSciana" + i, -0.65f + i * 1.3f, -0.75f, new Vector3(0.4f, 0.2f, 1), false, 19, typeof(kulSciana));
 			kulSciana s = k.KulZeton[i].GetComponent<kulSciana>();
@@ -87,7 +87,7 @@ public static partial class Scenes
 		bomb.collider.isTrigger = true;
 		bomb.rigidbody.isKinematic = true;
 		k.Atom = new GameObject[2];
-		for (int i = 0; i < 2; i++)
+		for (int i = 0; i < k.Atom.Length; i++)
 		{
 			k.Atom[i] = Part(c, "KulkAtom" + i, -1.55f + i * 3.1f, -1.1f, Vector3.zero, false, 19, typeof(SphereCollider), typeof(KulkAtom));
 			k.Atom[i].GetComponent<SphereCollider>().radius = 0.15f;

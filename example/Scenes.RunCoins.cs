@@ -14,7 +14,7 @@ public static partial class Scenes
 
 		// The coins that burst out of a broken safe and fly to the player.
 		o.monKont = new GameObject[3];
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < o.monKont.Length; i++)
 		{
 			sejfKont k = Obj("sejfKont" + i, typeof(sejfKont)).GetComponent<sejfKont>();
 			k.monetki = Objs("moneta2_", 5, k.gameObject, typeof(moneta2));
@@ -25,7 +25,7 @@ public static partial class Scenes
 
 		// The signs: "all coins of a floor" (two, taken in turn) and the destruction bonuses.
 		GameObject[] bonus = new GameObject[2];
-		for (int i = 0; i < 2; i++)
+		for (int i = 0; i < bonus.Length; i++)
 		{
 			bonusP b = Obj("bonusP" + i, typeof(bonusP), typeof(Animation)).GetComponent<bonusP>();
 			b.worldCamera = cam;

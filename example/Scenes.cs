@@ -29,12 +29,11 @@ public static partial class Scenes
 		cam.transform.position = new Vector3(0, 0, -10);
 		GameObject camNgui = Obj("CameraNGUI", typeof(Camera), typeof(UICamera));
 		camNgui.GetComponent<Camera>().orthographic = true;
-		GameObject kont = Obj("kont");
+		Obj("kont");
 		Obj("camHolder", typeof(SmoothFollow), typeof(camGlob));
 		Obj("kamHolder00");
 
-		GameObject org = Obj("Org", typeof(Org), typeof(obslugaStore));
-		Org o = org.GetComponent<Org>();
+		Org o = Obj("Org", typeof(Org), typeof(obslugaStore)).GetComponent<Org>();
 		o.AndroidWer = true;
 		o.kosci = Objs("kosc", 3, null);
 		o.Obj1ExUnLock = new bool[45];
