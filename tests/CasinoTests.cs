@@ -7,8 +7,7 @@ public class CasinoTests
 	/// switch turns him into a ball.</summary>
 	static KasynoS ToCasino(out Org org)
 	{
-		org = RunTests.StartRun(plainFloors: true);
-		GameObject.Find("helikopter").SetActive(false);
+		org = RunTests.StartRun(plainFloors: true, helicopter: false);
 		org.tut3Byl = 1; // the casino's tutorial (wlacznikKulki -> Org.OdpTut3) is seen
 		org.KasynoPiOld = (int)org.numerPietra + 1;
 		for (int i = 0; i < 12 && !Org.wKasynie; i++)

@@ -8,10 +8,7 @@ public class DangersTests
 	/// whatever ran before, with the helicopter parked unless the test is about it.</summary>
 	static Org Bieg(bool helikopter = false)
 	{
-		Random.seed = 1;
-		Org org = RunTests.StartRun(plainFloors: true);
-		if (!helikopter) GameObject.Find("helikopter").SetActive(false);
-		return org;
+		return RunTests.StartRun(plainFloors: true, helicopter: helikopter);
 	}
 
 	/// <summary>Shows an interior on a house as Org calls for one: its flag, then resetGlob.</summary>

@@ -147,12 +147,11 @@ public class MenuTests
 		Host.Tap("BtnStats");
 		OnPageAfterBack(0);
 		Assert.Null(GameObject.Find("panExir"));
-		panExir panel = null;
 		for (int i = 0; i < 2; i++)
 		{
 			Host.Key("escape");
 			Host.Wait(0.6f);
-			panel = Play.Find<panExir>();
+			panExir panel = Play.Find<panExir>();
 			Assert.True(panel.wysun);
 			Assert.Equal(44.71602f, panel.karta.transform.localPosition.y, 2);
 			OnPage(0, -45);
