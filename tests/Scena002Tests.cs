@@ -1,4 +1,4 @@
-// The street scene "scena002": the walking hero (P1) and his world (P2), driven through the on-screen
+// The street scene "scena002": the walking hero and his world, driven through the on-screen
 // buttons: btn1/btn2 are touches that uiCameraSkry reads, btn3 (fire) and btn4 (jump) are NGUI presses
 // held for a while (a tap lets go before the hero's next physics step reads them), X fires the gun.
 using System;
