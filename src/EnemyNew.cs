@@ -91,9 +91,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual IEnumerator Resetowanie()
 	{
-		var deedee = true;
-		
-		if(reset == deedee)
+		if(reset == true)
 		{
 			j = false;
 			reset = false;
@@ -117,8 +115,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual IEnumerator JesliWidze()
 	{
-		var deedee = true;
-		if(widze == deedee && bije == false)
+		if(widze == true && bije == false)
 		{
 			bije = true;
 			yield return new WaitForSeconds(0.8f);
@@ -129,7 +126,7 @@ public class EnemyNew : MonoBehaviour
 			oczy.SetActive(true);
 		}
 		
-		if(udezam == deedee && zabijak.activeSelf == false)
+		if(udezam == true && zabijak.activeSelf == false)
 		{
 			udezam = false;
 			zabijak.SetActive(true);
@@ -141,10 +138,9 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var deedee = true;
 		StartCoroutine(Resetowanie());
 		
-		if(widoczny == deedee)
+		if(widoczny == true)
 		{
 			StartCoroutine(Kurtyna());
 			StartCoroutine(JesliWidze());
@@ -190,7 +186,6 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual IEnumerator Jump()
 	{
-		var deedee = true;
 		if(test == false)
 		{
 			test = true;
@@ -199,7 +194,7 @@ public class EnemyNew : MonoBehaviour
 			mJumpFramesLeft = 2;
 			test = false;
 		}
-		if (jump == deedee && mJumpFramesLeft != 0)
+		if (jump == true && mJumpFramesLeft != 0)
 		{
 			Vector3 vel = rigidbody.velocity;
 			vel.y = jumpVelocity;
@@ -259,9 +254,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		var deedee = true;
-		
-		if(other.gameObject.layer == 10 && gameObject.activeSelf == deedee || other.gameObject.layer == 20 && gameObject.activeSelf == deedee)
+		if(other.gameObject.layer == 10 && gameObject.activeSelf == true || other.gameObject.layer == 20 && gameObject.activeSelf == true)
 			Dostalem();
 	}
 

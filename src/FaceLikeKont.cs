@@ -8,9 +8,7 @@ public class FaceLikeKont : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		var deedee = true;
-		
-		if(storeS.KliknietyFacebook == deedee && gameObject.activeSelf == deedee)
+		if(storeS.KliknietyFacebook == true && gameObject.activeSelf == true)
 			gameObject.SetActive(false);
 	}
 	

@@ -28,14 +28,12 @@ public class Grubas : MonoBehaviour
 	
 	public virtual void Move()
 	{
-		var deedee = true;
-		
 		if(trans.position.x >= XR)
 			ideWPrawo = false;
 		else if(trans.position.x <= XL)
 			ideWPrawo = true;
 		
-		if(ideWPrawo == deedee)
+		if(ideWPrawo == true)
 			trans.Translate(new Vector3(speed * Time.deltaTime, 0, 0));
 		else if(ideWPrawo == false)
 			trans.Translate(new Vector3(-speed * Time.deltaTime, 0, 0));

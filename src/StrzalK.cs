@@ -22,8 +22,7 @@ public class StrzalK : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		var isTrue = true;
-		if (move==isTrue) {
+		if (move==true) {
 			Lec();
 		}
 	}

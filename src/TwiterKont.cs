@@ -9,8 +9,7 @@ public class TwiterKont : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		var isTrue = true;
-		if ((storeS.KliknietyTwiter==isTrue)&&(gameObject.activeSelf==isTrue)) {
+		if ((storeS.KliknietyTwiter==true)&&(gameObject.activeSelf==true)) {
 			gameObject.SetActive(false);
 		}
 	}
