@@ -13,11 +13,9 @@ public class MMonKont1 : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Rozbij(UnityEngine.Vector3 poz)
 	{
-		var index = 0;
 		int last = monetki.Length - 1;
-		for (; index <= last; ++index)
+		for (int i = 0; i <= last; ++i)
 		{
-			int i = index;
 			monetki[i].transform.position = new UnityEngine.Vector3(poz.x, poz.y, monetki[i].transform.position.z);
 			monetki[i].SetActive(true);
 			moneta2S[i].blok = false;

@@ -108,8 +108,6 @@ public class ObslMenu : MonoBehaviour
 	//zmienia stronę oraz przycisk (zdarzenie na to wskazujące)//////////////////// 
 	public virtual void ZmianaStron()
 	{
-		bool y=true;
-
 		if(GlMenuNr!=WybrStr)
 		{
 			if(GlMenuNr==-1)
@@ -155,7 +153,7 @@ public class ObslMenu : MonoBehaviour
 				StoreInfo2.SetActive(true);
 				StoreInfoEnd.SetActive(false);
 
-				if(OrgS.AndroidWer==y)
+				if(OrgS.AndroidWer==true)
 					StoreInfo3.SetActive(true);
 			}
 			
@@ -228,22 +226,21 @@ public class ObslMenu : MonoBehaviour
 		
 		yield return new WaitForSeconds(0.1f);
 		
-		GameObject pusty=null;
-		KasDom.KasynoObj[0]=pusty;
-		KasDom.KasynoObj[1]=pusty;
-		KasDom.KasynoObj[2]=pusty;
-		KasDom.KasynoObj[3]=pusty;
-		KasDom.KasynoObj[4]=pusty;
-		KasDom.KasynoObj[5]=pusty;
-		KasDom.KasynoObj[6]=pusty;
-		KasDom.KasynoObj[7]=pusty;
-		KasDom.KasynoObj[8]=pusty;
-		KasDom.KasynoObj[9]=pusty;
-		KasDom.KasynoObj[10]=pusty;
-		KasDom.KasynoObj[11]=pusty;
-		KasDom.KasynoObj[12]=pusty;
-		KasDom.KasynoObj[13]=pusty;
-		KasDom.KasynoObj[14]=pusty;
+		KasDom.KasynoObj[0]=null;
+		KasDom.KasynoObj[1]=null;
+		KasDom.KasynoObj[2]=null;
+		KasDom.KasynoObj[3]=null;
+		KasDom.KasynoObj[4]=null;
+		KasDom.KasynoObj[5]=null;
+		KasDom.KasynoObj[6]=null;
+		KasDom.KasynoObj[7]=null;
+		KasDom.KasynoObj[8]=null;
+		KasDom.KasynoObj[9]=null;
+		KasDom.KasynoObj[10]=null;
+		KasDom.KasynoObj[11]=null;
+		KasDom.KasynoObj[12]=null;
+		KasDom.KasynoObj[13]=null;
+		KasDom.KasynoObj[14]=null;
 
 		StartCoroutine(KlapsOut());
 

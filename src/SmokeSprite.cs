@@ -41,9 +41,8 @@ public class SmokeSprite : UnityEngine.MonoBehaviour
           sprite.color = myColor1;
 
           myRot += UnityEngine.Random.Range(0, 360);
-          var startRotZ = myRot;
           UnityEngine.Vector3 startRot = trans.localEulerAngles;
-          startRot.z = startRotZ;
+          startRot.z = myRot;
           trans.localEulerAngles = startRot;
         }
       #endregion
@@ -65,9 +64,8 @@ public class SmokeSprite : UnityEngine.MonoBehaviour
       spedo = UnityEngine.Mathf.Lerp(predkosc, 0.001f, skala);
       sprite.scale = UnityEngine.Vector3.Slerp(sprite.scale, mojaSkala, spedo * UnityEngine.Time.deltaTime);
 
-      var obrotZ = trans.localEulerAngles.z + (speedRot * UnityEngine.Time.deltaTime);
       UnityEngine.Vector3 obrot = trans.localEulerAngles;
-      obrot.z = obrotZ;
+      obrot.z = obrot.z + (speedRot * UnityEngine.Time.deltaTime);
       trans.localEulerAngles = obrot;
 
       if (!(skala < 1)) {

@@ -18,8 +18,6 @@ public class boomCold : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{ 
-		 var ooo = gameObject;
-		 
 		 var hash = new System.Collections.Hashtable();
 		 
 		 hash.Add("x", scala);
@@ -27,7 +25,7 @@ public class boomCold : MonoBehaviour
 		 hash.Add("z", scala);
 		 hash.Add("time", speed);
 
-		iTween.ScaleTo(ooo, hash );
+		iTween.ScaleTo(gameObject, hash );
 		 
 		yield return new WaitForSeconds(speed);
 		Destroy(gameObject);

@@ -18,8 +18,6 @@ public class boomHalk : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{ 
-		 var ooo = gameObject;
-		 
 		 var hash = new System.Collections.Hashtable();
 		 
 		 hash.Add("x", scala);
@@ -29,7 +27,7 @@ public class boomHalk : MonoBehaviour
 		 
 		 
 		 
-		 iTween.ScaleTo(ooo, hash );
+		 iTween.ScaleTo(gameObject, hash );
 		 
 		yield return new WaitForSeconds(speed);
 		Destroy(gameObject);
