@@ -32,7 +32,7 @@ public class EnemyN : MonoBehaviour
 		else if(trans.position.x <= XL)
 			ideWPrawo = true;
 		
-		if(ideWPrawo == true)
+		if(ideWPrawo)
 			trans.Translate(new Vector3(speed * Time.deltaTime, 0, 0));
 		else if(ideWPrawo == false)
 			trans.Translate(new Vector3(-speed * Time.deltaTime, 0, 0));

@@ -91,7 +91,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual IEnumerator Resetowanie()
 	{
-		if(reset == true)
+		if(reset)
 		{
 			j = false;
 			reset = false;
@@ -115,7 +115,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual IEnumerator JesliWidze()
 	{
-		if(widze == true && bije == false)
+		if(widze && bije == false)
 		{
 			bije = true;
 			yield return new WaitForSeconds(0.8f);
@@ -126,7 +126,7 @@ public class EnemyNew : MonoBehaviour
 			oczy.SetActive(true);
 		}
 		
-		if(udezam == true && zabijak.activeSelf == false)
+		if(udezam && zabijak.activeSelf == false)
 		{
 			udezam = false;
 			zabijak.SetActive(true);
@@ -140,7 +140,7 @@ public class EnemyNew : MonoBehaviour
 	{
 		StartCoroutine(Resetowanie());
 		
-		if(widoczny == true)
+		if(widoczny)
 		{
 			StartCoroutine(Kurtyna());
 			StartCoroutine(JesliWidze());
@@ -194,7 +194,7 @@ public class EnemyNew : MonoBehaviour
 			mJumpFramesLeft = 2;
 			test = false;
 		}
-		if (jump == true && mJumpFramesLeft != 0)
+		if (jump && mJumpFramesLeft != 0)
 		{
 			Vector3 vel = rigidbody.velocity;
 			vel.y = jumpVelocity;
@@ -254,7 +254,7 @@ public class EnemyNew : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if(other.gameObject.layer == 10 && gameObject.activeSelf == true || other.gameObject.layer == 20 && gameObject.activeSelf == true)
+		if(other.gameObject.layer == 10 && gameObject.activeSelf || other.gameObject.layer == 20 && gameObject.activeSelf)
 			Dostalem();
 	}
 

@@ -8,7 +8,7 @@ public class FaceLikeKont : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		if(storeS.KliknietyFacebook == true && gameObject.activeSelf == true)
+		if(storeS.KliknietyFacebook && gameObject.activeSelf)
 			gameObject.SetActive(false);
 	}
 	

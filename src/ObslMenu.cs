@@ -153,7 +153,7 @@ public class ObslMenu : MonoBehaviour
 				StoreInfo2.SetActive(true);
 				StoreInfoEnd.SetActive(false);
 
-				if(OrgS.AndroidWer==true)
+				if(OrgS.AndroidWer)
 					StoreInfo3.SetActive(true);
 			}
 			

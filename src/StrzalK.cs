@@ -22,7 +22,7 @@ public class StrzalK : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		if (move==true) {
+		if (move) {
 			Lec();
 		}
 	}

@@ -25,7 +25,7 @@ public class TouchNew : MonoBehaviour
 	
 	public virtual IEnumerator OdliczanieF ()
 	{
-		if (bombaWystrzelona==true) {
+		if (bombaWystrzelona) {
 			yield return new WaitForSeconds(0.3f);
 			bombaWystrzelona=false;
 		}
@@ -34,34 +34,34 @@ public class TouchNew : MonoBehaviour
 	public virtual void On_Swipe (Gesture gesture)
 	{
 		if (!ObsM.WMenu) {
-			if ((gesture.swipe==EasyTouch.SwipeType.Down)&&((!bombaWystrzelona)&&(this.Player.mOnGround==true))) {
+			if ((gesture.swipe==EasyTouch.SwipeType.Down)&&((!bombaWystrzelona)&&this.Player.mOnGround)) {
 				this.Player.rozw=true;
 				bombaWystrzelona=true;
 			}
 			if ((gesture.swipe==EasyTouch.SwipeType.Left)||((gesture.swipe==EasyTouch.SwipeType.Right)||(gesture.swipe==EasyTouch.SwipeType.Up))) {
 				You.jump=true;
 			}
-		} else if ((ObsM.WMenu==true)&&(gesture.swipe==EasyTouch.SwipeType.Left)) {
+		} else if (ObsM.WMenu&&(gesture.swipe==EasyTouch.SwipeType.Left)) {
 			if ((ObsM.GlMenuNr==1)&&(!opoz)) {
 				ObsM.GlMenuNr=0;
 				StartCoroutine(Opoznienie());
 			} else if ((ObsM.GlMenuNr==0)&&((!opoz)&&(!ObsM.BylaGra))) {
 				ObsM.GlMenuNr=2;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==0)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==0)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=3;
 				StartCoroutine(Opoznienie());
 			} else if ((ObsM.GlMenuNr==(-1))&&(!opoz)) {
 				ObsM.GlMenuNr=1;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==3)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==3)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=2;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==5)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==5)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=2;
 				StartCoroutine(Opoznienie());
 			}
-		} else if ((ObsM.WMenu==true)&&(gesture.swipe==EasyTouch.SwipeType.Right)) {
+		} else if (ObsM.WMenu&&(gesture.swipe==EasyTouch.SwipeType.Right)) {
 			if ((ObsM.GlMenuNr==2)&&((!opoz)&&(!ObsM.BylaGra))) {
 				ObsM.GlMenuNr=0;
 				StartCoroutine(Opoznienie());
@@ -74,13 +74,13 @@ public class TouchNew : MonoBehaviour
 			} else if ((ObsM.GlMenuNr==1)&&(!opoz)) {
 				ObsM.GlMenuNr=-1;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==2)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==2)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=3;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==3)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==3)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=0;
 				StartCoroutine(Opoznienie());
-			} else if ((ObsM.GlMenuNr==5)&&((!opoz)&&(ObsM.BylaGra==true))) {
+			} else if ((ObsM.GlMenuNr==5)&&((!opoz)&&ObsM.BylaGra)) {
 				ObsM.GlMenuNr=0;
 				StartCoroutine(Opoznienie());
 			}

@@ -9,7 +9,7 @@ public class TwiterKont : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		if ((storeS.KliknietyTwiter==true)&&(gameObject.activeSelf==true)) {
+		if (storeS.KliknietyTwiter&&gameObject.activeSelf) {
 			gameObject.SetActive(false);
 		}
 	}
