@@ -18,8 +18,7 @@ public class jaIntro : MonoBehaviour {
 		WybrGlowy();
 	}
 	public void WybrGlowy () {
-		bool b=true;
-		if(OrgS.Glowa_Standard==b){
+		if(OrgS.Glowa_Standard==true){
 			Glowa_stand.SetActive(true);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -27,7 +26,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Afro==b){
+		else if(OrgS.Glowa_Afro==true){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(true);
@@ -35,7 +34,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Punk==b){
+		else if(OrgS.Glowa_Punk==true){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -43,7 +42,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Zajac==b){
+		else if(OrgS.Glowa_Zajac==true){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -51,7 +50,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(true);
 			
 		}
-		else if(OrgS.Glowa_Kot==b){
+		else if(OrgS.Glowa_Kot==true){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(true);
 			Glowa_afro.SetActive(false);

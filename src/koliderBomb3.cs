@@ -2,13 +2,12 @@ using UnityEngine;
 
 public class koliderBomb3 : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
-		bool tr=true;
 		if(other.gameObject.layer==8 || other.gameObject.layer==17){
 			other.gameObject.SetActive(false);
 			
 			Org.spamSkrawki=true;
 			Org.pozSkr=other.gameObject.transform.position;
 		}
-		else if(other.gameObject.layer==16 && other.gameObject.activeSelf==tr)other.gameObject.SendMessage("Dostalem");
+		else if(other.gameObject.layer==16 && other.gameObject.activeSelf==true)other.gameObject.SendMessage("Dostalem");
 	}
 }

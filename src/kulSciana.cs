@@ -63,9 +63,8 @@ public class kulSciana : MonoBehaviour
 		Glow.SetActive(true);
 		GlowZar.SetActive(true);
 		GlowS.color = Color2;
-		float a = 0.4f;
 		Color c = GlowS.color;
-		c.a = a;
+		c.a = 0.4f;
 		GlowS.color = c;
 		GlowZarS.color = Color2;
 		Rzeton1.SetActive(false);
@@ -80,9 +79,8 @@ public class kulSciana : MonoBehaviour
 		Glow.SetActive(true);
 		GlowZar.SetActive(true);
 		GlowS.color = Color3;
-		float a = 0.4f;
 		Color c = GlowS.color;
-		c.a = a;
+		c.a = 0.4f;
 		GlowS.color = c;
 		GlowZarS.color = Color3;
 		Rzeton1.SetActive(false);
@@ -98,9 +96,8 @@ public class kulSciana : MonoBehaviour
 		Glow.SetActive(true);
 		GlowZar.SetActive(true);
 		GlowS.color = Color4;
-		float a = 0.4f;
 		Color c = GlowS.color;
-		c.a = a;
+		c.a = 0.4f;
 		GlowS.color = c;
 		GlowZarS.color = Color4;
 		Rzeton1.SetActive(false);
@@ -217,8 +214,6 @@ public class kulSciana : MonoBehaviour
 	
 	public void Odliczanie()
 	{
-		bool bull =  true;
-		
 		if (liczba > 0)
 		{
 			liczba = liczba - 10 * Time.deltaTime;
@@ -226,7 +221,7 @@ public class kulSciana : MonoBehaviour
 		
 			if(liczba <= 0)
 			{
-				if(Glow.activeSelf == bull)
+				if(Glow.activeSelf == true)
 				{
 					Glow.SetActive(false);
 					GlowZar.SetActive(false);

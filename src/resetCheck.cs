@@ -13,8 +13,7 @@ StartCoroutine(Resetowanie());
 }
 
 public virtual IEnumerator Resetowanie()  {
-var a = true;
-if(!reset && Org.Reset == a) {
+if(!reset && Org.Reset == true) {
 reset = true;
 for ( var x = 0; x <= kolcki.Length - 1; x++)kolcki[x].SetActive(true);
 yield return new WaitForSeconds(0.5f);

@@ -10,8 +10,7 @@ trans = gameObject.transform;
 }
 
 public virtual void Update()  {
-var a = true;
-if(widoczny == a) trans.Rotate(0,0,speed * Time.deltaTime);
+if(widoczny == true) trans.Rotate(0,0,speed * Time.deltaTime);
 }
 
 public virtual void OnBecameVisible()  {

@@ -19,8 +19,7 @@ widzialny = true;
 }
 
 public virtual void FixedUpdate()  {
-var c = true;
-if(widzialny == c)  {
+if(widzialny == true)  {
 if(rigidbody.velocity.magnitude > 0.1f)  {
 NewVelocity = oldVelocity;
 oldVelocity = rigidbody.velocity;
@@ -32,16 +31,14 @@ NewVelocity = Vector3.zero;
 }
 
 public virtual void Dostalem()  {
-var a = true;
-if(widzialny == a) Instantiate(partikle , transform.position , transform.rotation);
+if(widzialny == true) Instantiate(partikle , transform.position , transform.rotation);
 gameObject.SetActive(false);
 Org.monKontF = true;
 Org.SejfPoz = transform.position;
 }
 
 public virtual void OnCollisionEnter(Collision other)  {
-var a = true;
-if(widzialny == a)  {
+if(widzialny == true)  {
 impact = Mathf.Abs(NewVelocity.x) + Mathf.Abs(NewVelocity.y);
 if(impact > 5)  {
 Dostalem();

@@ -63,11 +63,9 @@ public class tutorial2 : MonoBehaviour
 	
 	public virtual void  AnimEnd ()
 	{
-		bool am;
-		am = true;
 		iTween.Stop(Reka);
 		iTween.Stop(gameObject);
-		if (Calosc.activeSelf == am)
+		if (Calosc.activeSelf == true)
 		{
 			iTween.ScaleTo(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 0.4f, "islocal", true, "easetype", "spring", "ignoretimescale", true, "oncomplete", "koniec"));
 		}

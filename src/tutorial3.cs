@@ -50,10 +50,8 @@ public class tutorial3 : MonoBehaviour
 	
 	public virtual void  AnimEnd ()
 	{
-		bool am;
-		am = true;
 		iTween.Stop(gameObject);
-		if (Calosc.activeSelf == am)
+		if (Calosc.activeSelf == true)
 		{
 			iTween.ScaleTo(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 0.4f, "islocal", true, "easetype", "spring", "ignoretimescale", true, "oncomplete", "koniec"));
 		}

@@ -20,9 +20,7 @@ public class wLocieKill : MonoBehaviour
 	
 	public virtual IEnumerator Move2 ()
 	{
-		bool ju;
-		ju = true;
-		if ((wLocie == ju) && ! Power)
+		if ((wLocie == true) && ! Power)
 		{
 			Power = true;
 			Vector3 pozRand;
@@ -38,9 +36,7 @@ public class wLocieKill : MonoBehaviour
 	
 	public virtual void  OnCollisionEnter ( Collision other  )
 	{
-		bool ye;
-		ye = true;
-		if ((other.gameObject.layer == 13) && (wLocie == ye))
+		if ((other.gameObject.layer == 13) && (wLocie == true))
 		{
 			wLocie = false;
 			other.gameObject.SendMessage("Dostalem", gameObject);
@@ -49,7 +45,7 @@ public class wLocieKill : MonoBehaviour
 				gameObject.SendMessage("Dostalem");
 			}
 		}
-		else if ((other.gameObject.rigidbody != null) && ((other.gameObject.layer == 19) && (wLocie == ye)) || (other.gameObject.layer == 16 && (wLocie == ye)))
+		else if ((other.gameObject.rigidbody != null) && ((other.gameObject.layer == 19) && (wLocie == true)) || (other.gameObject.layer == 16 && (wLocie == true)))
 		{
 			other.gameObject.SendMessage("Dostalem");
 		}
