@@ -36,27 +36,22 @@ public class kontenerKam : MonoBehaviour {
 		szaking=false;
 	}
 	public void ProstY () {
-		float ty=0;
 		Vector3 temPos=trans.localPosition;
-		temPos.y=ty;
+		temPos.y=0;
 		trans.localPosition=temPos;
-		float tz=0;
 		temPos=trans.localPosition;
-		temPos.z=tz;
+		temPos.z=0;
 		trans.localPosition=temPos;
 	}
 	public void NaKoniec () {
-		float ty=0;
 		Vector3 temPos=trans.localPosition;
-		temPos.y=ty;
+		temPos.y=0;
 		trans.localPosition=temPos;
-		float tz=0;
 		temPos=trans.localPosition;
-		temPos.x=tz;
+		temPos.x=0;
 		trans.localPosition=temPos;
-		float ty2=0;
 		temPos=trans.localPosition;
-		temPos.z=ty2;
+		temPos.z=0;
 		trans.localPosition=temPos;
 	}
 	

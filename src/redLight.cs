@@ -19,7 +19,6 @@ StartCoroutine(Move());
 }
 
 public virtual IEnumerator Move()  {
-var bb = true;
 if(skala >= 1 && !this.b) {
 this.b = true;
 yield return new WaitForSeconds(0.2f);
@@ -39,12 +38,9 @@ c = false;
 wGore = false;
 }
 if(!wGore && skala < 1) skala += 3 * Time.deltaTime;
-else if(wGore == bb && skala > 0) skala -= 3 * Time.deltaTime;
-var a = UnityEngine.Mathf.Lerp(0,1,skala);
-var d = spr.color;
-var e = a;
-d.a = e;
-var f = d;
-spr.color = f;
+else if(wGore == true && skala > 0) skala -= 3 * Time.deltaTime;
+var kolor = spr.color;
+kolor.a = UnityEngine.Mathf.Lerp(0,1,skala);
+spr.color = kolor;
 }
 }

@@ -24,8 +24,6 @@ public class wannaSpawn : MonoBehaviour
 	
 	public virtual void  Reset ()
 	{
-		bool hm;
-		hm = true;
 		if (obiket == null)
 		{
 			obiket = (GameObject) GameObject.Instantiate(obiektSpam, transform.position, transform.rotation);
@@ -34,18 +32,13 @@ public class wannaSpawn : MonoBehaviour
 		}
 		else
 		{
-			if ((obiket != null) && ((nowyZrob == hm) && ((obiket.rigidbody != null) && ! obiket.rigidbody.isKinematic)))
+			if ((obiket != null) && ((nowyZrob == true) && ((obiket.rigidbody != null) && ! obiket.rigidbody.isKinematic)))
 			{
 				obiket.SetActive(true);
 				obiket.transform.position = transform.position;
-				float tempVar_0;
-				Vector3 tempVar_1;
-				Vector3 temp_vector_0;
-				tempVar_0 = UnityEngine.Random.Range(- 1.3f, 0.9f);
-				temp_vector_0 = obiket.transform.position;
-				temp_vector_0.x = tempVar_0;
-				tempVar_1 = temp_vector_0;
-				obiket.transform.position = tempVar_1;
+				Vector3 poz = obiket.transform.position;
+				poz.x = UnityEngine.Random.Range(- 1.3f, 0.9f);
+				obiket.transform.position = poz;
 				obiket.transform.rotation = transform.rotation;
 				obiket.rigidbody.velocity = Vector3.zero;
 				obiket.rigidbody.angularVelocity = Vector3.zero;
@@ -55,8 +48,6 @@ public class wannaSpawn : MonoBehaviour
 	
 	public virtual void  Wylacz ()
 	{
-		bool zmzxc;
-		zmzxc = true;
 		if (obiket != null)
 		{
 			if (! obiket.rigidbody.isKinematic)
@@ -66,7 +57,7 @@ public class wannaSpawn : MonoBehaviour
 			}
 			else
 			{
-				if (obiket.rigidbody.isKinematic == zmzxc)
+				if (obiket.rigidbody.isKinematic == true)
 				{
 					obiket = null;
 					nowyZrob = false;

@@ -68,15 +68,13 @@ public class wlacznikKulki : MonoBehaviour
 	
 	public virtual void  ZaminiajPlayera ()
 	{
-		bool adb;
-		adb = true;
 		wlaczony = true;
 		PalyerS = (You) Player.GetComponent(typeof(You));
 		kulaS = (kulka) Player.GetComponent(typeof(kulka));
 		kulaS.enabled = true;
 		if (! PalyerS.WrakiecieJest)
 		{
-			if (PalyerS.dopalacz == adb)
+			if (PalyerS.dopalacz == true)
 			{
 				if (! PalyerS.WrakiecieJest)
 				{
@@ -100,48 +98,30 @@ public class wlacznikKulki : MonoBehaviour
 			PalyerS.KontLudekObg.SetActive(false);
 			Player.rigidbody.velocity = velocityMy;
 			iTween.MoveTo(PalyerS.KamHolder0, iTween.Hash("y", 1.5f, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
-			if (PalyerS.mOnRight == adb && ! bylDop)
+			if (PalyerS.mOnRight == true && ! bylDop)
 			{
-				int tempVar_0;
-				Vector3 tempVar_1;
-				Vector3 temp_vector_0;
-				tempVar_0 = 4;
-				temp_vector_0 = Player.rigidbody.velocity;
-				temp_vector_0.x = tempVar_0;
-				tempVar_1 = temp_vector_0;
-				Player.rigidbody.velocity = tempVar_1;
+				Vector3 predkosc = Player.rigidbody.velocity;
+				predkosc.x = 4;
+				Player.rigidbody.velocity = predkosc;
 			}
 			else
 			{
 				if (! PalyerS.mOnRight && ! bylDop)
 				{
-					int tempVar_2;
-					Vector3 tempVar_3;
-					Vector3 temp_vector_1;
-					tempVar_2 = - 4;
-					temp_vector_1 = Player.rigidbody.velocity;
-					temp_vector_1.x = tempVar_2;
-					tempVar_3 = temp_vector_1;
-					Player.rigidbody.velocity = tempVar_3;
+					Vector3 predkosc = Player.rigidbody.velocity;
+					predkosc.x = - 4;
+					Player.rigidbody.velocity = predkosc;
 				}
 				else
 				{
-					if (bylDop == adb)
+					if (bylDop == true)
 					{
-						int tempVar_4;
-						Vector3 tempVar_5;
-						Vector3 temp_vector_2;
-						Vector3 temp_vector_3;
-						tempVar_4 = 0;
-						temp_vector_2 = Player.rigidbody.velocity;
-						temp_vector_2.x = tempVar_4;
-						tempVar_5 = temp_vector_2;
-						Player.rigidbody.velocity = tempVar_5;
-						int tempVar_6;
-						tempVar_6 = - 6;
-						temp_vector_3 = Player.rigidbody.velocity;
-						temp_vector_3.y = tempVar_6;
-						Player.rigidbody.velocity = temp_vector_3;
+						Vector3 predkosc = Player.rigidbody.velocity;
+						predkosc.x = 0;
+						Player.rigidbody.velocity = predkosc;
+						predkosc = Player.rigidbody.velocity;
+						predkosc.y = - 6;
+						Player.rigidbody.velocity = predkosc;
 					}
 				}
 			}

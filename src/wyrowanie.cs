@@ -14,42 +14,37 @@ public class wyrowanie : MonoBehaviour {
 
 	public void Zero() {
 
-		float fost = -140;
-		Vector3 bnri = transform.localEulerAngles;
+		Vector3 obrot = transform.localEulerAngles;
 		
-		bnri.z = fost;
-		transform.localEulerAngles = bnri;
+		obrot.z = -140;
+		transform.localEulerAngles = obrot;
 
 }
 
 	public void Jeden() {
 
-		float fost = -90;
-		Vector3 bnri = transform.localEulerAngles;
+		Vector3 obrot = transform.localEulerAngles;
 		
-		bnri.z = fost;
-		transform.localEulerAngles = bnri; }
+		obrot.z = -90;
+		transform.localEulerAngles = obrot; }
 
 	public void Dwa() {
 
-		float fost = -45;
-		Vector3 bnri = transform.localEulerAngles;
+		Vector3 obrot = transform.localEulerAngles;
 		
-		bnri.z = fost;
-		transform.localEulerAngles = bnri; }
+		obrot.z = -45;
+		transform.localEulerAngles = obrot; }
 
 	public void Trzy() {
 
-		float fost = 45;
-		Vector3 bnri = transform.localEulerAngles;
-		bnri.z = fost;
-		transform.localEulerAngles = bnri; }
+		Vector3 obrot = transform.localEulerAngles;
+		obrot.z = 45;
+		transform.localEulerAngles = obrot; }
 
 	public void Cztery() {
 
-		float fost = 0;
-		Vector3 bnri = transform.localEulerAngles;
+		Vector3 obrot = transform.localEulerAngles;
 		
-		bnri.z = fost;
-		transform.localEulerAngles = bnri; }
+		obrot.z = 0;
+		transform.localEulerAngles = obrot; }
 }

@@ -20,16 +20,14 @@ public class you2 : MonoBehaviour {
 	public void move() {
 		if (wPrawo == false)
 			{
-				float vx = -5;
 				Vector3 v = rigidbody.velocity;
-				v.x = vx;
+				v.x = -5;
 				rigidbody.velocity = v;
 			}
 			else
 			{
-				int vx = 5;
 				Vector3 v = rigidbody.velocity;
-				v.x = vx;
+				v.x = 5;
 				rigidbody.velocity = v;
 			}
 			
