@@ -22,8 +22,6 @@ public class btnPlayP : MonoBehaviour
 	{
 		 Org.Pauza = false;
 		 
-		 var ooo = gameObject;
-		 
 		 var hash = new System.Collections.Hashtable();
 		 var hash1 = new System.Collections.Hashtable();
 		 
@@ -45,7 +43,7 @@ public class btnPlayP : MonoBehaviour
 		 
 		 
 		 
-		 iTween.MoveTo(ooo, hash);
+		 iTween.MoveTo(gameObject, hash);
 		 iTween.MoveTo(KoniecBtn, hash1);
 		 
 		 yield return new WaitForSeconds(0.2f);

@@ -14,15 +14,15 @@ public class btn_achiv : MonoBehaviour
 	public virtual void OnClick()
 	{
 		 var pozY = new Vector3(0f, 2.773698f, 0f);
-		 GameObject orz = (GameObject)Resources.Load("AchivShow");
+		 GameObject wzor = (GameObject)Resources.Load("AchivShow");
 		 var cont = GameObject.Find("Others").transform;
 		 
 		 if (!poczka)
 		 {
-			 var metkorzz = (GameObject)Instantiate(orz, cont.position, cont.rotation);
-			 metkorzz.transform.parent = cont;
-			 metkorzz.transform.localScale = new Vector3(1f,1f,1f);
-			 metkorzz.transform.localPosition = (pozY);
+			 var okno = (GameObject)Instantiate(wzor, cont.position, cont.rotation);
+			 okno.transform.parent = cont;
+			 okno.transform.localScale = new Vector3(1f,1f,1f);
+			 okno.transform.localPosition = (pozY);
 		 }
 		 
 		 StartCoroutine(pocz());

@@ -12,11 +12,10 @@ public class galaz : UnityEngine.MonoBehaviour
     {
       if (other.gameObject.tag == "Player" && pochylam == false) {
         pochylam = true;
-        UnityEngine.GameObject gaizoOb = gameObject;
-        Boo.Lang.Hash a = new Boo.Lang.Hash();
-        a.Add("y", -0.1f);
-        a.Add("time", 1);
-        iTween.PunchPosition(gaizoOb, a);
+        Boo.Lang.Hash hash = new Boo.Lang.Hash();
+        hash.Add("y", -0.1f);
+        hash.Add("time", 1);
+        iTween.PunchPosition(gameObject, hash);
         yield return new UnityEngine.WaitForSeconds(1);
         pochylam = false;
       }

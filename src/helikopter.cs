@@ -136,8 +136,7 @@ public class helikopter : MonoBehaviour {
 			pocisk=((GameObject)Instantiate(raketaL,LufaL.transform.position,LufaL.transform.rotation));
 		}
 		
-		float random = Random.Range(0.1f,3.9f);
-		yield return new WaitForSeconds(random);
+		yield return new WaitForSeconds(Random.Range(0.1f,3.9f));
 		strzelam=false;
 	}
 	

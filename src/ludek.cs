@@ -38,8 +38,7 @@ public class ludek : MonoBehaviour {
 			koliduje = false;
 		}
 		
-		float rand = Random.Range(0.1f, 1f);
-		yield return new WaitForSeconds (rand);
+		yield return new WaitForSeconds (Random.Range(0.1f, 1f));
 		
 		Przelaz1();
 	}

@@ -90,11 +90,8 @@ public class zarowka : MonoBehaviour {
 		       else 
 				  AKasyno.idAudio = 0;
 
-			float pinc = UnityEngine.Random.Range (0.8f,1.24f);
-			int xyz = UnityEngine.Random.Range (0,3);
-
-			Saudio[AKasyno.idAudio].audio.pitch = pinc;
-	        Saudio[AKasyno.idAudio].audio.clip = AudioPuhh[xyz];
+			Saudio[AKasyno.idAudio].audio.pitch = UnityEngine.Random.Range (0.8f,1.24f);
+	        Saudio[AKasyno.idAudio].audio.clip = AudioPuhh[UnityEngine.Random.Range (0,3)];
 	        Saudio[AKasyno.idAudio].audio.Play();
 	}
 }
