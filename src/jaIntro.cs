@@ -65,12 +65,12 @@ public class jaIntro : MonoBehaviour {
 	}
 	public void Spamuj () {
 		Org.intro=true;
-		GameObject zm=((GameObject)Instantiate(Player,Spawner.position,Spawner.rotation));
+		GameObject gracz=((GameObject)Instantiate(Player,Spawner.position,Spawner.rotation));
 		Touchh.SetActive(true);
-		OrgS.PlayerInG=zm.transform;
-		OrgS.PlayerWgrze=zm;
-		TouchNeww.Player=zm.GetComponent<You>();
-		kamH.targetTrans=zm.transform;
+		OrgS.PlayerInG=gracz.transform;
+		OrgS.PlayerWgrze=gracz;
+		TouchNeww.Player=gracz.GetComponent<You>();
+		kamH.targetTrans=gracz.transform;
 		ja.SetActive(false);
 	}
 }
