@@ -18,7 +18,7 @@ public class jaIntro : MonoBehaviour {
 		WybrGlowy();
 	}
 	public void WybrGlowy () {
-		if(OrgS.Glowa_Standard==true){
+		if(OrgS.Glowa_Standard){
 			Glowa_stand.SetActive(true);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -26,7 +26,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Afro==true){
+		else if(OrgS.Glowa_Afro){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(true);
@@ -34,7 +34,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Punk==true){
+		else if(OrgS.Glowa_Punk){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -42,7 +42,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(false);
 			
 		}
-		else if(OrgS.Glowa_Zajac==true){
+		else if(OrgS.Glowa_Zajac){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(false);
 			Glowa_afro.SetActive(false);
@@ -50,7 +50,7 @@ public class jaIntro : MonoBehaviour {
 			Glowa_zajac.SetActive(true);
 			
 		}
-		else if(OrgS.Glowa_Kot==true){
+		else if(OrgS.Glowa_Kot){
 			Glowa_stand.SetActive(false);
 			Glowa_kot.SetActive(true);
 			Glowa_afro.SetActive(false);

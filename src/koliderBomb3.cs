@@ -8,6 +8,6 @@ public class koliderBomb3 : MonoBehaviour {
 			Org.spamSkrawki=true;
 			Org.pozSkr=other.gameObject.transform.position;
 		}
-		else if(other.gameObject.layer==16 && other.gameObject.activeSelf==true)other.gameObject.SendMessage("Dostalem");
+		else if(other.gameObject.layer==16 && other.gameObject.activeSelf)other.gameObject.SendMessage("Dostalem");
 	}
 }

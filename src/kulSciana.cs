@@ -221,7 +221,7 @@ public class kulSciana : MonoBehaviour
 		
 			if(liczba <= 0)
 			{
-				if(Glow.activeSelf == true)
+				if(Glow.activeSelf)
 				{
 					Glow.SetActive(false);
 					GlowZar.SetActive(false);

@@ -38,7 +38,7 @@ c = false;
 wGore = false;
 }
 if(!wGore && skala < 1) skala += 3 * Time.deltaTime;
-else if(wGore == true && skala > 0) skala -= 3 * Time.deltaTime;
+else if(wGore && skala > 0) skala -= 3 * Time.deltaTime;
 var kolor = spr.color;
 kolor.a = UnityEngine.Mathf.Lerp(0,1,skala);
 spr.color = kolor;

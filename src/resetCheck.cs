@@ -13,7 +13,7 @@ StartCoroutine(Resetowanie());
 }
 
 public virtual IEnumerator Resetowanie()  {
-if(!reset && Org.Reset == true) {
+if(!reset && Org.Reset) {
 reset = true;
 for ( var x = 0; x <= kolcki.Length - 1; x++)kolcki[x].SetActive(true);
 yield return new WaitForSeconds(0.5f);

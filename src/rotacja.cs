@@ -10,7 +10,7 @@ trans = gameObject.transform;
 }
 
 public virtual void Update()  {
-if(widoczny == true) trans.Rotate(0,0,speed * Time.deltaTime);
+if(widoczny) trans.Rotate(0,0,speed * Time.deltaTime);
 }
 
 public virtual void OnBecameVisible()  {

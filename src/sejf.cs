@@ -19,7 +19,7 @@ widzialny = true;
 }
 
 public virtual void FixedUpdate()  {
-if(widzialny == true)  {
+if(widzialny)  {
 if(rigidbody.velocity.magnitude > 0.1f)  {
 NewVelocity = oldVelocity;
 oldVelocity = rigidbody.velocity;
@@ -31,14 +31,14 @@ NewVelocity = Vector3.zero;
 }
 
 public virtual void Dostalem()  {
-if(widzialny == true) Instantiate(partikle , transform.position , transform.rotation);
+if(widzialny) Instantiate(partikle , transform.position , transform.rotation);
 gameObject.SetActive(false);
 Org.monKontF = true;
 Org.SejfPoz = transform.position;
 }
 
 public virtual void OnCollisionEnter(Collision other)  {
-if(widzialny == true)  {
+if(widzialny)  {
 impact = Mathf.Abs(NewVelocity.x) + Mathf.Abs(NewVelocity.y);
 if(impact > 5)  {
 Dostalem();

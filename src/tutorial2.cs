@@ -65,7 +65,7 @@ public class tutorial2 : MonoBehaviour
 	{
 		iTween.Stop(Reka);
 		iTween.Stop(gameObject);
-		if (Calosc.activeSelf == true)
+		if (Calosc.activeSelf)
 		{
 			iTween.ScaleTo(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 0.4f, "islocal", true, "easetype", "spring", "ignoretimescale", true, "oncomplete", "koniec"));
 		}

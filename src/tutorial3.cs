@@ -51,7 +51,7 @@ public class tutorial3 : MonoBehaviour
 	public virtual void  AnimEnd ()
 	{
 		iTween.Stop(gameObject);
-		if (Calosc.activeSelf == true)
+		if (Calosc.activeSelf)
 		{
 			iTween.ScaleTo(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 0.4f, "islocal", true, "easetype", "spring", "ignoretimescale", true, "oncomplete", "koniec"));
 		}

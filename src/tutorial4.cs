@@ -55,7 +55,7 @@ public class tutorial4 : MonoBehaviour
 	{
 		iTween.Stop(TelKont);
 		iTween.Stop(gameObject);
-		if (Calosc.activeSelf == true)
+		if (Calosc.activeSelf)
 		{
 			iTween.ScaleTo(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 0.4f, "islocal", true, "easetype", "spring", "ignoretimescale", true, "oncomplete", "koniec"));
 		}

@@ -20,7 +20,7 @@ public class wLocieKill : MonoBehaviour
 	
 	public virtual IEnumerator Move2 ()
 	{
-		if ((wLocie == true) && ! Power)
+		if (wLocie && ! Power)
 		{
 			Power = true;
 			Vector3 pozRand;
@@ -36,7 +36,7 @@ public class wLocieKill : MonoBehaviour
 	
 	public virtual void  OnCollisionEnter ( Collision other  )
 	{
-		if ((other.gameObject.layer == 13) && (wLocie == true))
+		if ((other.gameObject.layer == 13) && wLocie)
 		{
 			wLocie = false;
 			other.gameObject.SendMessage("Dostalem", gameObject);
@@ -45,7 +45,7 @@ public class wLocieKill : MonoBehaviour
 				gameObject.SendMessage("Dostalem");
 			}
 		}
-		else if ((other.gameObject.rigidbody != null) && ((other.gameObject.layer == 19) && (wLocie == true)) || (other.gameObject.layer == 16 && (wLocie == true)))
+		else if ((other.gameObject.rigidbody != null) && ((other.gameObject.layer == 19) && wLocie) || (other.gameObject.layer == 16 && wLocie))
 		{
 			other.gameObject.SendMessage("Dostalem");
 		}

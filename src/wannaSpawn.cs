@@ -32,7 +32,7 @@ public class wannaSpawn : MonoBehaviour
 		}
 		else
 		{
-			if ((obiket != null) && ((nowyZrob == true) && ((obiket.rigidbody != null) && ! obiket.rigidbody.isKinematic)))
+			if ((obiket != null) && (nowyZrob && ((obiket.rigidbody != null) && ! obiket.rigidbody.isKinematic)))
 			{
 				obiket.SetActive(true);
 				obiket.transform.position = transform.position;
@@ -57,7 +57,7 @@ public class wannaSpawn : MonoBehaviour
 			}
 			else
 			{
-				if (obiket.rigidbody.isKinematic == true)
+				if (obiket.rigidbody.isKinematic)
 				{
 					obiket = null;
 					nowyZrob = false;

@@ -74,7 +74,7 @@ public class wlacznikKulki : MonoBehaviour
 		kulaS.enabled = true;
 		if (! PalyerS.WrakiecieJest)
 		{
-			if (PalyerS.dopalacz == true)
+			if (PalyerS.dopalacz)
 			{
 				if (! PalyerS.WrakiecieJest)
 				{
@@ -98,7 +98,7 @@ public class wlacznikKulki : MonoBehaviour
 			PalyerS.KontLudekObg.SetActive(false);
 			Player.rigidbody.velocity = velocityMy;
 			iTween.MoveTo(PalyerS.KamHolder0, iTween.Hash("y", 1.5f, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
-			if (PalyerS.mOnRight == true && ! bylDop)
+			if (PalyerS.mOnRight && ! bylDop)
 			{
 				Vector3 predkosc = Player.rigidbody.velocity;
 				predkosc.x = 4;
@@ -114,7 +114,7 @@ public class wlacznikKulki : MonoBehaviour
 				}
 				else
 				{
-					if (bylDop == true)
+					if (bylDop)
 					{
 						Vector3 predkosc = Player.rigidbody.velocity;
 						predkosc.x = 0;
