@@ -30,23 +30,17 @@ public class HitCombo : MonoBehaviour
 	
 	public virtual void LateUpdate()
 	{
-		var deedee = true;
-		
-		if(obliczaj == deedee)
+		if(obliczaj)
 		{
-			Vector3 pp = worldCamera.WorldToViewportPoint(TargetS);
-			pp = guiCamera.ViewportToWorldPoint(pp);
-			var hh = pp.y;
-			var ic = trans.position;
-			float i;
-			ic.y = i = hh;
-			trans.position = ic;
+			Vector3 screenPosition = worldCamera.WorldToViewportPoint(TargetS);
+			screenPosition = guiCamera.ViewportToWorldPoint(screenPosition);
+			var pos = trans.position;
+			pos.y = screenPosition.y;
+			trans.position = pos;
 			
-			var c = pp.x;
-			var d = trans.position;
-			float g;
-			d.x = g = c;
-			trans.position = d;
+			var pos2 = trans.position;
+			pos2.x = screenPosition.x;
+			trans.position = pos2;
 		}
 	}
 	

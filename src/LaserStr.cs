@@ -19,17 +19,13 @@ public class LaserStr : UnityEngine.MonoBehaviour {
 		target.z = 360;
 		UnityEngine.Quaternion rotation = UnityEngine.Quaternion.LookRotation(target, new UnityEngine.Vector3(0, 0, 1));
 		Pusty.localRotation = UnityEngine.Quaternion.Slerp(Pusty.localRotation, rotation, UnityEngine.Time.deltaTime * 1);
-		var angle = default(float);
-		var angleVector = default(UnityEngine.Vector3);
 		if (!(Pusty.localEulerAngles.z <= 0))
 		if (!(Pusty.localEulerAngles.z >= 130))
 		{
-			angle = Pusty.localEulerAngles.z;
-			angleVector = LaserTlow.localEulerAngles;
-			float newZ;
-			angleVector.z = (newZ = angle);
-			UnityEngine.Vector3 newAngles;
-			LaserTlow.localEulerAngles = (newAngles = angleVector);
+			float angle = Pusty.localEulerAngles.z;
+			UnityEngine.Vector3 angleVector = LaserTlow.localEulerAngles;
+			angleVector.z = angle;
+			LaserTlow.localEulerAngles = angleVector;
 		};
 	}
 	public virtual void OnBecameInvisible()

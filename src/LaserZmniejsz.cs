@@ -37,12 +37,9 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Start()
 	{
-		int alpha = 0;
 		UnityEngine.Color tempColor = laserCelow.color;
-		float newAlpha;
-		tempColor.a = (newAlpha = alpha);
-		UnityEngine.Color newColor;
-		laserCelow.color = (newColor = tempColor);
+		tempColor.a = 0;
+		laserCelow.color = tempColor;
 	}
 	public virtual void Update()
 	{
@@ -62,18 +59,12 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 		{
 			Fire();
 			OdliczanieF();
-			float alpha = alphaF;
 			UnityEngine.Color tempColor = GlowSzk1.color;
 			UnityEngine.Color tempColor2 = GlowSzk2.color;
-			float newAlpha;
-			tempColor.a = (newAlpha = alpha);
-			UnityEngine.Color newColor;
-			GlowSzk1.color = (newColor = tempColor);
-			float alpha2 = alphaF;
-			float newAlpha2;
-			tempColor2.a = (newAlpha2 = alpha2);
-			UnityEngine.Color newColor2;
-			GlowSzk2.color = (newColor2 = tempColor2);
+			tempColor.a = alphaF;
+			GlowSzk1.color = tempColor;
+			tempColor2.a = alphaF;
+			GlowSzk2.color = tempColor2;
 			if (!strzala)
 			if (kula.activeSelf)
 			{
@@ -133,18 +124,13 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 	}
 	public virtual void Fire()
 	{
-		float alpha = default(float);
-		UnityEngine.Color tempColor = default(UnityEngine.Color);
 		if (FireB)
 		{
 			s = false;
 			skala3 += odliczanieLS * UnityEngine.Time.deltaTime;
-			alpha = skala3 / 2;
-			tempColor = laserCelow.color;
-			float newAlpha;
-			tempColor.a = (newAlpha = alpha);
-			UnityEngine.Color newColor;
-			laserCelow.color = (newColor = tempColor);
+			UnityEngine.Color tempColor = laserCelow.color;
+			tempColor.a = skala3 / 2;
+			laserCelow.color = tempColor;
 			if (!(skala3 <= 1))
 			{
 				FireB = false;
@@ -177,12 +163,9 @@ public class LaserZmniejsz : UnityEngine.MonoBehaviour {
 			{
 				WylaczL = false;
 			};
-			float alpha2 = skala4;
 			UnityEngine.Color tempColor2 = laserCelow.color;
-			float newAlpha2;
-			tempColor2.a = (newAlpha2 = alpha2);
-			UnityEngine.Color newColor2;
-			laserCelow.color = (newColor2 = tempColor2);
+			tempColor2.a = skala4;
+			laserCelow.color = tempColor2;
 		};
 	}
 } //LaserZmniejsz

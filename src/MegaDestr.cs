@@ -22,19 +22,12 @@ public class MegaDestr : UnityEngine.MonoBehaviour {
 		{
 			UnityEngine.Vector3 myPos = worldCamera.WorldToViewportPoint(TargetS);
 			myPos = guiCamera.ViewportToWorldPoint(myPos);
-			float newY = myPos.y;
 			UnityEngine.Vector3 tempPos = trans.position;
-			float assignedY;
-			UnityEngine.Vector3 tempPos2;
-			tempPos.y = (assignedY = newY);
-			UnityEngine.Vector3 assignedPos;
-			trans.position = (assignedPos = tempPos);
-			float newX = myPos.x;
-			tempPos2 = trans.position;
-			float assignedX;
-			tempPos2.x = (assignedX = newX);
-			UnityEngine.Vector3 assignedPos2;
-			trans.position = (assignedPos2 = tempPos2);
+			tempPos.y = myPos.y;
+			trans.position = tempPos;
+			UnityEngine.Vector3 tempPos2 = trans.position;
+			tempPos2.x = myPos.x;
+			trans.position = tempPos2;
 		};
 	}
 	public virtual System.Collections.IEnumerator D(UnityEngine.Vector3 tt)

@@ -5,15 +5,14 @@ public class MyRakiet : UnityEngine.MonoBehaviour {
 	public UnityEngine.GameObject[] Fioletowa;
 	public virtual void Start()
 	{
-		var index = default(int);
+		int index;
 		if (!Rakieta2)
 		{
 			index = 0;
 			int lastFioletowa = Fioletowa.Length - 1;
 			for (; index <= lastFioletowa; ++index)
 			{
-				var myC = index;
-				Fioletowa[myC].SetActive(false);
+				Fioletowa[index].SetActive(false);
 			}
 		}
 		else
@@ -22,8 +21,7 @@ public class MyRakiet : UnityEngine.MonoBehaviour {
 			int lastZielona = Zielona.Length - 1;
 			for (; index <= lastZielona; ++index)
 			{
-				var myC2 = index;
-				Zielona[myC2].SetActive(false);
+				Zielona[index].SetActive(false);
 			}
 		};
 	}
