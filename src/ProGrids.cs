@@ -64,11 +64,8 @@ public class ProGrids : MonoBehaviour {
 
 	//Use screen width to find the number of segments to render
 	public void CalcScreenSegs(int axisIndex){
-		Vector3 worldPosTL = new Vector3();
-		Vector3 worldPosBR = new Vector3();
-		
-		worldPosTL = Camera.current.ScreenToWorldPoint(new Vector3(0, 0, 0));
-		worldPosBR = Camera.current.ScreenToWorldPoint(new Vector3(Camera.current.pixelWidth, Camera.current.pixelHeight, 0));
+		Vector3 worldPosTL = Camera.current.ScreenToWorldPoint(new Vector3(0, 0, 0));
+		Vector3 worldPosBR = Camera.current.ScreenToWorldPoint(new Vector3(Camera.current.pixelWidth, Camera.current.pixelHeight, 0));
 		
 		float splitX = 0f;
 		float splitY = 0f;
@@ -115,9 +112,9 @@ public class ProGrids : MonoBehaviour {
 					
 			}
 			
-			float i = 0f;
-			float j = 0f;
-			float z = 0f;
+			float i;
+			float j;
+			float z;
 			
 			//ISOMETRIC
 			if(drawGrid_XZ == true){

@@ -140,9 +140,8 @@ public class RoomController : UnityEngine.MonoBehaviour
         // Puts objElem at this room's local position and then forces its x to 0; the casino prefab
         // below spawns at objElem.
         objElem.localPosition = transform.localPosition;
-        var elemX = 0;
         UnityEngine.Vector3 elemPos = objElem.localPosition;
-        elemPos.x = elemX;
+        elemPos.x = 0;
         objElem.localPosition = elemPos;
 
         podlogaDotknieta = false;
@@ -158,25 +157,21 @@ public class RoomController : UnityEngine.MonoBehaviour
 
         if (PolSkrz && PolStrzObj != null) {
           PolStrzObj.SetActive(true);
-          float LosujStrz = 0;
           // x falls between -1.4 and 1.2. A positive x sets the y rotation to -180, and zero or
           // negative sets it to 0, so 0.5 and -0.3 face opposite ways.
-          LosujStrz = UnityEngine.Random.Range(-1.4f, 1.2f);
+          float LosujStrz = UnityEngine.Random.Range(-1.4f, 1.2f);
 
-          var strzX = LosujStrz;
           UnityEngine.Vector3 strzPos = PolStrzObj.transform.localPosition;
-          strzPos.x = strzX;
+          strzPos.x = LosujStrz;
           PolStrzObj.transform.localPosition = strzPos;
 
           if (!(LosujStrz <= 0)) {
-            var strzRotY = -180;
             UnityEngine.Vector3 strzRot = PolStrzObj.transform.localEulerAngles;
-            strzRot.y = strzRotY;
+            strzRot.y = -180;
             PolStrzObj.transform.localEulerAngles = strzRot;
           } else {
-            var strzRotY = 0;
             UnityEngine.Vector3 strzRot = PolStrzObj.transform.localEulerAngles;
-            strzRot.y = strzRotY;
+            strzRot.y = 0;
             PolStrzObj.transform.localEulerAngles = strzRot;
           }
         }
@@ -266,9 +261,8 @@ public class RoomController : UnityEngine.MonoBehaviour
             // Kasa set.
             float losujMonety = UnityEngine.Random.Range(-1.02f, 0.98f);
 
-            var kontX = losujMonety;
             UnityEngine.Vector3 kontPos = MonKont.localPosition;
-            kontPos.x = kontX;
+            kontPos.x = losujMonety;
             MonKont.localPosition = kontPos;
           }
 
