@@ -37,12 +37,12 @@ public class bonusP : MonoBehaviour
 		{
 			Vector3 screenPosition = worldCamera.WorldToViewportPoint(TargetS);
 			screenPosition = guiCamera.ViewportToWorldPoint(screenPosition);
-			var oo = trans.position;
-			var pp = oo.y=screenPosition.y;
-			trans.position=oo;
-			var ll = trans.position;
-			var jj = ll.x=screenPosition.x;
-			trans.position=ll;
+			var pos = trans.position;
+			pos.y=screenPosition.y;
+			trans.position=pos;
+			var pos2 = trans.position;
+			pos2.x=screenPosition.x;
+			trans.position=pos2;
 		}
 	}
 

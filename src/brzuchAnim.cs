@@ -30,17 +30,15 @@ public class brzuchAnim : MonoBehaviour
 		 
 		 if (true == yosS.mOnRight)
 		 {
-		 	int oo = 0;
-		 	var ooo = trans.localEulerAngles;
-		 	var ppp = ooo.y=oo;
-		 	trans.localEulerAngles = ooo;
+		 	var lokRoz = trans.localEulerAngles;
+		 	lokRoz.y = 0;
+		 	trans.localEulerAngles = lokRoz;
 		 }
 		 else
 		 {
-		 	int pp = 180;
-		 	var ooo = trans.localEulerAngles;
-		 	var ppp = ooo.y=pp;
-		 	trans.localEulerAngles = ooo;
+		 	var lokRoz = trans.localEulerAngles;
+		 	lokRoz.y = 180;
+		 	trans.localEulerAngles = lokRoz;
 		 }
 		 if (true == yosS.JumpWlocie && !wLocie)
 		 {

@@ -19,21 +19,17 @@ public class btnpauza : MonoBehaviour
 		KoniecBtn.SetActive(true);
 		Playbtn.SetActive(true);
 		 
-		 var oo = 0;
-		 var ooo = KoniecBtn.transform.localPosition;
-		 var ppp = ooo.x=oo;
-		 KoniecBtn.transform.localPosition = ooo;
+		 var koniecPoz = KoniecBtn.transform.localPosition;
+		 koniecPoz.x = 0;
+		 KoniecBtn.transform.localPosition = koniecPoz;
 		 
 		 
-		 var oo1 = 0;
-		 var ooo1 = Playbtn.transform.localPosition;
-		 var ppp1 = ooo1.x=oo1;
-		 Playbtn.transform.localPosition = ooo1;
+		 var playPoz = Playbtn.transform.localPosition;
+		 playPoz.x = 0;
+		 Playbtn.transform.localPosition = playPoz;
 		 
 		 
 		
-		 var ooo2 = KoniecBtn;
-		 
 		 var hash2 = new System.Collections.Hashtable();
 		 
 		 hash2.Add("x", -69);
@@ -41,10 +37,8 @@ public class btnpauza : MonoBehaviour
 		 hash2.Add("islocal", true);
 		 hash2.Add("easetype", "easeOutElastic");
 		 hash2.Add("ignoretimescale", true);
-		 iTween.MoveTo(ooo2, hash2);
+		 iTween.MoveTo(KoniecBtn, hash2);
 		 
-		 
-		 var ooo3 = Playbtn;
 		 
 		 var hash3 = new System.Collections.Hashtable();
 		 
@@ -53,7 +47,7 @@ public class btnpauza : MonoBehaviour
 		 hash3.Add("islocal", true);
 		 hash3.Add("easetype", "easeOutElastic");
 		 hash3.Add("ignoretimescale", true);
-		 iTween.MoveTo(ooo3, hash3);
+		 iTween.MoveTo(Playbtn, hash3);
 		 
 		 Org.Pauza = true;
 	}

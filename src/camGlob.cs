@@ -74,10 +74,9 @@ public class camGlob : MonoBehaviour
 		CamHolderGObj.animation.Play("cam1");
 		camHolder.targetTrans = spawner;
 		 
-		 var oo = 0;
-		 var ooo = kamH00.localPosition;
-		 var pp = ooo.y=oo;
-		 kamH00.localPosition = ooo;
+		 var kamPoz = kamH00.localPosition;
+		 kamPoz.y = 0;
+		 kamH00.localPosition = kamPoz;
 	}
 
 	public virtual IEnumerator Boom()
@@ -110,7 +109,6 @@ public class camGlob : MonoBehaviour
 
 	public virtual void Shake1()
 	{
-		 var ooo = gameObject;
 		 var hash = new System.Collections.Hashtable();
 		 hash.Add("x", 0.1f);
 		 hash.Add("y", 0.1f);
@@ -120,22 +118,19 @@ public class camGlob : MonoBehaviour
 		 hash.Add("oncomplete", "NaKoniec");
 		 
 		 
-		 iTween.ShakePosition(ooo, hash);
+		 iTween.ShakePosition(gameObject, hash);
 	}
 
 	public virtual void NaKoniec()
 	{
-		int oo = 0;
-		var ooo = trans.localPosition;
-		var ppp = ooo.y=oo;
-		trans.localPosition = ooo;
-		float oo1 = -0.1f;
-		var ooo1 = trans.localPosition;
-		var ppp1 = ooo1.x=oo1;
-		trans.localPosition = ooo1;
-		int oo2 = 0;
-		var ooo2 = trans.localPosition;
-		var ppp2 = ooo2.z=oo2;
-		trans.localPosition = ooo2;
+		var lokPoz = trans.localPosition;
+		lokPoz.y = 0;
+		trans.localPosition = lokPoz;
+		lokPoz = trans.localPosition;
+		lokPoz.x = -0.1f;
+		trans.localPosition = lokPoz;
+		lokPoz = trans.localPosition;
+		lokPoz.z = 0;
+		trans.localPosition = lokPoz;
 	}
 }

@@ -29,10 +29,9 @@ public class cartoonSmoke : MonoBehaviour
 	{
 		skala += timeM * Time.deltaTime;
 		 
-		 float ooo = Mathf.Lerp(1, 0, skala);
-		 var ooo1 = Parti.startColor;
-		 var ppp = ooo1.a=ooo;
-		 Parti.startColor = ooo1;
+		 var kolor = Parti.startColor;
+		 kolor.a = Mathf.Lerp(1, 0, skala);
+		 Parti.startColor = kolor;
 		
 		if (skala>= 1)
 		Destroy(gameObject);
