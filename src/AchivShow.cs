@@ -62,13 +62,11 @@ public class AchivShow : MonoBehaviour {
 		napis2.SetActive(false);
 		napis3.SetActive(false);
 		
-		int tempY = 0;
 		Vector3 startPos = gameObject.transform.localPosition;
-		startPos.y = tempY;
+		startPos.y = 0;
 		gameObject.transform.localPosition = startPos;
 	
-		GameObject a = this.gameObject;
-	        Hashtable objiTweenArguements = new Hashtable { { "y", 2.773698f }, { "time", 2 }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } };	        iTween.MoveTo(a, objiTweenArguements);
+	        Hashtable objiTweenArguements = new Hashtable { { "y", 2.773698f }, { "time", 2 }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } };	        iTween.MoveTo(this.gameObject, objiTweenArguements);
 	}
 	
 	public void Update () {
@@ -95,9 +93,8 @@ public class AchivShow : MonoBehaviour {
 		napis2.SetActive(true);
 		napis3.SetActive(true);
 		
-		GameObject a = this.gameObject;
 		        Hashtable objiTweenArguements = new Hashtable { { "y", 0 }, { "time", 0.4f }, { "islocal", true }, { "ignoretimescale", true }, { "easetype", "easeInOutQuad" } };
-		         iTween.MoveTo(a, objiTweenArguements);
+		         iTween.MoveTo(this.gameObject, objiTweenArguements);
 		yield return new WaitForSeconds(0.4f);
 		Destroy(gameObject);
 		Resources.UnloadUnusedAssets();

@@ -116,10 +116,9 @@ public class End : MonoBehaviour
         whiteOkrag.SetActive(false);
         FloorKont.SetActive(false);
         DestrKont.SetActive(false);
-        float x = 0.2f;
-        Vector3 vect__temp4 = CoinKont.transform.localPosition;
-        vect__temp4.y = x;
-        CoinKont.transform.localPosition = vect__temp4;
+        Vector3 kontPoz = CoinKont.transform.localPosition;
+        kontPoz.y = 0.2f;
+        CoinKont.transform.localPosition = kontPoz;
         if (rekordScore < DestructScore)
         {
             rekordScoreFlaga = true;
@@ -169,8 +168,7 @@ public class End : MonoBehaviour
             x = n;
             TotalLebCons.text = Convert.ToString(x);
             PlaySound1(x);
-            float r = x - coinPcz;
-            LebCons.text = Convert.ToString(r);
+            LebCons.text = Convert.ToString(x - coinPcz);
         }
     }
 
@@ -178,8 +176,7 @@ public class End : MonoBehaviour
     {
         audio.clip = audio1;
         coinSound = TempTotalCoins - coinPcz;
-        float w = coinSound > 0 ? (i - coinPcz) / (coinSound / 1.5f) : 1.5f;
-        audio.pitch = w;
+        audio.pitch = coinSound > 0 ? (i - coinPcz) / (coinSound / 1.5f) : 1.5f;
         audio.Play();
     }
 

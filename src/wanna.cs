@@ -56,11 +56,9 @@ public class wanna : MonoBehaviour
 	
 	public virtual void  Lece ()
 	{
-		bool zn;
-		zn = true;
-		if (teraz == zn)
+		if (teraz)
 		{
-			if (! wylaczK && Player.dopalacz == zn)
+			if (! wylaczK && Player.dopalacz)
 			{
 				wylaczK = true;
 				kolidery1.SetActive(false);
@@ -76,18 +74,12 @@ public class wanna : MonoBehaviour
 			}
 			if (lunaSprite.scale.y < 9)
 			{
-				float y_2;
-				float tempVar_0;
-				tempVar_0 = lunaSprite.scale.y + 4 * Time.deltaTime;
-				y_2 = tempVar_0;
-				Vector3 tempVar_1;
-				Vector3 temp_vector_0;
-				temp_vector_0 = lunaSprite.scale;
-				temp_vector_0.y = tempVar_0;
-				tempVar_1 = temp_vector_0;
-				lunaSprite.scale = tempVar_1;
+				float skalaY = lunaSprite.scale.y + 4 * Time.deltaTime;
+				Vector3 skala = lunaSprite.scale;
+				skala.y = skalaY;
+				lunaSprite.scale = skala;
 			}
-			if (! Player.dopalacz || Player.WRakiecie == zn)
+			if (! Player.dopalacz || Player.WRakiecie)
 			{
 				Dostalem();
 			}
