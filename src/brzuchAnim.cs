@@ -28,7 +28,7 @@ public class brzuchAnim : MonoBehaviour
 	public virtual void Move()
 	{
 		 
-		 if (true == yosS.mOnRight)
+		 if (yosS.mOnRight)
 		 {
 		 	var lokRoz = trans.localEulerAngles;
 		 	lokRoz.y = 0;
@@ -40,7 +40,7 @@ public class brzuchAnim : MonoBehaviour
 		 	lokRoz.y = 180;
 		 	trans.localEulerAngles = lokRoz;
 		 }
-		 if (true == yosS.JumpWlocie && !wLocie)
+		 if (yosS.JumpWlocie && !wLocie)
 		 {
 		 	wLocie = true;
 		 	AnimBrzuch.Play("brzuchSkok");
@@ -48,7 +48,7 @@ public class brzuchAnim : MonoBehaviour
 		 	AnimNogi.Play("NigiSkok1");
 		 	AnimNogi.PlayQueued("NigiSkok2");	
 		 }
-		 else if (!yosS.JumpWlocie && true == wLocie)
+		 else if (!yosS.JumpWlocie && wLocie)
 		 {
 		 	wLocie = false;
 		 	AnimBrzuch.Play("brzuchWalk1");

@@ -9,7 +9,7 @@ public class btmMusic : MonoBehaviour
 	public virtual void Start()
 	{
 		 
-		 if (true == Org.Music)
+		 if (Org.Music)
 		 Belka.SetActive(false);
 		 else
 		 Belka.SetActive(true);
@@ -18,7 +18,7 @@ public class btmMusic : MonoBehaviour
 	public virtual void OnClick()
 	{
 		 
-		 if (true == Org.Music)
+		 if (Org.Music)
 		 {
 		 	Org.Music = false;
 		 	Belka.SetActive(true);

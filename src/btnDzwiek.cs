@@ -9,7 +9,7 @@ public class btnDzwiek : MonoBehaviour
 	public virtual void Start()
 	{
 		 
-		 if (true == Org.Sound)
+		 if (Org.Sound)
 		 Belka.SetActive(false);
 		 else
 		 Belka.SetActive(true);
@@ -18,7 +18,7 @@ public class btnDzwiek : MonoBehaviour
 	public virtual void OnClick()
 	{
 		 
-		 if (true == Org.Sound)
+		 if (Org.Sound)
 		 {
 		 	Org.Sound = false;
 		 	Belka.SetActive(true);
