@@ -14,7 +14,7 @@ public class btn3 : MonoBehaviour
 	public virtual void OnPress(bool isPressed)
 	{
 		 
-		 if (true == isPressed)
+		 if (isPressed)
 		 {
 		 	spr.color = Color.black;
 		 	Organizer.Fire = true;

@@ -16,7 +16,7 @@ public class btn4 : MonoBehaviour
 	public virtual void OnPress(bool isPressed)
 	{
 		 
-		 if (true == isPressed)
+		 if (isPressed)
 		 {
 		 	spr.color = Color.black;
 		 	Organizer.Jump = true;
