@@ -20,9 +20,8 @@ public class AlarmRocket : MonoBehaviour
 		{
 			Vector3 vector = worldCamera.WorldToViewportPoint(Target.position);
 			vector = guiCamera.ViewportToWorldPoint(vector);
-			float y = vector.y;
 			Vector3 position = trans.position;
-			position.y = y;
+			position.y = vector.y;
 			trans.position = position;
 		}
 	}

@@ -19,16 +19,14 @@ public class AnimSkrypt : MonoBehaviour
 	{
 		if (yosS.mOnRight)
 		{
-			int num = 0;
 			Vector3 localRotation = trans.localEulerAngles;
-			localRotation.y = num;
+			localRotation.y = 0;
 			trans.localEulerAngles = localRotation;
 		}
 		else
 		{
-			int num2 = 180;
 			Vector3 localRotation2 = trans.localEulerAngles;
-			localRotation2.y = num2;
+			localRotation2.y = 180;
 			trans.localEulerAngles = localRotation2;
 		}
 		if (yosS.JumpWlocie && !wLocie && !yosS.kostekLodu)

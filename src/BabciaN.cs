@@ -25,13 +25,11 @@ public class BabciaN : MonoBehaviour
 			if (animKont.localEulerAngles.y == 180)
 			{
 				AnimWPrawo = true;
-				int num = 0;
 				Vector3 localRotation = animKont.localEulerAngles;
-				localRotation.y = num;
+				localRotation.y = 0;
 				animKont.localEulerAngles = localRotation;
-				float num2 = 0.2f;
 				Vector3 localPosition = this.czujnik.localPosition;
-				localPosition.x = num2;
+				localPosition.x = 0.2f;
 				this.czujnik.localPosition = localPosition;
 			}
 		}
@@ -40,13 +38,11 @@ public class BabciaN : MonoBehaviour
 			if (animKont.localEulerAngles.y == 0)
 			{
 				AnimWPrawo = false;
-				int num3 = 180;
 				Vector3 localRotation2 = animKont.localEulerAngles;
-				localRotation2.y = num3;
+				localRotation2.y = 180;
 				animKont.localEulerAngles = localRotation2;
-				float num4 = -0.2f;
 				Vector3 localPosition2 = this.czujnik.localPosition;
-				localPosition2.x = num4;
+				localPosition2.x = -0.2f;
 				this.czujnik.localPosition = localPosition2;
 			}
 		}
@@ -88,13 +84,11 @@ public class BabciaN : MonoBehaviour
 				if (animKont.localEulerAngles.y == 180)
 				{
 					AnimWPrawo = true;
-					int num = 0;
 					Vector3 localRotation = animKont.localEulerAngles;
-					localRotation.y = num;
+					localRotation.y = 0;
 					animKont.localEulerAngles = localRotation;
-					float num2 = 0.2f;
 					Vector3 localPosition = this.czujnik.localPosition;
-					localPosition.x = num2;
+					localPosition.x = 0.2f;
 					this.czujnik.localPosition = localPosition;
 					return;
 				}
@@ -104,13 +98,11 @@ public class BabciaN : MonoBehaviour
 				if (animKont.localEulerAngles.y == 0)
 				{
 					AnimWPrawo = false;
-					int num3 = 180;
 					Vector3 localRotation2 = animKont.localEulerAngles;
-					localRotation2.y = num3;
+					localRotation2.y = 180;
 					animKont.localEulerAngles = localRotation2;
-					float num4 = -0.2f;
 					Vector3 localPosition2 = this.czujnik.localPosition;
-					localPosition2.x = num4;
+					localPosition2.x = -0.2f;
 					this.czujnik.localPosition = localPosition2;
 				}
 			}
@@ -129,40 +121,34 @@ public class BabciaN : MonoBehaviour
 		}
 		if (ideWprawo && !atakuje && !zabita)
 		{
-			float num = trans.position.x + speed * Time.deltaTime;
 			Vector3 position = trans.position;
-			position.x = num;
+			position.x = trans.position.x + speed * Time.deltaTime;
 			trans.position = position;
 		}
 		else if (!ideWprawo && !atakuje && !zabita)
 		{
-			float num2 = trans.position.x - speed * Time.deltaTime;
 			Vector3 position2 = trans.position;
-			position2.x = num2;
+			position2.x = trans.position.x - speed * Time.deltaTime;
 			trans.position = position2;
 		}
 		if (ideWprawo && !AnimWPrawo && !zabita)
 		{
 			AnimWPrawo = true;
-			int num3 = 0;
 			Vector3 localRotation = animKont.localEulerAngles;
-			localRotation.y = num3;
+			localRotation.y = 0;
 			animKont.localEulerAngles = localRotation;
-			float num4 = 0.2f;
 			Vector3 localPosition = this.czujnik.localPosition;
-			localPosition.x = num4;
+			localPosition.x = 0.2f;
 			this.czujnik.localPosition = localPosition;
 		}
 		else if (!ideWprawo && AnimWPrawo && !zabita)
 		{
 			AnimWPrawo = false;
-			int num5 = 180;
 			Vector3 localRotation2 = animKont.localEulerAngles;
-			localRotation2.y = num5;
+			localRotation2.y = 180;
 			animKont.localEulerAngles = localRotation2;
-			float num6 = -0.2f;
 			Vector3 localPosition2 = this.czujnik.localPosition;
-			localPosition2.x = num6;
+			localPosition2.x = -0.2f;
 			this.czujnik.localPosition = localPosition2;
 		}
 	}

@@ -20,21 +20,15 @@ public Transform trans;
     {
         if (yosS.mOnRight)
         {
-            int nic2 = 0;
         	Vector3 lokRoz2 = trans.localEulerAngles;
-        	float nic3222;
-        	lokRoz2.y = nic3222 = nic2;
-        	Vector3 nowyPar31 = new Vector3();
-        	(nowyPar31) = trans.localEulerAngles = lokRoz2;
+        	lokRoz2.y = 0;
+        	trans.localEulerAngles = lokRoz2;
         }
         else
         {
-            int nic2 = 180;
         	Vector3 lokRoz2 = trans.localEulerAngles;
-        	float nic3222;
-        	lokRoz2.y = nic3222 = nic2;
-        	Vector3 nowyPar31 = new Vector3();
-        	(nowyPar31) = trans.localEulerAngles = lokRoz2;
+        	lokRoz2.y = 180;
+        	trans.localEulerAngles = lokRoz2;
         }
     }
 }

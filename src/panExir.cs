@@ -19,12 +19,9 @@ public bool test2;
 
     public virtual void WysIn ()
     {
-        int nic2 = 800;
     	Vector3 lokPoz3 = karta.transform.localPosition;
-    	float nic3222;
-    	lokPoz3.y = nic3222 = nic2;
-    	Vector3 nowyPar31 = new Vector3();
-    	(nowyPar31) = karta.transform.localPosition = lokPoz3;
+    	lokPoz3.y = 800;
+    	karta.transform.localPosition = lokPoz3;
         iTween.MoveTo(karta, new Boo.Lang.Hash { { "y", 44.71602f }, { "time", 0.5f }, { "islocal", true }, { "easetype", "easeOutQuad" }, { "ignoretimescale", true } });
         wysun = true;
     }
@@ -33,7 +30,7 @@ public bool test2;
     {
         iTween.MoveTo(karta, new Boo.Lang.Hash { { "y", 800 }, { "time", 0.4f }, { "islocal", true }, { "easetype", "easeInOutQuad" }, { "ignoretimescale", true } });
         wysun = false;
-        yield return new WaitForSeconds((float)(0.4f));
+        yield return new WaitForSeconds(0.4f);
         iTween.Stop(karta);
         gameObject.SetActive(false);
     }

@@ -55,34 +55,25 @@ public Rigidbody You;
             skalaF = Mathf.Lerp(skalaP1,skalaP2,skala);
             skalaK = Mathf.Lerp(skalaP1,skalaP2*1.5f,skala);
             {
-            	float nicFloat23 = skalaF;
             	Vector3 lokSkal4 = szielet.scale;
-            	float nicFloat234;
-            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
-            	Vector3 wyspr = szielet.scale = lokSkal4;
-            	lokSkal4.y = nicFloat23;
-            	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = szielet.scale = lokSkal4;
+            	lokSkal4.x = skalaF;
+            	szielet.scale = lokSkal4;
+            	lokSkal4.y = skalaF;
+            	szielet.scale = lokSkal4;
             }
             {
-            	float nicFloat23 = skalaF;
             	Vector3 lokSkal4 = cialo.scale;
-            	float nicFloat234;
-            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
-            	Vector3 wyspr = cialo.scale = lokSkal4;
-            	lokSkal4.y = nicFloat23;
-            	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = cialo.scale = lokSkal4;
+            	lokSkal4.x = skalaF;
+            	cialo.scale = lokSkal4;
+            	lokSkal4.y = skalaF;
+            	cialo.scale = lokSkal4;
             }
             {
-            	float nicFloat23 = skalaK;
             	Vector3 lokSkal4 = kontur.scale;
-            	float nicFloat234;
-            	lokSkal4.x = nicFloat234 = (float)nicFloat23;
-            	Vector3 wyspr = kontur.scale = lokSkal4;
-            	lokSkal4.y = nicFloat23;
-            	Vector3 nowyPar51 = new Vector3();
-            	(nowyPar51) = kontur.scale = lokSkal4;
+            	lokSkal4.x = skalaK;
+            	kontur.scale = lokSkal4;
+            	lokSkal4.y = skalaK;
+            	kontur.scale = lokSkal4;
             }
         }
         if (skala>=1)
@@ -109,7 +100,7 @@ public Rigidbody You;
         kontur.color = Color1;
         cialo.color = Color2;
         szielet.color = Color3;
-        yield return new WaitForSeconds((float)(0.05f));
+        yield return new WaitForSeconds(0.05f);
         kontur.color = Color2;
         cialo.color = Color3;
         szielet.color = Color2;
