@@ -24,25 +24,21 @@ trans = gameObject.transform;
 }
 
 public virtual void Update()  {
-var z = true;
 if(!ifL && !zabity) trans.Translate(speed * Time.deltaTime,0 ,0,Space.Self);
-else if(ifL == z && !zabity) trans.Translate((-speed) * Time.deltaTime,0 ,0,Space.Self);
+else if(ifL && !zabity) trans.Translate((-speed) * Time.deltaTime,0 ,0,Space.Self);
 if(!blokada) skala += timeS * Time.deltaTime;
-else if(blokada == z) skala -= timeS * Time.deltaTime;
+else if(blokada) skala -= timeS * Time.deltaTime;
 if(skala >= 1)  {
 blokada = true;
 }
 else if(skala <= 0)  {
 blokada = false;
 }
-var a = Mathf.Lerp(-ampli,ampli,skala);
-var b = trans.localEulerAngles;
-var c = a;
-b.z = c;
-var d = b;
-trans.localEulerAngles = d;
+var obrot = trans.localEulerAngles;
+obrot.z = Mathf.Lerp(-ampli,ampli,skala);
+trans.localEulerAngles = obrot;
 if(trans.position.x > 10 && !ifL) Destroy(gameObject);
-else if(trans.position.x < -10 && ifL == z) Destroy(gameObject);
+else if(trans.position.x < -10 && ifL) Destroy(gameObject);
 }
 
 public virtual IEnumerator Dostalem()  {
