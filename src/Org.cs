@@ -80,12 +80,11 @@ public class Org : MonoBehaviour
 	public bool WKostceWann = false;
 
 	public void Obsuga_Achiv(){
-		var ten = true;
-		if (PolicTrzy==ten && AchivSkryp.AchivMent[0]==false && AchivSkryp.wykonuje == false) {
+		if (PolicTrzy && AchivSkryp.AchivMent[0]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[0] = true;
 			AchivObj.SendMessage("AchivPlay",0);
 		}
-		if (PolicPiec==ten && AchivSkryp.AchivMent[1]==false && AchivSkryp.wykonuje == false) {
+		if (PolicPiec && AchivSkryp.AchivMent[1]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[1] = true;
 			AchivObj.SendMessage("AchivPlay",1);
 		}
@@ -93,15 +92,15 @@ public class Org : MonoBehaviour
 			AchivSkryp.AchivMent[2] = true;
 			AchivObj.SendMessage("AchivPlay",2);
 		}
-		if (CasClear==ten && AchivSkryp.AchivMent[3]==false && AchivSkryp.wykonuje == false) {
+		if (CasClear && AchivSkryp.AchivMent[3]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[3] = true;
 			AchivObj.SendMessage("AchivPlay",3);
 		}
-		if (CasinoFast==ten && AchivSkryp.AchivMent[4]==false && AchivSkryp.wykonuje == false) {
+		if (CasinoFast && AchivSkryp.AchivMent[4]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[4] = true;
 			AchivObj.SendMessage("AchivPlay",4);
 		}
-		if (CasinoLong==ten && AchivSkryp.AchivMent[5]==false && AchivSkryp.wykonuje == false) {
+		if (CasinoLong && AchivSkryp.AchivMent[5]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[5] = true;
 			AchivObj.SendMessage("AchivPlay",5);
 		}
@@ -125,7 +124,7 @@ public class Org : MonoBehaviour
 			AchivSkryp.AchivMent[10] = true;
 			AchivObj.SendMessage("AchivPlay",10);
 		}
-		if (HalkSzal==ten && AchivSkryp.AchivMent[11]==false && AchivSkryp.wykonuje == false) {
+		if (HalkSzal && AchivSkryp.AchivMent[11]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[11] = true;
 			AchivObj.SendMessage("AchivPlay",11);
 		}
@@ -133,7 +132,7 @@ public class Org : MonoBehaviour
 			AchivSkryp.AchivMent[12] = true;
 			AchivObj.SendMessage("AchivPlay",12);
 		}
-		if (WKostceWann==ten && AchivSkryp.AchivMent[13]==false && AchivSkryp.wykonuje == false) {
+		if (WKostceWann && AchivSkryp.AchivMent[13]==false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[13] = true;
 			AchivObj.SendMessage("AchivPlay",13);
 		}
@@ -144,15 +143,14 @@ public class Org : MonoBehaviour
 	
 	public void LosojWnetrzePoziom()
 	{
-		var ten = true;
-		if (losuj == ten)
+		if (losuj)
 		{
-			var pom = 0;
-			if (numerPietra<50) pom=7;
-			else pom=100;
+			int pomijany;
+			if (numerPietra<50) pomijany=7;
+			else pomijany=100;
 			while (true) {
 				WnetrzaId = Random.Range(0,8);	
-				if (WnetrzaId != WylosWnetrzIdOld1 && WnetrzaId != WylosWnetrzIdOld2 && WnetrzaId != WylosWnetrzIdOld3 && WnetrzaId != pom) {
+				if (WnetrzaId != WylosWnetrzIdOld1 && WnetrzaId != WylosWnetrzIdOld2 && WnetrzaId != WylosWnetrzIdOld3 && WnetrzaId != pomijany) {
 					break;
 				}
 			}
@@ -467,8 +465,7 @@ public class Org : MonoBehaviour
 	
     /*--------------------------------- Particles -----------------------------*/
 	public IEnumerator OcsPartikli(){
-		var ten = true;
-		if (partPlay == ten) {
+		if (partPlay) {
 			partPlay = false;
 			SkrawkiP.Play();
 			yield return new WaitForSeconds(0.1f);
@@ -533,15 +530,14 @@ public class Org : MonoBehaviour
 
 	public void PuazaObsl()
 {
-	var ten = true;
-	if (Pauza == ten && wPauzie == false) 
+	if (Pauza && wPauzie == false) 
 	{
 		wPauzie = true;
 		WSlowMo = true;
 		Time.timeScale = 0;
 		AsourceM.audio.Pause();
 	}
-	if (Pauza == false && wPauzie == ten) 
+	if (Pauza == false && wPauzie) 
 	{
 		wPauzie = false;
 		Time.timeScale = 1;
@@ -621,7 +617,6 @@ public class Org : MonoBehaviour
 	    
 	public void Update()
 	{
-		var ten = true;
 		if (Music==false) AsourceM.audio.volume = 0; 
 		else AsourceM.audio.volume = 0.65f;
 		if (Sound==false) AudioListener.volume = 0; 
@@ -641,49 +636,49 @@ public class Org : MonoBehaviour
 		}else labMetry.text = "0";
 		
 		
-		if (zabity == ten) {
+		if (zabity) {
 			zabity = false;
 			StartCoroutine(Zabity());
 		}
 		
-		if (spamSkrawki == ten) 
+		if (spamSkrawki) 
 		{ 
 			spamSkrawki = false; 
 			if (Dopalacz==false) SpamujSkraw(); 
 		}
 		Endless();
 
-		if (SChrup == ten)
+		if (SChrup)
 		{
 			SChrup = false; 
 			SoundChrupp();
 		}
 		
-		if (MoneySound == ten)
+		if (MoneySound)
 		{
 			MoneySound = false; 
 			PlayMoneySound();
 		}
 		
-		if (monKontF == ten)
+		if (monKontF)
 		{
 			monKontF = false;
 			SejfJebut();
 		}
 
-		if (soundPlup == ten)
+		if (soundPlup)
 		{
 			soundPlup = false;
 			SoundPlupF();
 		}
 		
-		if (monKont3F == ten)
+		if (monKont3F)
 		{
 			monKont3F = false;
 			Mon3();
 		}
 
-		if (Boom3 == ten)
+		if (Boom3)
 		{
 			Boom3 = false;
 			ExploBoom3();
@@ -692,33 +687,33 @@ public class Org : MonoBehaviour
 		StartCoroutine(Resetowanie());
 
 		
-		if (SlowMo == ten)
+		if (SlowMo)
 		{
 			SlowMo = false;
 			SlowMoFunc();
 		}
-		if (SlowMo2 == ten)
+		if (SlowMo2)
 		{
 			SlowMo2 = false;
 			SlowMoFunc2();
 		}
-		if (SlowMoOut2 == ten)
+		if (SlowMoOut2)
 		{
 			SlowMoOut2 = false;
 			SlowMoOutFunc2();
 		}
-		if (SlowMoOut == ten)
+		if (SlowMoOut)
 		{
 			SlowMoOut = false;
 			SlowMoOutFunc();
 		}
 		
-		if (MamMagnez == ten&& magPomocniczy==false) 
+		if (MamMagnez && magPomocniczy==false) 
 		{
 			magPomocniczy = true; 
 			MonKolSiz = 1;
 		}
-		if (MamMagnez == false && magPomocniczy==ten) 
+		if (MamMagnez == false && magPomocniczy) 
 		{ 
 			magPomocniczy = false; 
 			MonKolSiz = 0.35f;
@@ -921,8 +916,7 @@ public class Org : MonoBehaviour
 	    
 	public void Endless()
 	{
-		var ten = true;
-		if (StrEndles == ten)
+		if (StrEndles)
 		{
 			if (odlG < odlGPow)
 			{
@@ -991,8 +985,8 @@ public class Org : MonoBehaviour
 		if (wysr<=liczbaSkraw-1) 
 		{
 			skrawki[(int)wysr].SetActive(true);
-			var temp_X = pozSkr.x;    skrawki[(int)wysr].transform.position = new Vector3(temp_X, skrawki[(int)wysr].transform.position.y, skrawki[(int)wysr].transform.position.z);  
-			var temp_Y = pozSkr.y;    skrawki[(int)wysr].transform.position = new Vector3(skrawki[(int)wysr].transform.position.x , temp_Y, skrawki[(int)wysr].transform.position.z);  
+			skrawki[(int)wysr].transform.position = new Vector3(pozSkr.x, skrawki[(int)wysr].transform.position.y, skrawki[(int)wysr].transform.position.z);  
+			skrawki[(int)wysr].transform.position = new Vector3(skrawki[(int)wysr].transform.position.x , pozSkr.y, skrawki[(int)wysr].transform.position.z);  
 			skrawki[(int)wysr].rigidbody.velocity = Vector3.zero;
 		}else wysr = 0;
 		
@@ -1000,8 +994,8 @@ public class Org : MonoBehaviour
 		if (wysr<=liczbaSkraw-1)  
 		{
 			skrawki[(int)wysr].SetActive(true);
-			var temp_X = pozSkr.x;    skrawki[(int)wysr].transform.position = new Vector3(temp_X, skrawki[(int)wysr].transform.position.y, skrawki[(int)wysr].transform.position.z);  
-			var temp_Y = pozSkr.y;    skrawki[(int)wysr].transform.position = new Vector3(skrawki[(int)wysr].transform.position.x , temp_Y, skrawki[(int)wysr].transform.position.z);  
+			skrawki[(int)wysr].transform.position = new Vector3(pozSkr.x, skrawki[(int)wysr].transform.position.y, skrawki[(int)wysr].transform.position.z);  
+			skrawki[(int)wysr].transform.position = new Vector3(skrawki[(int)wysr].transform.position.x , pozSkr.y, skrawki[(int)wysr].transform.position.z);  
 			skrawki[(int)wysr].rigidbody.velocity = Vector3.zero;
 		}else wysr = 0;
 	}
@@ -1092,8 +1086,8 @@ public class Org : MonoBehaviour
 			else if (WnetrzaId == 7)	DomyZestaw1S[x].PolSkrz = true;
 		}
 		
-		var temp_Y = PozYKoniec;       	DomyZestaw1[x].transform.position = new Vector3(DomyZestaw1[x].transform.position.x, temp_Y, DomyZestaw1[x].transform.position.z);
-		var temp_X = 0;        			DomyZestaw1[x].transform.localPosition = new Vector3(temp_X, DomyZestaw1[x].transform.localPosition.y, DomyZestaw1[x].transform.localPosition.z);
+		DomyZestaw1[x].transform.position = new Vector3(DomyZestaw1[x].transform.position.x, PozYKoniec, DomyZestaw1[x].transform.position.z);
+		DomyZestaw1[x].transform.localPosition = new Vector3(0, DomyZestaw1[x].transform.localPosition.y, DomyZestaw1[x].transform.localPosition.z);
 		DomyZestaw1[x].SetActiveRecursively(true);
 		
 		numerPietra += 1;
@@ -1192,7 +1186,7 @@ public class Org : MonoBehaviour
 			if (touch.Player!=null && Podstrona == 4)
 			{
 				PlayerInG.position = SpamPoz;
-				var temp_S = 0;       kamHolder.transform.localPosition = new Vector3(kamHolder.transform.localPosition.x, temp_S, kamHolder.transform.localPosition.z);
+				kamHolder.transform.localPosition = new Vector3(kamHolder.transform.localPosition.x, 0, kamHolder.transform.localPosition.z);
 			}
 			heliS.transform.position = heliPozPocz;
 			HelikopSkr.dajFory = false;
@@ -1271,7 +1265,7 @@ public class Org : MonoBehaviour
 				KamSkr.targetTrans = play.transform;
 				
 				kamHolder.position = pozKamery;
-				var temp_S = 0;       kamHolder.transform.localPosition = new Vector3(kamHolder.transform.localPosition.x, temp_S, kamHolder.transform.localPosition.z);
+				kamHolder.transform.localPosition = new Vector3(kamHolder.transform.localPosition.x, 0, kamHolder.transform.localPosition.z);
 			}
 			Reset = false;
 			pomocReset = false;
