@@ -299,9 +299,9 @@ public class You : MonoBehaviour {
             malyJa.SetActive(true);
             if (grubas == (false) && kostekLodu == (false)) {
                 kol.size = (new Vector3(0.12f, 0.18f, 0.24f));
-                Vector3 c = zgniatacz.transform.localPosition;
-                c.y = -0.3198994f;
-                zgniatacz.transform.localPosition = c;
+                Vector3 pozZgn = zgniatacz.transform.localPosition;
+                pozZgn.y = -0.3198994f;
+                zgniatacz.transform.localPosition = pozZgn;
                 RecalcBounds();
             }
         }
@@ -312,9 +312,9 @@ public class You : MonoBehaviour {
             kiedyMaly = 0;
             if (grubas == (false) && kostekLodu == (false)) {
                 kol.size = (new Vector3(0.24f, 0.24f, 0.24f));
-                Vector3 g = zgniatacz.transform.localPosition;
-                g.y = -0.7198994f;
-                zgniatacz.transform.localPosition = g;
+                Vector3 pozZgn = zgniatacz.transform.localPosition;
+                pozZgn.y = -0.7198994f;
+                zgniatacz.transform.localPosition = pozZgn;
                 RecalcBounds();
             }
         }
@@ -341,9 +341,9 @@ public class You : MonoBehaviour {
     }
 
     public virtual void Update() {
-        float a = trans.position.x;
-        if (!(a <= 2)) ZabijMniee();
-        if (!(a >= -2.1f)) ZabijMniee();
+        float pozX = trans.position.x;
+        if (!(pozX <= 2)) ZabijMniee();
+        if (!(pozX >= -2.1f)) ZabijMniee();
         if (pauza == (false)) {
             ObslugaLudkow();
             SprawdzBlok();
@@ -414,12 +414,11 @@ public class You : MonoBehaviour {
     public virtual void Move3() {
         if (RakietaGotowa) {
             trans.Translate(RocketSpeedH * Time.deltaTime, RocketSpeedV * Time.deltaTime, 0);
-            float a = Input.acceleration.x;
+            float przechyl = Input.acceleration.x;
             if (!(trans.position.x >= -1.8f)) RocketSpeedH = 10;
             else if (!(trans.position.x <= 1.5f)) RocketSpeedH = -10;
-            else if (!(trans.position.x <= -1.8f)) if (!(trans.position.x >= 1.5f)) RocketSpeedH = a * 12;
-            float c = default(float);
-            c = Mathf.Abs(a * 80);
+            else if (!(trans.position.x <= -1.8f)) if (!(trans.position.x >= 1.5f)) RocketSpeedH = przechyl * 12;
+            float kat = Mathf.Abs(przechyl * 80);
             if (!(RocketSpeedV <= 0) && RakHolderObjTrans.localEulerAngles.z != 180) {
                 RakHolderObjTrans.localEulerAngles = Vector3.Lerp(RakHolderObjTrans.localEulerAngles, new Vector3(0, 0, 180), 4 * Time.deltaTime);
             }
@@ -428,19 +427,19 @@ public class You : MonoBehaviour {
                         RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90), 7 * Time.deltaTime);
                         return;
                     }
-            if (!(RocketSpeedH >= -0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 + c && !(RocketSpeedV <= 0)) {
-                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 + c), 7 * Time.deltaTime);
+            if (!(RocketSpeedH >= -0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 + kat && !(RocketSpeedV <= 0)) {
+                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 + kat), 7 * Time.deltaTime);
                         return;
                     }
-            if (!(RocketSpeedH <= 0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 - c && !(RocketSpeedV <= 0)) {
-                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 - c), 7 * Time.deltaTime);
+            if (!(RocketSpeedH <= 0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 - kat && !(RocketSpeedV <= 0)) {
+                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 - kat), 7 * Time.deltaTime);
                         return;
                     }
-            if (!(RocketSpeedH >= -0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 - c && !(RocketSpeedV >= 0)) {
-                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 - c), 7 * Time.deltaTime);
+            if (!(RocketSpeedH >= -0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 - kat && !(RocketSpeedV >= 0)) {
+                        RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 - kat), 7 * Time.deltaTime);
                         return;
                     }
-            if (!(RocketSpeedH <= 0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 + c && !(RocketSpeedV >= 0)) RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 + c), 7 * Time.deltaTime);
+            if (!(RocketSpeedH <= 0.3f)) if (RakietaObjTrans.localEulerAngles.z != 90 + kat && !(RocketSpeedV >= 0)) RakietaObjTrans.localEulerAngles = Vector3.Lerp(RakietaObjTrans.localEulerAngles, new Vector3(0, 0, 90 + kat), 7 * Time.deltaTime);
         }
     }
 
@@ -479,14 +478,14 @@ public class You : MonoBehaviour {
     }
 
     public virtual void NaBoki() {
-        float a = mCharacterWidth * 0.6f;
-        Vector3 c = trans.TransformDirection(new Vector3(a, 0, 0));
-        Vector3 d = trans.TransformDirection(new Vector3(-a, 0, 0));
-        Debug.DrawRay(trans.position, c, Color.green, a);
-        Debug.DrawRay(trans.position, d, Color.blue, a);
-        RaycastHit g = new RaycastHit();
-        if (Physics.Raycast(trans.position, new Vector3(1, 0, 0), out g, a) && g.collider.gameObject.layer != 14 && g.collider.gameObject.layer != 10 && g.collider.gameObject.layer != 11 && g.collider.gameObject.layer != 21 && g.collider.gameObject.layer != 16 && g.collider.gameObject.layer != 30) {
-            if (g.collider.gameObject.layer != 17 && Pomniejsz == (false)) {
+        float zasieg = mCharacterWidth * 0.6f;
+        Vector3 wPrawo = trans.TransformDirection(new Vector3(zasieg, 0, 0));
+        Vector3 wLewo = trans.TransformDirection(new Vector3(-zasieg, 0, 0));
+        Debug.DrawRay(trans.position, wPrawo, Color.green, zasieg);
+        Debug.DrawRay(trans.position, wLewo, Color.blue, zasieg);
+        RaycastHit trafienie;
+        if (Physics.Raycast(trans.position, new Vector3(1, 0, 0), out trafienie, zasieg) && trafienie.collider.gameObject.layer != 14 && trafienie.collider.gameObject.layer != 10 && trafienie.collider.gameObject.layer != 11 && trafienie.collider.gameObject.layer != 21 && trafienie.collider.gameObject.layer != 16 && trafienie.collider.gameObject.layer != 30) {
+            if (trafienie.collider.gameObject.layer != 17 && Pomniejsz == (false)) {
                 prawo = true;
                 lewo = false;
             }
@@ -497,8 +496,8 @@ public class You : MonoBehaviour {
             dotykaPrawo = true;
         }
         else dotykaPrawo = false;
-        if (Physics.Raycast(trans.position, new Vector3(-1, 0, 0), out g, a) && g.collider.gameObject.layer != 14 && g.collider.gameObject.layer != 10 && g.collider.gameObject.layer != 11 && g.collider.gameObject.layer != 21 && g.collider.gameObject.layer != 16 && g.collider.gameObject.layer != 30) {
-            if (g.collider.gameObject.layer != 17 && Pomniejsz == (false)) {
+        if (Physics.Raycast(trans.position, new Vector3(-1, 0, 0), out trafienie, zasieg) && trafienie.collider.gameObject.layer != 14 && trafienie.collider.gameObject.layer != 10 && trafienie.collider.gameObject.layer != 11 && trafienie.collider.gameObject.layer != 21 && trafienie.collider.gameObject.layer != 16 && trafienie.collider.gameObject.layer != 30) {
+            if (trafienie.collider.gameObject.layer != 17 && Pomniejsz == (false)) {
                 lewo = true;
                 prawo = false;
             }
@@ -512,22 +511,19 @@ public class You : MonoBehaviour {
     }
 
     public virtual void ApplyMovementFriction() {
-        Vector3 a = this.rigidbody.velocity;
-        Vector3 c = default(Vector3);
-        Vector3 d = default(Vector3);
+        Vector3 predkosc = this.rigidbody.velocity;
         if (mOnGround && !(mStoppingForce <= 0)) {
-            c = Vector3.Dot(a, mGroundDirection) * mGroundDirection;
-            d = c * Mathf.Lerp(1, moveFriction, mStoppingForce);
-            a -= c - d;
+            Vector3 wzdluzZiemi = Vector3.Dot(predkosc, mGroundDirection) * mGroundDirection;
+            Vector3 poTarciu = wzdluzZiemi * Mathf.Lerp(1, moveFriction, mStoppingForce);
+            predkosc -= wzdluzZiemi - poTarciu;
         }
-        a *= airFriction;
-        float g = Mathf.Abs(a.x);
-        float i = maxSpeedWalking;
-        if (!(g <= i)) a.x = a.x * (i / g);
-        if (!(g >= speedToStopAt) && mStoppingForce == 1) a.x = 0;
+        predkosc *= airFriction;
+        float predkoscX = Mathf.Abs(predkosc.x);
+        if (!(predkoscX <= maxSpeedWalking)) predkosc.x = predkosc.x * (maxSpeedWalking / predkoscX);
+        if (!(predkoscX >= speedToStopAt) && mStoppingForce == 1) predkosc.x = 0;
         if (this.rigidbody.isKinematic == (false)) {
-            if (!(a.y >= -6.5f)) a.y = -6.5f;
-            this.rigidbody.velocity = a;
+            if (!(predkosc.y >= -6.5f)) predkosc.y = -6.5f;
+            this.rigidbody.velocity = predkosc;
         }
         mStoppingForce = 1f;
     }
@@ -585,29 +581,23 @@ public class You : MonoBehaviour {
                 }
             }
             if (mJumpFramesLeft != 0) {
-                Vector3 a = this.rigidbody.velocity;
-                a.y = jumpVelocity;
-                this.rigidbody.velocity = a;
+                Vector3 predkosc = this.rigidbody.velocity;
+                predkosc.y = jumpVelocity;
+                this.rigidbody.velocity = predkosc;
             }
         }
     }
 
     public virtual void UpdateGroundInfo() {
-        float a = 0.04f;
-        float c = mCharacterHeight * 0.2f;
-        float d = mCharacterWidth * 0.1f;
-        Vector3 g = default(Vector3);
-        Vector3 i = default(Vector3);
-        Vector3 j = default(Vector3);
-        RaycastHit l = new RaycastHit();
-        g = getBottomCenter + (Vector3.right * d) + (Vector3.up * c);
-        i = getBottomCenter + (Vector3.left * d) + (Vector3.up * c);
-        j = Vector3.down;
-        Debug.DrawRay(g, new Vector3(0, -0.1f, 0), Color.green, 0.01f);
-        Debug.DrawRay(i, new Vector3(0, -0.1f, 0), Color.blue, c);
-        if (Physics.Raycast(g, j, 0.1f, maska)) stopa1Kol = true;
+        float uniesienie = mCharacterHeight * 0.2f;
+        float rozstaw = mCharacterWidth * 0.1f;
+        Vector3 stopa1 = getBottomCenter + (Vector3.right * rozstaw) + (Vector3.up * uniesienie);
+        Vector3 stopa2 = getBottomCenter + (Vector3.left * rozstaw) + (Vector3.up * uniesienie);
+        Debug.DrawRay(stopa1, new Vector3(0, -0.1f, 0), Color.green, 0.01f);
+        Debug.DrawRay(stopa2, new Vector3(0, -0.1f, 0), Color.blue, uniesienie);
+        if (Physics.Raycast(stopa1, Vector3.down, 0.1f, maska)) stopa1Kol = true;
         else stopa1Kol = false;
-        if (Physics.Raycast(i, j, 0.1f, maska)) stopa2Kol = true;
+        if (Physics.Raycast(stopa2, Vector3.down, 0.1f, maska)) stopa2Kol = true;
         else stopa2Kol = false;
         if (stopa1Kol || stopa2Kol) mOnGround = true;
         else mOnGround = false;
@@ -616,8 +606,8 @@ public class You : MonoBehaviour {
 
     public virtual void HitGround(Vector3 origin, RaycastHit hit) {
         mGroundDirection = new Vector3(hit.normal.y, (-hit.normal.x), 0);
-        float a = Vector3.Angle(mGroundDirection, new Vector3(mGroundDirection.x, 0, 0));
-        if (!(a > maxGroundWalkingAngle) && !(mJumpFramesLeft > 0)) {
+        float kat = Vector3.Angle(mGroundDirection, new Vector3(mGroundDirection.x, 0, 0));
+        if (!(kat > maxGroundWalkingAngle) && !(mJumpFramesLeft > 0)) {
             if (mOnGround == (false)) LandedOnGround = true;
             Debug.DrawLine(hit.point + Vector3.up, hit.point, Color.green);
             Debug.DrawLine(hit.point, hit.point + mGroundDirection, Color.magenta);
@@ -641,9 +631,9 @@ public class You : MonoBehaviour {
             spadam = true;
         }
         else if (mOnGround && spadam && this.rigidbody.isKinematic == (false)) {
-            Vector3 c = this.rigidbody.velocity;
-            c.y = 0;
-            this.rigidbody.velocity = c;
+            Vector3 predkosc = this.rigidbody.velocity;
+            predkosc.y = 0;
+            this.rigidbody.velocity = predkosc;
             spadam = false;
             gravityMultiplier = 3;
         }
@@ -680,13 +670,13 @@ public class You : MonoBehaviour {
     }
 
     public virtual void ZabijMniee() {
-        GameObject a = default;
+        GameObject staryDuszek = default;
         if (zabity == (false)) {
-            if (OrgSkrypt.Duszek != null) a = OrgSkrypt.Duszek;
-            GameObject c = ((GameObject)(Instantiate(Empty, trans.position, trans.rotation)));
-            cam.targetTrans = c.transform;
-            OrgSkrypt.Duszek = c;
-            if (a != null) Destroy(a);
+            if (OrgSkrypt.Duszek != null) staryDuszek = OrgSkrypt.Duszek;
+            GameObject duszek = ((GameObject)(Instantiate(Empty, trans.position, trans.rotation)));
+            cam.targetTrans = duszek.transform;
+            OrgSkrypt.Duszek = duszek;
+            if (staryDuszek != null) Destroy(staryDuszek);
             Destroy(this.gameObject);
             zabity = true;
             Org.zabity = true;
@@ -725,9 +715,9 @@ public class You : MonoBehaviour {
         kol.size = (new Vector3(0.24f, 0.24f, 0.24f));
         kol.center = (new Vector3(0, 0, 0));
         RecalcBounds();
-        GameObject a = ((GameObject)(Instantiate(GrubDed, trans.position, trans.rotation)));
-        a.rigidbody.AddForce(0, 0.4f, 0, ForceMode.Impulse);
-        a.rigidbody.AddRelativeTorque(0, 0, 1, ForceMode.Impulse);
+        GameObject grubTrup = ((GameObject)(Instantiate(GrubDed, trans.position, trans.rotation)));
+        grubTrup.rigidbody.AddForce(0, 0.4f, 0, ForceMode.Impulse);
+        grubTrup.rigidbody.AddRelativeTorque(0, 0, 1, ForceMode.Impulse);
         speed += 0.7f;
     }
 
@@ -760,9 +750,9 @@ public class You : MonoBehaviour {
         this.audio.Play();
         kostekLodu = false;
         kostekLodu2 = false;
-        var a = ((BoxCollider)(this.gameObject.GetComponent(typeof(BoxCollider))));
-        a.size = (new Vector3(0.24f, 0.24f, 0.24f));
-        a.center = (new Vector3(0, 0, 0));
+        var kolider = ((BoxCollider)(this.gameObject.GetComponent(typeof(BoxCollider))));
+        kolider.size = (new Vector3(0.24f, 0.24f, 0.24f));
+        kolider.center = (new Vector3(0, 0, 0));
         RecalcBounds();
         speed -= 0.7f;
         kostkaLSpr1.SetActive(false);
@@ -822,8 +812,8 @@ public class You : MonoBehaviour {
 
     public virtual void HalkOut() {
         if (Halk) {
-            var a = ((GameObject)(Instantiate(PartHalkPuff, trans.position, trans.rotation)));
-            a.transform.parent = this.gameObject.transform;
+            var puff = ((GameObject)(Instantiate(PartHalkPuff, trans.position, trans.rotation)));
+            puff.transform.parent = this.gameObject.transform;
             if (Org.HalkMagnez) Org.MonKolSiz = 0.3f;
             ASource4.audio.clip = haklAudout;
             ASource4.audio.pitch = 1;
@@ -893,14 +883,12 @@ public class You : MonoBehaviour {
         this.collider.isTrigger = true;
         rigidbody.isKinematic = true;
         Org.Dopalacz = true;
-        int a = 0;
-        Vector3 c = RakHolderObjTrans.localEulerAngles;
-        c.z = a;
-        RakHolderObjTrans.localEulerAngles = c;
-        int d = 90;
-        Vector3 g = RakietaObjTrans.localEulerAngles;
-        g.z = d;
-        RakietaObjTrans.localEulerAngles = g;
+        Vector3 obrHolder = RakHolderObjTrans.localEulerAngles;
+        obrHolder.z = 0;
+        RakHolderObjTrans.localEulerAngles = obrHolder;
+        Vector3 obrRakiety = RakietaObjTrans.localEulerAngles;
+        obrRakiety.z = 90;
+        RakietaObjTrans.localEulerAngles = obrRakiety;
         RocketSpeedV = 0;
         BedzieBoom = true;
         cam.dampHigh = 3;
@@ -964,14 +952,12 @@ public class You : MonoBehaviour {
         rigidbody.isKinematic = true;
         this.collider.isTrigger = true;
         Org.Dopalacz = true;
-        int a = 180;
-        Vector3 c = RakHolderObjTrans.localEulerAngles;
-        c.z = a;
-        RakHolderObjTrans.localEulerAngles = c;
-        int d = 90;
-        Vector3 g = RakietaObjTrans.localEulerAngles;
-        g.z = d;
-        RakietaObjTrans.localEulerAngles = g;
+        Vector3 obrHolder = RakHolderObjTrans.localEulerAngles;
+        obrHolder.z = 180;
+        RakHolderObjTrans.localEulerAngles = obrHolder;
+        Vector3 obrRakiety = RakietaObjTrans.localEulerAngles;
+        obrRakiety.z = 90;
+        RakietaObjTrans.localEulerAngles = obrRakiety;
         RocketSpeedV = 0;
         BedzieBoom = true;
         cam.dampHigh = 3;
@@ -1091,8 +1077,8 @@ public class You : MonoBehaviour {
         ASource4.audio.pitch = 1;
         ASource4.audio.volume = 1;
         ASource4.audio.Play();
-        var a = ((GameObject)(Instantiate(PartMaknOut, trans.position, trans.rotation)));
-        a.transform.parent = this.gameObject.transform;
+        var part = ((GameObject)(Instantiate(PartMaknOut, trans.position, trans.rotation)));
+        part.transform.parent = this.gameObject.transform;
     }
 
     public virtual void OnTriggerEnter(Collider other) {
