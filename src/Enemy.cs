@@ -116,12 +116,9 @@ public class Enemy : MonoBehaviour
 	
 	public virtual void UpdateGroundInfo()
 	{
-		float extraHeight = .04f;
 		float t = mCharacterHeight / 10;
 		print("extraHeight" + t);
-		float w = mCharacterWidth * 0.5f;
 		Vector3 p = getBottomCenter;
-		RaycastHit hit = new RaycastHit();
 		
 		Debug.DrawRay(p, new Vector3(0f, -t, 0f), Color.green, 0.01f);
 		

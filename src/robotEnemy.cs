@@ -73,21 +73,20 @@ StartCoroutine(OdliczanieDoOdpoczynku());
 }
 
 public virtual void Update()  {
-var c = true;
 StartCoroutine(Jump());
 GetBottomCenter();
-if(ide == c && !strzela && !oddanieStrzalku && !widzeCel) Move();
+if(ide && !strzela && !oddanieStrzalku && !widzeCel) Move();
 UpdateJumping();
 NaBoki();
 Obrancanie();
 ObslugaAnimacji();
-if(widzeCel == c) StartCoroutine(Strzela());
+if(widzeCel) StartCoroutine(Strzela());
 Wystrzel = animator.GetFloat("Strzal");
 if(Wystrzel >= 0.5f)  {
 Wystrzel = 0;
 StartCoroutine(OddanieStrzalu());
 }
-if(zainteresowany == c)  {
+if(zainteresowany)  {
 if(lookWeight < 0.8f)  {
 skala += Time.deltaTime * 0.2f;
 skala2 = 0;
@@ -104,12 +103,11 @@ lookWeight = UnityEngine.Mathf.Lerp(0.8f,0,skala2);
 }
 
 public virtual IEnumerator OddanieStrzalu()  {
-var c = true;
 if(!boomStrzal) {
 boomStrzal = true;
 Organizer.fireRobot = true;
 GameObject blask;
-if(ideWprawo == c)  {
+if(ideWprawo)  {
 blask = (GameObject)Instantiate(FlashR,LufaR.position,LufaR.rotation);
 blask.transform.parent = LufaR;
 Instantiate(BuletR,LufaR.position,LufaR.rotation);
@@ -126,8 +124,7 @@ boomStrzal = false;
 }
 
 public virtual IEnumerator Strzela()  {
-var c = true;
-if(widzeCel == c && !zainteresowany)  {
+if(widzeCel && !zainteresowany)  {
 zainteresowany = true;
 yield return new WaitForSeconds(2);
 zainteresowany = false;
@@ -155,26 +152,24 @@ if(player != null) animator.SetLookAtPosition(player.position);
 }
 
 public virtual void NaBoki()  {
-float a = mCharacterWidth * 0.6f;
-Vector3 b = transform.TransformDirection(new Vector3(a , 0 , 0));
-Vector3 d = transform.TransformDirection(new Vector3(-a , 0 , 0));
-Vector3 f = new Vector3(getBottomCenter.x , getBottomCenter.y + 0.01f , getBottomCenter.z);
-Debug.DrawRay(f , b, UnityEngine.Color.green, a);
-Debug.DrawRay(f , d, UnityEngine.Color.blue, a);
-if(Physics.Raycast(f , b, a)) prawo = true;
+float szer = mCharacterWidth * 0.6f;
+Vector3 doPrawa = transform.TransformDirection(new Vector3(szer , 0 , 0));
+Vector3 doLewa = transform.TransformDirection(new Vector3(-szer , 0 , 0));
+Vector3 punkt = new Vector3(getBottomCenter.x , getBottomCenter.y + 0.01f , getBottomCenter.z);
+Debug.DrawRay(punkt , doPrawa, UnityEngine.Color.green, szer);
+Debug.DrawRay(punkt , doLewa, UnityEngine.Color.blue, szer);
+if(Physics.Raycast(punkt , doPrawa, szer)) prawo = true;
 else prawo = false;
-if(Physics.Raycast(f , d, a)) lewo = true;
+if(Physics.Raycast(punkt , doLewa, szer)) lewo = true;
 else lewo = false;
  }
 
 public virtual void Obrancanie()  {
-var by = true;
 if(PlayerInside.localEulerAngles.y < 179 && !ideWprawo) PlayerInside.localEulerAngles = UnityEngine.Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x,180,PlayerInside.localEulerAngles.z), 10 * Time.deltaTime);
-if(PlayerInside.localEulerAngles.y > 1 && ideWprawo == by) PlayerInside.localEulerAngles = UnityEngine.Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x,0,PlayerInside.localEulerAngles.z), 10 * Time.deltaTime);
+if(PlayerInside.localEulerAngles.y > 1 && ideWprawo) PlayerInside.localEulerAngles = UnityEngine.Vector3.Lerp(PlayerInside.localEulerAngles, new Vector3(PlayerInside.localEulerAngles.x,0,PlayerInside.localEulerAngles.z), 10 * Time.deltaTime);
 }
 
 public virtual void Move()  {
-var c = true;
 if(!lewo && !prawo && rand == 0) rand = UnityEngine.Random.Range(1,3);
 if(!lewo && !prawo && rand == 1)  {
 ideWprawo = true;
@@ -184,12 +179,12 @@ if(!lewo && !prawo && rand == 2)  {
 ideWprawo = false;
 transform.Translate((-speed) * Time.deltaTime,0 ,0);
 }
-if(!lewo && prawo == c)  {
+if(!lewo && prawo)  {
 transform.Translate((-speed) * Time.deltaTime,0 ,0);
 ideWprawo = false;
 rand = 0;
 }
-if(lewo == c && !prawo)  {
+if(lewo && !prawo)  {
 transform.Translate(speed * Time.deltaTime,0 ,0);
 ideWprawo = true;
 rand = 0;
@@ -197,7 +192,6 @@ rand = 0;
 }
 
 public virtual IEnumerator Jump()  {
-var c = true;
 if(!test)  {
 test = true;
 yield return new WaitForSeconds(2);
@@ -205,25 +199,19 @@ jump = true;
 mJumpFramesLeft = 2;
 test = false;
 }
-if(jump == c && mJumpFramesLeft != 0)  {
-var d = rigidbody.velocity;
-var f = jumpVelocity;
-d.y = f;
-var g = d;
-rigidbody.velocity = g;
+if(jump && mJumpFramesLeft != 0)  {
+var vel = rigidbody.velocity;
+vel.y = jumpVelocity;
+rigidbody.velocity = vel;
 }
 }
 
 public virtual void UpdateGroundInfo()  {
-float a = 0.04f;
-float b = mCharacterHeight / 10f;
-print("extraHeight" + b);
-float c = mCharacterWidth * 0.5f;
-Vector3 d = getBottomCenter;
-Vector3 e = Vector3.down;
-RaycastHit h = new RaycastHit();
-Debug.DrawRay(d , new Vector3(0 , -b , 0), UnityEngine.Color.green, 0.01f);
-if(Physics.Raycast(d , new Vector3(0 , -b , 0), b)) mOnGround = true;
+float dlugosc = mCharacterHeight / 10f;
+print("extraHeight" + dlugosc);
+Vector3 spod = getBottomCenter;
+Debug.DrawRay(spod , new Vector3(0 , -dlugosc , 0), UnityEngine.Color.green, 0.01f);
+if(Physics.Raycast(spod , new Vector3(0 , -dlugosc , 0), dlugosc)) mOnGround = true;
 else mOnGround = false;
 }
 
@@ -235,12 +223,9 @@ public virtual void ApplyGravity()  {
 print(mOnGround);
 if(!jump) rigidbody.AddForce(Physics.gravity * gravityMultiplier , ForceMode.Acceleration);
 else  {
-var c = 0;
-var d = rigidbody.velocity;
-var f = c;
-d.y = f;
-var g = d;
-rigidbody.velocity = g;
+var vel = rigidbody.velocity;
+vel.y = 0;
+rigidbody.velocity = vel;
 }
 }
 
