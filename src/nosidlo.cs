@@ -38,7 +38,7 @@ public Transform cel;
     {
         if (!(obiekt == null))
         {
-            ((impactForce)((System.Object)obiekt.GetComponent(typeof(impactForce)))).enabled = false;
+            ((impactForce)obiekt.GetComponent(typeof(impactForce))).enabled = false;
             rigHolderMasa = obiekt.rigidbody.mass;
             Object.Destroy(obiekt.rigidbody);
             obiekt.transform.position = trans.position;
@@ -56,7 +56,7 @@ public Transform cel;
             obiekt.AddComponent(typeof(Rigidbody));
             obiekt.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
             obiekt.rigidbody.mass = rigHolderMasa;
-            ((impactForce)((System.Object)obiekt.GetComponent(typeof(impactForce)))).enabled = true;
+            ((impactForce)obiekt.GetComponent(typeof(impactForce))).enabled = true;
             Vector3 nowyWektor= (cel.position-trans.position);
             nowyWektor = nowyWektor.normalized;
             obiekt.rigidbody.AddForce(nowyWektor* 15 * SkrLudek.moc, ForceMode.Impulse);

@@ -41,27 +41,19 @@ public sterowanie Stero;
 
     public virtual void Start ()
     {
-        Player= (GameObject.Find("PlayerKont")).transform;
+        Player= GameObject.Find("PlayerKont").transform;
     }
 
     public virtual void FixedUpdate ()
     {
         if (dawaj)
         {
-            float nic2;
-        	{
-            	Vector3 lokPoz3 = camKont.transform.position;
-            	lokPoz3.x = nic2 = hydrant.transform.position.x;
-            	Vector3 nowyPar31 = new Vector3();
-            	(nowyPar31) = camKont.transform.position = lokPoz3;
-            }
-            float nic22;
-        	{
-            	Vector3 lokPoz3 = camKont.transform.position;
-            	lokPoz3.y = nic22 = hydrant.transform.position.y;
-            	Vector3 nowyPar31 = new Vector3();
-            	(nowyPar31) = camKont.transform.position = lokPoz3;
-            }
+            Vector3 pozKam = camKont.transform.position;
+            pozKam.x = hydrant.transform.position.x;
+            camKont.transform.position = pozKam;
+            pozKam = camKont.transform.position;
+            pozKam.y = hydrant.transform.position.y;
+            camKont.transform.position = pozKam;
         }
     }
 
@@ -82,7 +74,7 @@ public sterowanie Stero;
         smothKam.damp = 1;
         boom1.SetActive(true);
         butlaGas.SetActive(false);
-        yield return new WaitForSeconds((float)(0.5f));
+        yield return new WaitForSeconds(0.5f);
         smothKam.targetTrans = cel1.transform;
         smothKam.damp = 2;
     }
@@ -105,15 +97,15 @@ public sterowanie Stero;
     public virtual IEnumerator HydrantHit ()
     {
         hydrant.animation.Play();
-        yield return new WaitForSeconds((float)(1.2f));
-        ((SmoothFollow)((System.Object)camKont.GetComponent(typeof(SmoothFollow)))).enabled = false;
+        yield return new WaitForSeconds(1.2f);
+        ((SmoothFollow)camKont.GetComponent(typeof(SmoothFollow))).enabled = false;
         camKont.animation.Play();
     }
 
     public virtual IEnumerator FontannaStart ()
     {
         boom3.SetActive(true);
-        yield return new WaitForSeconds((float)(0.1f));
+        yield return new WaitForSeconds(0.1f);
         fontanna2.SetActive(true);
     }
 
@@ -123,16 +115,16 @@ public sterowanie Stero;
         kontSh.SendMessage("Shake2");
         boom5.SetActive(true);
         hydrant.transform.parent = ufo.transform;
-        yield return new WaitForSeconds((float)(0.6f));
+        yield return new WaitForSeconds(0.6f);
         Player.position = CelLudek1.position;
         kubel.SetActive(false);
         szafa.SetActive(false);
         tv.SetActive(false);
         kamienie.SetActive(false);
-        yield return new WaitForSeconds((float)(0.1f));
+        yield return new WaitForSeconds(0.1f);
         camKont.animation.Stop();
         camKont.transform.position = cel3.position;
-        ((SmoothFollow)((System.Object)camKont.GetComponent(typeof(SmoothFollow)))).enabled = true;
+        ((SmoothFollow)camKont.GetComponent(typeof(SmoothFollow))).enabled = true;
         smothKam.targetTrans = cel3;
         smothKam.damp = 5;
         smothKam.dampHigh = 5;
@@ -146,7 +138,7 @@ public sterowanie Stero;
     {
         boom7.SetActive(true);
         kontSh.SendMessage("Shake3");
-        yield return new WaitForSeconds((float)(0.3f));
+        yield return new WaitForSeconds(0.3f);
         iTween.RotateTo(drzwi1, new Boo.Lang.Hash { { "z", -80 }, { "islocal", true } });
         kurz1.SetActive(true);
         yield return new WaitForSeconds(1);

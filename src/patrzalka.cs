@@ -47,7 +47,7 @@ public bool klijduje;
 
     public virtual IEnumerator poczkeajka ()
     {
-        yield return new WaitForSeconds((float)(0.1f));
+        yield return new WaitForSeconds(0.1f);
         poczkeajka2();
     }
 
