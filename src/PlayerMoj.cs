@@ -438,10 +438,10 @@ public class PlayerMoj : MonoBehaviour
             }
 
             Instantiate(krew, this.transform.position, this.transform.rotation);
-            GameObject neww = ((GameObject)(Instantiate(EmptyObj, this.transform.position, this.transform.rotation)));
+            GameObject pusty = ((GameObject)(Instantiate(EmptyObj, this.transform.position, this.transform.rotation)));
             // The camera is handed to an empty object left at the death point, since the player
             // object is going away.
-            KamHolderSkrypt.targetTrans = neww.transform;
+            KamHolderSkrypt.targetTrans = pusty.transform;
             if (!nosze) Destroy(this.gameObject);
             Organizer.zabityLudek = true;
         }
@@ -588,9 +588,8 @@ public class PlayerMoj : MonoBehaviour
                 skala = (skala + (1.8f * Time.deltaTime));
                 silaSikawki = Mathf.Lerp(skalaOld, 0, skala);
                 this.sikawka.startSpeed = silaSikawki;
-                float speed = silaSikawki;
                 Vector3 velocity = sikawka2.localVelocity;
-                velocity.z = speed;
+                velocity.z = silaSikawki;
                 sikawka2.localVelocity = velocity;
             }
 
@@ -642,9 +641,8 @@ public class PlayerMoj : MonoBehaviour
         this.sikawka.emissionRate = iloscPartikliZSikawki;
         sikawka2.emit = true;
         this.sikawka.startSpeed = silaSikawki;
-        float speed = silaSikawki;
         Vector3 velocity = sikawka2.localVelocity;
-        velocity.z = speed;
+        velocity.z = silaSikawki;
         sikawka2.localVelocity = velocity;
     }
 
@@ -737,7 +735,7 @@ public class PlayerMoj : MonoBehaviour
         Vector3 rightOrigin = getBottomCenter + (Vector3.right * sideOffset) + (Vector3.up * rayHeight);
         Vector3 leftOrigin = getBottomCenter + (Vector3.left * sideOffset) + (Vector3.up * rayHeight);
         Vector3 down = Vector3.down;
-        RaycastHit hit = new RaycastHit();
+        RaycastHit hit;
         if (Physics.Raycast(rightOrigin, down, out hit) && !(hit.distance >= (rayHeight + margin)) && hit.collider.gameObject.tag != "Player" && hit.collider.gameObject.tag != "Ogien" && hit.collider.gameObject.tag != "Bomba" && hit.collider.gameObject.tag != "Money" && hit.collider.gameObject.layer != 2) HitGround(rightOrigin, hit);
         else
         {
