@@ -60,59 +60,57 @@ public partial class Organizer : MonoBehaviour
 	
 	
 			 public virtual void Update () {
-				var Prawda = true;
-				
 				KamPozXY = Kam.position;
 				
-				if (JestBoom1 == Prawda)
+				if (JestBoom1)
 				{
 				JestBoom1Akcja();
 				JestBoom1 = false;
 				}
 				
-				if (szklo == Prawda )
+				if (szklo)
 				{
 				szklo = false;
 				SzkloPeka();
 				}
 				
-				if (pac == Prawda )
+				if (pac)
 				{
 				pac = false;
 				pacSaund();
 				}
 				
-				if (gaszeniePlomieni == Prawda )
+				if (gaszeniePlomieni)
 				{
 				gaszeniePlomieni = false;
 				GaszenieAudio();
 				}
 				
-				if (fireRobot == Prawda )
+				if (fireRobot)
 				{
 				fireRobot = false;
 				RobotFireSound();
 				}
 				
-				if (roboExplo == Prawda )
+				if (roboExplo)
 				{
 				roboExplo = false;
 				StartCoroutine(RoboExplo());
 				}
 				
-				if (zebranyMoneta == Prawda )
+				if (zebranyMoneta)
 				{
 				zebranyMoneta = false;
 				ZostalaZebranaMoneta();
 				}
 							
-				if (LudekPeka == Prawda )
+				if (LudekPeka)
 				{
 				LudekPeka = false;
 				LudekPekazRobota();
 				}
 				
-				if (zabityLudek == Prawda )
+				if (zabityLudek)
 				{
 				zabityLudek = false;
 				StartCoroutine(LudekZostalZabity());
@@ -311,13 +309,10 @@ public class PanelZakupow : MonoBehaviour
 
 	public virtual void WysIn(int id)
 	{
-		int num = 800;
 		Vector3 local;
 		local = karta.transform.localPosition;
-		float val;
-		local.y = (val = num);
-		Vector3 val2;
-		karta.transform.localPosition = (val2 = local);
+		local.y = 800;
+		karta.transform.localPosition = local;
 		iTween.MoveTo(karta, new Hash() {{"y", 44.71602f}, {"time", 0.5f}, {"islocal", true}, {"easetype", "easeOutQuad"}, {"ignoretimescale", true}});
 		wysun = true;
 		if (id == 1)
@@ -396,17 +391,13 @@ public class PlanTla : MonoBehaviour
 		var x = pozycjaPoczatkowaX - (camPoczatkowaX / przsuniecie - cameraTrams.position.x / przsuniecie);
 		Vector3 position;
 		position = myTrans.position;
-		float val;
-		position.x = (val = x);
-		Vector3 val2;
-		myTrans.position = (val2 = position);
+		position.x = x;
+		myTrans.position = position;
 		var y = pozycjaPoczatkoway - (camPoczatkoway / przsuniecieY - cameraTrams.position.y / przsuniecieY);
 		Vector3 position2;
 		position2 = myTrans.position;
-		float val3;
-		position2.y = (val3 = y);
-		Vector3 val4;
-		myTrans.position = (val4 = position2);
+		position2.y = y;
+		myTrans.position = position2;
 	}
 }
 
@@ -447,7 +438,6 @@ public class Player : MonoBehaviour
 
 	public virtual IEnumerator Move()
 	{
-		var Prawda = true;
 		if (sterowanieX == 0)
 		{
 			biegnie = false;
@@ -458,7 +448,7 @@ public class Player : MonoBehaviour
 			biegnie = true;
 		}
 
-		if (bieganieF > 1 && graunded == Prawda)
+		if (bieganieF > 1 && graunded)
 		{
 			nadPrzepascia = true;
 		}
@@ -498,7 +488,7 @@ public class Player : MonoBehaviour
 		}
 
 		trans.Translate(sterowanieX * Time.deltaTime, 0, 0);
-		if (Input.GetKeyDown("z") && graunded == Prawda && !inJump)
+		if (Input.GetKeyDown("z") && graunded && !inJump)
 		{
 			jump = true;
 			jumOdliczanie = true;
@@ -512,12 +502,12 @@ public class Player : MonoBehaviour
 			}
 		}
 
-		if (inJump == Prawda && !graunded && jumOdliczanie == Prawda && !a)
+		if (inJump && !graunded && jumOdliczanie && !a)
 		{
 			a = true;
 			jumOdliczanie = true;
 			yield return new WaitForSeconds(1);
-			if (inJump == Prawda && jumOdliczanie == Prawda)
+			if (inJump && jumOdliczanie)
 			{
 				inJump = false;
 				jumOdliczanie = false;
@@ -526,19 +516,19 @@ public class Player : MonoBehaviour
 			yield break;
 		}
 
-		if (inJump == Prawda && graunded == Prawda)
+		if (inJump && graunded)
 		{
 			inJump = false;
 			jumOdliczanie = false;
 		}
 
-		if (jump == Prawda && graunded == Prawda)
+		if (jump && graunded)
 		{
 			rigidbody.AddForce(new Vector3(0, 1 * speedJump, 0), ForceMode.Impulse);
 			jump = false;
 			inJump = true;
 			yield return new WaitForSeconds(0.1f);
-			if (graunded == Prawda)
+			if (graunded)
 			{
 				inJump = false;
 			}
@@ -554,10 +544,8 @@ public class Player : MonoBehaviour
 			{
 				Vector3 velocity;
 				velocity = rigidbody.velocity;
-				float val;
-				velocity.y = (val = rigidbody.velocity.y * 0.95f);
-				Vector3 val2;
-				rigidbody.velocity = (val2 = velocity);
+				velocity.y = rigidbody.velocity.y * 0.95f;
+				rigidbody.velocity = velocity;
 			}
 		}
 
