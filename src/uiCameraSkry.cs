@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class uiCameraSkry : MonoBehaviour
@@ -62,8 +61,7 @@ public class uiCameraSkry : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		Ray ray;
-		ray = Kam.ScreenPointToRay(Input.mousePosition);
+		Kam.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		ZmiekczaniePrzekaznika();
 		for (int i = 0; i < Input.touchCount; ++i)
@@ -71,7 +69,7 @@ public class uiCameraSkry : MonoBehaviour
 			Ray r;
 			if ((Input.GetTouch(i).phase == TouchPhase.Began && Input.GetTouch(i).position.x < (Screen.width / 2 )) || (Input.GetTouch(i).phase == TouchPhase.Moved && ! (Input.GetTouch(i).position.x >= (Screen.width / 2 ))))
 			{
-				print(RuntimeServices.op_Addition("touch", Input.GetTouch(i).position.x));
+				print("touch" + Input.GetTouch(i).position.x);
 				r = Kam.ScreenPointToRay(Input.GetTouch(i).position);
 				if (Physics.Raycast(r, out hit, 10, maska))
 				{
@@ -79,7 +77,7 @@ public class uiCameraSkry : MonoBehaviour
 					{
 						Btn1_UiSprite.color = Color.black;
 						przekaznikX = - 1;
-						print(RuntimeServices.op_Addition("przekaznikX", przekaznikX));
+						print("przekaznikX" + przekaznikX);
 					}
 					else
 					{
@@ -146,7 +144,7 @@ public class uiCameraSkry : MonoBehaviour
 				}
 				d += 3 * Time.deltaTime;
 				liczba = Mathf.Lerp(liczbaTeraz, 0, d);
-				print(RuntimeServices.op_Addition("odejmuje", l));
+				print("odejmuje" + l);
 			}
 			if (! (liczba >= 0 ))
 			{
