@@ -49,7 +49,7 @@ public Transform wyrzutani;
             Organizer.gaszeniePlomieni = true;
             Object.Instantiate(moneta, wyrzutani.transform.position, wyrzutani.transform.rotation);
             Organizer.LudekPeka = true;
-            Object.Destroy((CapsuleCollider)(GetComponent(typeof(CapsuleCollider))));
+            Object.Destroy(GetComponent(typeof(CapsuleCollider)));
             koniec = true;
             Pogien.emissionRate = 0;
             Pogien.startLifetime = 0.5f;
